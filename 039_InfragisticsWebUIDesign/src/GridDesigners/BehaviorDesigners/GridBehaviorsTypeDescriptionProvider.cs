@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using Infragistics.Web.UI.GridControls;
+
+namespace Infragistics.Web.UI.Design.GridDesigners.BehaviorDesigners
+{
+    /// <summary>
+    /// Hides the Behaviors property of a behavior container while its collection is empty.
+    /// </summary>
+    public class GridBehaviorsTypeDescriptionProvider : System.ComponentModel.TypeDescriptionProvider
+    {
+        private BehaviorContainerCustomTypeDescriptor _descriptor = null;
+
+        public override System.ComponentModel.ICustomTypeDescriptor GetTypeDescriptor(Type objectType, object instance)
+        {
+            if (instance == null)
+                return base.GetTypeDescriptor(objectType, instance);
+            IGridBehaviorContainer behaviors = instance as IGridBehaviorContainer;
+            if (behaviors == null)
+                return base.GetTypeDescriptor(objectType, instance);
+            // The descriptor is built once and cached with the first container instance. Later
+            // calls return it even for a different instance.
+            if (_descriptor == null)
+                _descriptor = new BehaviorContainerCustomTypeDescriptor(base.GetTypeDescriptor(objectType, instance), behaviors);
+            return _descriptor;
+        }
+    }
+
+    public class BehaviorContainerCustomTypeDescriptor : CustomTypeDescriptor
+    {
+        private IGridBehaviorContainer _behaviors;
+
+        internal BehaviorContainerCustomTypeDescriptor(System.ComponentModel.ICustomTypeDescriptor parent, IGridBehaviorContainer behaviors)
+            : base(parent)
+        {
+            _behaviors = behaviors;
+        }
+
+        public override System.ComponentModel.PropertyDescriptorCollection GetProperties()
+        {
+            return this.GetProperties(null);
+        }
+
+        public override System.ComponentModel.PropertyDescriptorCollection GetProperties(Attribute[] attributes)
+        {
+            PropertyDescriptorCollection props = base.GetProperties(attributes);
+            List<PropertyDescriptor> list = new List<PropertyDescriptor>();
+            foreach (PropertyDescriptor prop in props)
+            {
+                // Every property except Behaviors passes through. Behaviors is listed only when
+                // the collection holds at least one item.
+                if (prop.Name != "Behaviors" || _behaviors.Behaviors.Count > 0)
+                    list.Add(prop);
+            }
+            return new PropertyDescriptorCollection(list.ToArray());
+        }
+    }
+}

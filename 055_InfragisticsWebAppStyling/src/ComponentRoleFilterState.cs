@@ -1,0 +1,13 @@
+namespace Infragistics.Web.AppStyling
+{
+    #region ComponentRoleFilterState
+
+    public enum ComponentRoleFilterState
+    {
+        Available,
+        FilteredOut,
+        NotAffectedByCurrentStyleSet
+    }
+
+    #endregion // ComponentRoleFilterState
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+namespace Allabex.Web.MCUB
+{
+    public class DeskWideStrip : System.Web.UI.MasterPage
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            Base.CheckConnection();
+            Base.RequestTrash.Clear();
+            this.Page.Response.Cache.SetCacheability(HttpCacheability.NoCache);
+        }
+    }
+}

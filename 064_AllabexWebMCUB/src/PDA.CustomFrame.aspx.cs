@@ -1,0 +1,22 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+namespace Allabex.Web.MCUB
+{
+    public partial class pda_CustomFrame : System.Web.UI.Page
+    {
+        #region -- Events --
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            Response.Redirect(Request.QueryString["url"], true);
+            Response.End();
+        } 
+        #endregion
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace Allabex.Web.MCUB
+{
+    public partial class pda_MapMenu
+    {
+        protected global::System.Web.UI.WebControls.Literal DOC;
+    }
+}
