@@ -45,7 +45,7 @@ using System.Text;
 
 		    string targetFolder = Context.Parameters["targetpath"];
 
-		    int strartIndex = targetFolder.LastIndexOf('\\',targetFolder.Length-2);
+		    int strartIndex = targetFolder.LastIndexOf(Path.DirectorySeparatorChar,targetFolder.Length-2);
 		    string applicationName = targetFolder.Substring(strartIndex+1, targetFolder.Length-strartIndex-2);
 
 		    string[] folders=new[] {
