@@ -1,4 +1,5 @@
 using Infragistics.WebUI.Shared;
+namespace Infragistics.WebUI.Shared {
 
 internal class AssemblyRef
 {
@@ -25,4 +26,5 @@ internal class AssemblyRef
 	internal const string ResBackRightImage = "Infragistics.WebUI.Shared.img.formElementBGRight.gif";
 
 	#endregion //Toolbar ImageButton
+}
 }

@@ -1,4 +1,5 @@
 using System;
+namespace Infragistics.WebUI.WebDataInput {
 
 class AssemblyRef
 {
@@ -35,3 +36,4 @@ class AssemblyRef
     public const string BaseResourceName = "Infragistics.WebUI.WebDataInput.Strings";
 
 } //AssemblyRef
+}
