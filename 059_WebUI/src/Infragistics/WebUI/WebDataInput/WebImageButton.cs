@@ -13,12 +13,14 @@ namespace Infragistics.WebUI.WebDataInput
 	/// </summary>
 	[UltraLicense("WebImageButton")]
 	[LicenseProvider(typeof(UltraLicenseProvider))]
-	public class WebImageButton : WebControl
+	public class WebImageButton : WebControl, IUltraLicensedComponent
 	{
 		#region Private Members
 
 		private ButtonRoundedCorners roundedCorners;
 		private ButtonClientSideEvents clientSideEvents;
+
+		private UltraLicense license;
 
 		#endregion Private Members
 
@@ -56,6 +58,14 @@ namespace Infragistics.WebUI.WebDataInput
 			}
 		}
 
+		/// <summary>
+		/// The licence the control was validated with when it joined a page.
+		/// </summary>
+		UltraLicense IUltraLicensedComponent.License
+		{
+			get { return this.license; }
+		}
+
 		#endregion Properties
 
 		#region Methods
@@ -82,7 +92,7 @@ namespace Infragistics.WebUI.WebDataInput
 		/// </summary>
 		protected override void OnInit(EventArgs e)
 		{
-			LicenseManager.Validate(typeof(WebImageButton), this);
+			this.license = LicenseManager.Validate(typeof(WebImageButton), this) as UltraLicense;
 			base.OnInit(e);
 		}
 

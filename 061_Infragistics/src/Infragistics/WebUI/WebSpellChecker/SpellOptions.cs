@@ -52,10 +52,5 @@ namespace Infragistics.WebUI.WebSpellChecker
 				return performanceOptions == null || performanceOptions.IsEmpty;
 			}
 		}
-
-		public override string ToString()
-		{
-			return this.IsEmpty ? String.Empty : "(Has Data)";
-		}
 	}
 }

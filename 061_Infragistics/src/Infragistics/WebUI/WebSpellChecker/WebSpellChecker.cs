@@ -13,13 +13,15 @@ namespace Infragistics.WebUI.WebSpellChecker
 	/// </summary>
 	[UltraLicense("WebSpellChecker")]
 	[LicenseProvider(typeof(UltraLicenseProvider))]
-	public class WebSpellChecker : WebControl
+	public class WebSpellChecker : WebControl, IUltraLicensedComponent
 	{
 		#region Private Members
 
 		private Settings settings;
 		private AutoPostBackFlags autoPostBackFlags;
 		private WebSpellCheckerClientEvents clientEvents;
+
+		private UltraLicense license;
 
 		#endregion Private Members
 
@@ -73,6 +75,14 @@ namespace Infragistics.WebUI.WebSpellChecker
 			}
 		}
 
+		/// <summary>
+		/// The licence the control was validated with when it joined a page.
+		/// </summary>
+		UltraLicense IUltraLicensedComponent.License
+		{
+			get { return this.license; }
+		}
+
 		#endregion Properties
 
 		#region Methods
@@ -101,7 +111,7 @@ namespace Infragistics.WebUI.WebSpellChecker
 		/// </summary>
 		protected override void OnInit(EventArgs e)
 		{
-			LicenseManager.Validate(typeof(WebSpellChecker), this);
+			this.license = LicenseManager.Validate(typeof(WebSpellChecker), this) as UltraLicense;
 			base.OnInit(e);
 		}
 
