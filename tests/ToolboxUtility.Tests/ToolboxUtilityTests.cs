@@ -53,9 +53,12 @@ namespace ToolboxUtility.Tests
 		{
 			using (Process process = Start("mono", "\"" + Exe + "\" " + args))
 			{
-				string output = process.StandardOutput.ReadToEnd();
-				Assert.True(process.WaitForExit(60000));
-				return output;
+				var output = process.StandardOutput.ReadToEndAsync();
+				bool exited = process.WaitForExit(60000);
+				if (!exited)
+					process.Kill();
+				Assert.True(exited, "the run did not end");
+				return output.Result;
 			}
 		}
 
@@ -208,8 +211,14 @@ namespace ToolboxUtility.Tests
 					devenv.Kill();
 				}
 			}
-			// /q also keeps the error box away: a template that is missing is only logged
-			string failed = Run(Install.Replace(template, template + ".missing") + " /target:10");
+			// a run that fails shows the error box and waits on it; with /q the failure is only logged
+			string missing = Install.Replace(template, template + ".missing") + " /target:10";
+			using (Process boxed = Start("mono", "\"" + Exe + "\" " + missing.Replace(" /q", "")))
+			{
+				Assert.False(boxed.WaitForExit(4000));
+				boxed.Kill();
+			}
+			string failed = Run(missing);
 			Assert.Contains("template.xml.missing", failed);
 			Assert.DoesNotContain("was added", failed);
 		}
