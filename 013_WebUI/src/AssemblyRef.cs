@@ -1,3 +1,4 @@
+namespace Infragistics.WebUI.UltraWebGrid.DocumentExport {
 internal class AssemblyRef
 {
 	/// <summary>
@@ -12,4 +13,5 @@ internal class AssemblyRef
 	public const string Design = "Midenix.WebUI.Design.v11.1, Version=11.1.20111.2238, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb";
 	public const string Designer = "Midenix.WebUI.UltraWebGrid.DocumentExport.v11.1.Design, Version=11.1.20111.2238, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb";
 	public const string DocumentExporterImage = "Infragistics.WebUI.UltraWebGrid.DocumentExport.UltraWebGridDocumentExporter.jpg";
+}
 }

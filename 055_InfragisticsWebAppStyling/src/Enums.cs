@@ -211,7 +211,7 @@ namespace Infragistics.Web.AppStyling
 
 	#region ImageType
 
-	enum ImageType
+	public enum ImageType
 	{
 		NotSet,
 		None,
@@ -303,7 +303,7 @@ namespace Infragistics.Web.AppStyling
 
 	#region RoleExplorerContext
 
-	enum RoleExplorerContext
+	public enum RoleExplorerContext
 	{
 		// explorer based on UI Role Collection
 		UIRole,

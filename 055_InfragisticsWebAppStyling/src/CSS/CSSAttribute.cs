@@ -13,6 +13,7 @@ namespace Infragistics.Web.AppStyling.CSS
 
 	#endregion // AttributeType
 
+	namespace Unused {
 	#region CssAttribute
 
 	/// <summary>
@@ -88,4 +89,5 @@ namespace Infragistics.Web.AppStyling.CSS
 	}
 
 	#endregion	// CssAttribute
+	}
 }

@@ -207,7 +207,7 @@ namespace Infragistics.Web.AppStyling.CSS
 		{
 			foreach(CssAttribute attr in attributes)
 			{
-				if(attr.Type==CssAttributeType.Style)
+				if(attr.Type==AttributeType.Normal)
 				{
 					// A name like "border-top-color" gives prop1 "Border", prop2 "top", prop3
 					// "color", and then a combined "BorderTopColor".

@@ -14,7 +14,7 @@ namespace Infragistics.Web.AppStyling.CSS
 	/// One CSS rule body: grouped sub-objects, single text and colour settings, and unsupported
 	/// attributes kept as text.
 	/// </summary>
-	public class CssStyleObject
+	public partial class CssStyleObject
 	{
 		private CssBackground bg;
 		private CssMarginPadding margin;

@@ -5,7 +5,7 @@ namespace Infragistics.WebUI.Shared
 	/// <summary>
 	/// Serves controls with what they share per request.
 	/// </summary>
-	public class WebAgent
+	public partial class WebAgent
 	{
 		/// <summary>
 		/// The request's app-styling manager, held by the CssBuilder stored in the request's

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Text;
 using System.Collections.Generic;
+using Infragistics.Web.AppStyling.CSS;
 
 namespace Infragistics.WebUI.UltraWebGrid.DocumentExport
 {
@@ -18,7 +19,7 @@ namespace Infragistics.WebUI.UltraWebGrid.DocumentExport
 
 			ArrayList parsedCss = CssAnalyzer.Analyze( css );
 			Hashtable declarations = CssAnalyzer.Parse(parsedCss);
-			Dictionary<string, CssClass> classes = CssAnalyzer.GetClasses( declarations );
+			Dictionary<string, CssClass> classes = new Dictionary<string, CssClass>(); foreach( DictionaryEntry entry in CssAnalyzer.GetClasses( declarations ) ) classes.Add( (string)entry.Key, (CssClass)entry.Value );
 			// Orders the parsed classes by their position in the source text. This relies on the
 			// parsed indexes being unique, because SortedList.Add throws on a duplicate key.
 			SortedList<int, string> sortedClasses = new SortedList<int, string>();
@@ -57,7 +58,7 @@ namespace Infragistics.WebUI.UltraWebGrid.DocumentExport
 			}
 		}
 
-		public void ApplyStyles( CssStyle style, List<string> selector, bool inheritBoxAttributes )
+		public void ApplyStyles( CssStyleObject style, List<string> selector, bool inheritBoxAttributes )
 		{
 			if( this.Count == 0 )
 				return;

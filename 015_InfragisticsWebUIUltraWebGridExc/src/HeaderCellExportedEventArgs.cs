@@ -1,0 +1,23 @@
+using System;
+using Infragistics.Documents.Excel;
+
+namespace Infragistics.WebUI.UltraWebGrid.ExcelExport
+{
+	/// <summary>
+	/// Raised after a column's header is written.
+	/// </summary>
+	public class HeaderCellExportedEventArgs : ExcelExportEventArgs
+	{
+		private readonly UltraGridColumn column;
+
+		public HeaderCellExportedEventArgs(UltraGridColumn column, Worksheet worksheet, int rowIndex, int columnIndex) : base(worksheet, rowIndex, columnIndex)
+		{
+			this.column = column;
+		}
+
+		public UltraGridColumn Column
+		{
+			get { return this.column; }
+		}
+	}
+}
