@@ -816,7 +816,7 @@ namespace Infragistics.WebUI.WebSchedule
 		{
 			// The style is persisted only when a style object exists and holds data, so an
 			// untouched style adds nothing to the markup.
-			return Style.HasData( base.GetSubObject( MonthStyleId ) as Style );
+			return Infragistics.WebUI.Shared.Style.HasData( base.GetSubObject( MonthStyleId ) as Style );
 		}
 
 		/// <summary>
@@ -875,7 +875,7 @@ namespace Infragistics.WebUI.WebSchedule
 		[EditorBrowsable( EditorBrowsableState.Never )]
 		protected bool ShouldSerializeMonthDayOfWeekHeaderStyle( )
 		{
-			return Style.HasData( base.GetSubObject( MonthDayOfWeekHeaderStyleId ) as Style );
+			return Infragistics.WebUI.Shared.Style.HasData( base.GetSubObject( MonthDayOfWeekHeaderStyleId ) as Style );
 		}
 
 		/// <summary>
@@ -1019,7 +1019,7 @@ namespace Infragistics.WebUI.WebSchedule
 		[EditorBrowsable( EditorBrowsableState.Never )]
 		protected bool ShouldSerializeNavigationButtonNextStyle( )
 		{
-			return Style.HasData( base.GetSubObject( NavigationButtonNextStyleId ) as Style );
+			return Infragistics.WebUI.Shared.Style.HasData( base.GetSubObject( NavigationButtonNextStyleId ) as Style );
 		}
 
 		/// <summary>
@@ -1032,7 +1032,7 @@ namespace Infragistics.WebUI.WebSchedule
 		[EditorBrowsable( EditorBrowsableState.Never )]
 		protected bool ShouldSerializeNavigationButtonPrevStyle( )
 		{
-			return Style.HasData( base.GetSubObject( NavigationButtonPrevStyleId ) as Style );
+			return Infragistics.WebUI.Shared.Style.HasData( base.GetSubObject( NavigationButtonPrevStyleId ) as Style );
 		}
 
 		/// <summary>
@@ -1109,7 +1109,7 @@ namespace Infragistics.WebUI.WebSchedule
 		[EditorBrowsable( EditorBrowsableState.Never )]
 		protected bool ShouldSerializeOtherMonthDayStyle( )
 		{
-			return Style.HasData( base.GetSubObject( OtherMonthDayStyleId ) as Style );
+			return Infragistics.WebUI.Shared.Style.HasData( base.GetSubObject( OtherMonthDayStyleId ) as Style );
 		}
 
 
@@ -1123,7 +1123,7 @@ namespace Infragistics.WebUI.WebSchedule
 		[EditorBrowsable( EditorBrowsableState.Never )]
 		protected bool ShouldSerializeOtherCompressedDayStyle( )
 		{
-			return Style.HasData( base.GetSubObject( OtherCompressedDayStyleId ) as Style );
+			return Infragistics.WebUI.Shared.Style.HasData( base.GetSubObject( OtherCompressedDayStyleId ) as Style );
 		}
 
 		/// <summary>
@@ -1136,7 +1136,7 @@ namespace Infragistics.WebUI.WebSchedule
 		[EditorBrowsable( EditorBrowsableState.Never )]
 		protected bool ShouldSerializeCompressedDayStyle( )
 		{
-			return Style.HasData( base.GetSubObject( CompressedDayStyleId ) as Style );
+			return Infragistics.WebUI.Shared.Style.HasData( base.GetSubObject( CompressedDayStyleId ) as Style );
 		}
 
 		/// <summary>
@@ -1225,7 +1225,7 @@ namespace Infragistics.WebUI.WebSchedule
 		[EditorBrowsable( EditorBrowsableState.Never )]
 		protected bool ShouldSerializeOtherMonthDayHeaderStyle( )
 		{
-			return Style.HasData( base.GetSubObject( OtherMonthDayHeaderStyleId ) as Style );
+			return Infragistics.WebUI.Shared.Style.HasData( base.GetSubObject( OtherMonthDayHeaderStyleId ) as Style );
 		}
 
 		/// <summary>
@@ -1280,7 +1280,7 @@ namespace Infragistics.WebUI.WebSchedule
         [EditorBrowsable(EditorBrowsableState.Never)]
         protected bool ShouldSerializeWeekNumberStyle()
         {
-            return Style.HasData(base.GetSubObject(WeekNumberStyleId) as Style);
+            return Infragistics.WebUI.Shared.Style.HasData(base.GetSubObject(WeekNumberStyleId) as Style);
         }
 
         /// <summary>

@@ -112,6 +112,8 @@ namespace Infragistics.WebUI.WebSchedule
 		internal Infragistics.WebUI.Shared.Style NavigationButtonStyle { get{ return this.titleBarRC.NavigationButtonStyle; } }
 		public StyleContext StyleContext { get{ return this.styleContext; } }
 
+		internal DateTime ActiveDate { get { return this.activeDate; } }
+
 		internal WebScheduleInfo ScheduleInfo
 		{
 			get{ return this.info; }

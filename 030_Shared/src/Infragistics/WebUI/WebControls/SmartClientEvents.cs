@@ -1,5 +1,7 @@
 using System;
+using System.Text;
 using System.Web.UI;
+using Infragistics.WebUI.Shared.Util;
 
 namespace Infragistics.WebUI.WebControls
 {
@@ -84,6 +86,28 @@ namespace Infragistics.WebUI.WebControls
 		protected virtual bool IsAutoPostBack(int indexOfClientEventName)
 		{
 			return false;
+		}
+
+		/// <summary>
+		/// The events as a script object: each event that has a handler or posts back, by name, as
+		/// [handler, posts back].
+		/// </summary>
+		internal string GetClientEventsScript()
+		{
+			StringBuilder script = new StringBuilder("{");
+			string[] names = this.GetClientEventNameList();
+			for (int i = 0; i < names.Length; i++)
+			{
+				string handler = this.GetValue(names[i], string.Empty);
+				bool postBack = this.IsAutoPostBack(i);
+				if (handler.Length == 0 && !postBack)
+					continue;
+				if (script.Length > 1)
+					script.Append(",");
+				script.Append(ClientScript.ToJavaScriptString(names[i])).Append(":[")
+					.Append(ClientScript.ToJavaScriptString(handler)).Append(",").Append(postBack ? "true" : "false").Append("]");
+			}
+			return script.Append("}").ToString();
 		}
 
 		#endregion Methods

@@ -1,0 +1,13 @@
+namespace Infragistics.WebUI.Shared.AppStyling
+{
+	/// <summary>
+	/// The names of the controls' kinds in the style sets; a style set holds "ig_" and the name in
+	/// lower case, ".css", for each.
+	/// </summary>
+	public static class StyleInfoNames
+	{
+		public const string WebDayView = "WebDayView";
+		public const string WebMonthView = "WebMonthView";
+		public const string WebDateChooser = "WebDateChooser";
+	}
+}
