@@ -185,7 +185,7 @@ namespace Infragistics.WebUI.WebSchedule
 			DateTime date = value is DateTime ? (DateTime)value : chooser.ValueAsDate();
 			string[] dayNames = new string[7];
 			for (int i = 0; i < 7; i++)
-				dayNames[i] = format.GetAbbreviatedDayName((DayOfWeek)i);
+				dayNames[i] = format.GetDayName((DayOfWeek)i);
 			string[] monthNames = new string[12];
 			Array.Copy(format.MonthNames, monthNames, 12);
 
