@@ -82,7 +82,7 @@ namespace Infragistics.WebUI.WebSchedule
 			writer.AddAttribute(HtmlTextWriterAttribute.Id, view.ClientID + "_" + WebDayView.ClientScrollDIV);
 			writer.AddAttribute(WebDayView.ClientAttrID, WebDayView.ClientScrollDIV);
 			writer.AddStyleAttribute(HtmlTextWriterStyle.Overflow, "auto");
-			int height = view.Height.Type == System.Web.UI.WebControls.UnitType.Pixel ? Math.Max(SlotHeight, (int)view.Height.Value - 3 * SlotHeight) : WebDayView.DefaultHeightForPercentInNotIE;
+			int height = !view.Height.IsEmpty && view.Height.Type == System.Web.UI.WebControls.UnitType.Pixel ? Math.Max(SlotHeight, (int)view.Height.Value - 3 * SlotHeight) : WebDayView.DefaultHeightForPercentInNotIE;
 			writer.AddStyleAttribute(HtmlTextWriterStyle.Height, height + "px");
 			writer.RenderBeginTag(HtmlTextWriterTag.Div);
 			this.RenderSlots(writer, labels);

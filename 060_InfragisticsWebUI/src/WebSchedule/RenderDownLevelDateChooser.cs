@@ -47,7 +47,10 @@ namespace Infragistics.WebUI.WebSchedule
 			{
 				panel.CssClass = "igdc_DropDown";
 				if (chooser.calendar != null)
+				{
+					chooser.calendar.SelectedDate = chooser.ValueAsDate();
 					chooser.calendar.pickedByScript = false;
+				}
 				panel.RenderControl(output);
 			}
 			output.RenderEndTag();

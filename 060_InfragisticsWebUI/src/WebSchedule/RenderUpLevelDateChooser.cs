@@ -132,7 +132,10 @@ namespace Infragistics.WebUI.WebSchedule
 				panel.Style[HtmlTextWriterStyle.Display] = chooser.ShowDropDown || ((ICanDropDown)chooser).DropDownVisible ? "block" : "none";
 				panel.CssClass = "igdc_DropDown";
 				if (chooser.calendar != null)
+				{
+					chooser.calendar.SelectedDate = chooser.ValueAsDate();
 					chooser.calendar.pickedByScript = true;
+				}
 				if (chooser.cssStrings == null && !chooser.globalCssRendered)
 					panel.Style.Value = panel.Style.Value + chooser.DropDownStyle.GetStyleAttributes(null).Value;
 				panel.RenderControl(output);

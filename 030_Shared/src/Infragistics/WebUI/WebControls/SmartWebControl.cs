@@ -42,6 +42,12 @@ namespace Infragistics.WebUI.WebControls
 
 		private WebAgent webAgent;
 		private Hashtable subObjects;
+
+		/// <summary>
+		/// States loaded for sub-objects the control had not made; each is handed on when the
+		/// sub-object is set.
+		/// </summary>
+		private Hashtable pendingSubStates;
 		private UltraLicense license;
 		private ArrayList postedEvents;
 
@@ -180,7 +186,14 @@ namespace Infragistics.WebUI.WebControls
 			if (this.subObjects == null)
 				this.subObjects = new Hashtable();
 			this.subObjects[id] = subObject;
-			if (subObject != null && this.IsTrackingViewState)
+			if (subObject == null)
+				return;
+			if (this.pendingSubStates != null && this.pendingSubStates.ContainsKey(id))
+			{
+				subObject.LoadViewState(this.pendingSubStates[id]);
+				this.pendingSubStates.Remove(id);
+			}
+			if (this.IsTrackingViewState)
 				subObject.TrackViewState();
 		}
 
@@ -277,8 +290,7 @@ namespace Infragistics.WebUI.WebControls
 		{
 			if (this.ID != null)
 				writer.AddAttribute(HtmlTextWriterAttribute.Id, this.ClientID);
-			if (this.ControlStyleCreated)
-				this.WebAgent.StyleContext.ApplyStyles(writer, this.ControlStyle as Infragistics.WebUI.Shared.Style);
+			this.WebAgent.StyleContext.ApplyStyles(writer, this.ControlStyle as Infragistics.WebUI.Shared.Style);
 			if (this.ToolTip.Length > 0)
 				writer.AddAttribute(HtmlTextWriterAttribute.Title, this.ToolTip);
 			foreach (string key in this.Attributes.Keys)
@@ -339,7 +351,8 @@ namespace Infragistics.WebUI.WebControls
 
 		/// <summary>
 		/// Loads the control's values and, by id, the states of its sub-objects, making those the
-		/// control has not made yet through CreateSubObject.
+		/// control has not made yet through CreateSubObject; a state no sub-object takes yet waits
+		/// for the sub-object to be set.
 		/// </summary>
 		protected override void LoadViewState(object savedState)
 		{
@@ -358,6 +371,12 @@ namespace Infragistics.WebUI.WebControls
 					subObject = this.CreateSubObject(id);
 				if (subObject != null)
 					subObject.LoadViewState(entry.Value);
+				else
+				{
+					if (this.pendingSubStates == null)
+						this.pendingSubStates = new Hashtable();
+					this.pendingSubStates[id] = entry.Value;
+				}
 			}
 		}
 
