@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using System.Web;
 using System.Web.UI;
 using Infragistics.WebUI.Shared;
 using Infragistics.WebUI.WebSchedule;
@@ -201,10 +202,10 @@ namespace WebUI.Tests
 			var handler = (IPostBackDataHandler)info;
 			var posted = new NameValueCollection();
 
-			posted["info"] = "<WebScheduleInfo><ClientState ActiveDay=\"2024-3-8\" /></WebScheduleInfo>";
+			posted["info"] = HttpUtility.UrlEncode("<WebScheduleInfo><ClientState ActiveDay=\"2024-3-8\" /></WebScheduleInfo>");
 			Assert.False(handler.LoadPostData("info", posted));
 			Assert.Equal(new DateTime(2024, 3, 8), info.ActiveDay);
-			posted["info"] = "<WebScheduleInfo><ClientState ActiveDay=\"2024-3-9\" /></WebScheduleInfo>";
+			posted["info"] = HttpUtility.UrlEncode("<WebScheduleInfo><ClientState ActiveDay=\"2024-3-9\" /></WebScheduleInfo>");
 			handler.LoadPostData("info", posted);
 			Assert.Equal(new DateTime(2024, 3, 8), info.ActiveDay);
 			Assert.Equal(new object[] { 8, 9 }, changing.ToArray());
@@ -213,7 +214,7 @@ namespace WebUI.Tests
 			Assert.Equal(new DateTime(2024, 3, 8), info.ActiveDay);
 
 			// The month view's posted state names the month it shows.
-			posted["month"] = "<WebMonthView><ControlState CurrentMonth=\"2024:4:1\" /></WebMonthView>";
+			posted["month"] = HttpUtility.UrlEncode("<WebMonthView><ControlState CurrentMonth=\"2024:4:1\" /></WebMonthView>");
 			((IPostBackDataHandler)month).LoadPostData("month", posted);
 			Assert.Contains("April 2024", Render(month));
 		}

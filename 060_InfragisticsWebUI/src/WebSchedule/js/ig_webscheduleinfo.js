@@ -22,7 +22,7 @@ ig_WebScheduleInfo.prototype.navigate = function (view, date, extra) {
 	var day = date.getFullYear() + "-" + (date.getMonth() + 1) + "-" + date.getDate();
 	var field = document.getElementById(this.id + "_data");
 	if (field)
-		field.value = "<WebScheduleInfo><ClientState ActiveDay=\"" + day + "\"/></WebScheduleInfo>";
+		field.value = encodeURIComponent("<WebScheduleInfo><ClientState ActiveDay=\"" + day + "\"/></WebScheduleInfo>");
 	var info = this;
 	var arg = "operation=Navigate&requestType=html&id=" + encodeURIComponent(view.id) + "&ActiveDay=" + day + (extra || "");
 	WebForm_DoCallback(this.uniqueId, arg, ig_callbackDone, {

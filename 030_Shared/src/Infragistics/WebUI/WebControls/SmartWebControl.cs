@@ -385,15 +385,16 @@ namespace Infragistics.WebUI.WebControls
 		#region Post back
 
 		/// <summary>
-		/// The client state posted for the control, as the nodes of an XML element (the hidden
-		/// field the renderer writes under the control's UniqueID): each node goes to
-		/// OnLoadPostControlState, which lists the events to raise.
+		/// The client state posted for the control, as the nodes of an XML element, URL-encoded
+		/// (in the hidden field the renderer writes under the control's UniqueID): each node goes
+		/// to OnLoadPostControlState, which lists the events to raise.
 		/// </summary>
 		bool IPostBackDataHandler.LoadPostData(string postDataKey, NameValueCollection postCollection)
 		{
 			string data = postCollection[postDataKey];
 			if (data == null || data.Trim().Length == 0)
 				return false;
+			data = HttpUtility.UrlDecode(data);
 			XmlDocument document = new XmlDocument();
 			document.XmlResolver = null;
 			try
