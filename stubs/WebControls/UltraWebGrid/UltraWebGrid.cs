@@ -10,6 +10,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Xml;
 using Infragistics.WebUI.Shared;
+using Style = System.Web.UI.WebControls.Style;
 
 namespace Infragistics.WebUI.UltraWebGrid
 {
@@ -88,6 +89,31 @@ namespace Infragistics.WebUI.UltraWebGrid
 		string IProvideAppStyling.StyleSheetFileName
 		{
 			get { return "ig_grid.css"; }
+			set { }
+		}
+
+		string IProvideAppStyling.StylePrefix
+		{
+			get { return "igg_"; }
+			set { }
+		}
+
+		ParsedStyleCollection IProvideAppStyling.ParsedStyles { get; set; }
+
+		void IProvideAppStyling.DesignRefresh(bool enableAppStyling, string styleSetName, string styleSetPath)
+		{
+			this.EnableAppStyling = enableAppStyling ? DefaultableBoolean.True : DefaultableBoolean.False;
+			this.StyleSetName = styleSetName;
+			this.StyleSetPath = styleSetPath;
+		}
+
+		string IProvideAppStyling.ResolveImageUrl(string url)
+		{
+			return this.ResolveUrl(url);
+		}
+
+		void IProvideAppStyling.InitializeStyles()
+		{
 		}
 
 		public string StyleSetPathResolved
