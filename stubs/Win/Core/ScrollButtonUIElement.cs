@@ -1,0 +1,13 @@
+// Stands in for the WinForms control suite's scroll (spin) button element.
+using System.Drawing;
+
+namespace Infragistics.Win
+{
+	public class ScrollButtonUIElement : UIElement
+	{
+		public ScrollButtonUIElement(UIElement parent, Rectangle rect, object context)
+			: base(parent, rect, context)
+		{
+		}
+	}
+}
