@@ -166,7 +166,7 @@ namespace Infragistics.Web.AppStyling
 	    {
 	        #region Resource Manager
 
-	        System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(TabbedColorSelector));
+	        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TabbedColorSelector));
 
 	        #endregion // Resource Manager
 

@@ -9,5 +9,7 @@ namespace Infragistics.WebUI.Shared.AppStyling
 		public const string WebDayView = "WebDayView";
 		public const string WebMonthView = "WebMonthView";
 		public const string WebDateChooser = "WebDateChooser";
+		public const string Grid = "Grid";
+		public const string NumericJumpList = "NumericJumpList";
 	}
 }
