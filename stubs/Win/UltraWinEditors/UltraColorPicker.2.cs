@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-	public partial class UltraColorPicker
+	public partial class UltraColorPicker : ISupportInitialize
 	{
 		/// <summary>
 		/// Raised before the colour drop-down opens; cancelling keeps it closed.
@@ -33,6 +33,14 @@ namespace Infragistics.Win.UltraWinEditors
 			if (this.BeforeDropDown != null)
 				this.BeforeDropDown(this, e);
 			return e.Cancel;
+		}
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
 		}
 	}
 }

@@ -24,6 +24,84 @@ namespace Infragistics.Win.UltraWinEditors
 
 		public bool AlwaysInEditMode { get; set; }
 
+		private bool isNullValue;
+
+		/// <summary>
+		/// True while a Nullable editor holds no value (Value is DBNull and NullText shows).
+		/// </summary>
+		private bool IsNullValue
+		{
+			get { return this.Nullable && this.isNullValue; }
+		}
+
+		/// <summary>
+		/// Takes null or DBNull as no value when the editor is Nullable; false when value is to be
+		/// set as a number.
+		/// </summary>
+		private bool SetNullValue(object value)
+		{
+			bool isNull = this.Nullable && (value == null || value is DBNull);
+			if (isNull == this.isNullValue)
+			{
+				if (isNull)
+					this.UpdateEditText();
+				return isNull;
+			}
+			this.isNullValue = isNull;
+			this.UpdateEditText();
+			if (isNull)
+				this.OnValueChanged(EventArgs.Empty);
+			return isNull;
+		}
+
+		protected override void UpdateEditText()
+		{
+			if (this.IsNullValue)
+				this.Text = this.NullText ?? string.Empty;
+			else
+				base.UpdateEditText();
+		}
+
+		protected override void ValidateEditText()
+		{
+			if (this.Nullable && this.Text.Trim().Length == 0)
+				this.SetNullValue(null);
+			else
+			{
+				bool wasNull = this.IsNullValue;
+				this.isNullValue = false;
+				base.ValidateEditText();
+				if (wasNull)
+					this.OnValueChanged(EventArgs.Empty);
+			}
+		}
+
+		/// <summary>
+		/// A spin from no value lands on the minimum.
+		/// </summary>
+		public override void UpButton()
+		{
+			if (!this.LeaveNullValue())
+				base.UpButton();
+		}
+
+		public override void DownButton()
+		{
+			if (!this.LeaveNullValue())
+				base.DownButton();
+		}
+
+		private bool LeaveNullValue()
+		{
+			if (!this.IsNullValue)
+				return false;
+			this.isNullValue = false;
+			base.Value = this.Minimum;
+			this.UpdateEditText();
+			this.OnValueChanged(EventArgs.Empty);
+			return true;
+		}
+
 		/// <summary>
 		/// value as the NumericType's type.
 		/// </summary>

@@ -33,6 +33,8 @@ namespace Infragistics.Win.UltraWinEditors
 		{
 			get
 			{
+				if (this.IsNullValue)
+					return DBNull.Value;
 				decimal v = base.Value;
 				switch (this.numericType)
 				{
@@ -44,7 +46,7 @@ namespace Infragistics.Win.UltraWinEditors
 						return (int)v;
 				}
 			}
-			set { base.Value = value == null || value is DBNull ? this.Minimum : Math.Min(this.Maximum, Math.Max(this.Minimum, Convert.ToDecimal(value))); }
+			set { if (!this.SetNullValue(value)) base.Value = value == null || value is DBNull ? this.Minimum : Math.Min(this.Maximum, Math.Max(this.Minimum, Convert.ToDecimal(value))); }
 		}
 
 		public object MinValue

@@ -1,0 +1,106 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.IO;
+using System.Web.UI.WebControls;
+using Infragistics.Web.AppStyling.CSS;
+using Xunit;
+
+namespace WebAppStylist.Tests
+{
+	public class CssTests
+	{
+		const string Sheet =
+			"/* grid */\r\n" +
+			"@import url(base.css);\r\n" +
+			".igg_Row { color: red !important; border: 1px solid #ff0000; font: bold 12px Arial, sans-serif; background: #eeeeee url(images/bg.gif) repeat-x; zoom: 1 !important; }\r\n" +
+			".igg_Header:hover\r\n{\r\n\tbackground-color:Blue;\r\n\tpadding:2px 4px;\r\n}\r\n" +
+			".broken { color red; width:10px; }\r\n";
+
+		[Fact]
+		public void AnalyzerGivesTheClassTableWithTypedAttributes()
+		{
+			Hashtable classes = CssAnalyzer.GetClasses(CssAnalyzer.Parse(CssAnalyzer.Analyze(Sheet)));
+
+			Assert.Equal(new[] { ".broken", ".igg_header:hover", ".igg_row" }, Sorted(classes.Keys));
+			CssClass row = (CssClass)classes[".igg_row"];
+			Assert.Equal(".igg_Row", row.ClassName);
+			Assert.Equal(0, row.Index);
+			Assert.Equal("/* grid */|", row.Comments);
+			Assert.Equal("@import url(base.css);|", row.AtBlock);
+
+			CssStyleObject style = row.Style;
+			Assert.Equal(Color.Red.ToArgb(), style.Color.ToArgb());
+			Assert.Equal(Infragistics.Web.AppStyling.CSS.BorderStyle.Solid, style.Border.Style);
+			Assert.Equal(Unit.Pixel(1), style.Border.Width);
+			Assert.Equal(Color.Red.ToArgb(), style.Border.Color.ToArgb());
+			Assert.Equal(FontWeight.Bold, style.Font.WeightEnum);
+			Assert.Equal(Unit.Pixel(12), style.Font.SizeUnit);
+			Assert.Equal(2, style.Font.Family.Count);
+			Assert.Equal(ColorTranslator.FromHtml("#eeeeee").ToArgb(), style.Background.Color.ToArgb());
+			Assert.Equal(BackgroundRepeat.Repeat_X, style.Background.Repeat);
+			Assert.Contains("images/bg.gif", style.Background.Image);
+
+			// An attribute the style model has no place for is kept as written, with its !important.
+			Assert.Contains("zoom: 1 !important;", style.ToString());
+
+			CssClass hover = (CssClass)classes[".igg_header:hover"];
+			Assert.Equal(1, hover.Index);
+			Assert.Equal(Color.Blue.ToArgb(), hover.Style.Background.Color.ToArgb());
+			// A two-value padding gives its values to the top and the right side, in that order.
+			Assert.Equal(Unit.Pixel(2), hover.Style.Padding.Top);
+			Assert.Equal(Unit.Pixel(4), hover.Style.Padding.Right);
+			Assert.True(hover.Style.Padding.Bottom.IsEmpty);
+
+			// A declaration without its colon swallows what follows up to the next colon: the
+			// colour takes the width's value and the width is gone.
+			string broken = ((CssClass)classes[".broken"]).GetCssString();
+			Assert.Contains("color: 10px;", broken);
+			Assert.DoesNotContain("width", broken);
+		}
+
+		[Fact]
+		public void StyleSheetWritesTheFileBackInSourceOrderWithAnEditedClassChanged()
+		{
+			string file = Path.GetTempFileName();
+			try
+			{
+				File.WriteAllText(file, Sheet);
+				StyleSheet sheet = new StyleSheet(file);
+
+				string text = sheet.ToString();
+				int import = text.IndexOf("@import url(base.css);");
+				int comment = text.IndexOf("/* grid */");
+				int row = text.IndexOf(".igg_Row\r\n{");
+				int hover = text.IndexOf(".igg_Header:hover\r\n{");
+				int broken = text.IndexOf(".broken\r\n{");
+				Assert.True(import >= 0 && import < comment && comment < row && row < hover && hover < broken, text);
+
+				CssClass edited = (CssClass)sheet.Classes[".igg_header:hover"];
+				edited.LoadCss("color:green; text-align:center");
+				File.WriteAllText(file, sheet.ToString());
+
+				StyleSheet reread = new StyleSheet(file);
+				string css = ((CssClass)reread.Classes[".igg_header:hover"]).GetCssString();
+				Assert.Contains("color:Green;", css);
+				Assert.Contains("text-align:center;", css);
+				Assert.DoesNotContain("padding", css);
+				string untouched = ((CssClass)reread.Classes[".igg_row"]).GetCssString();
+				Assert.Contains("border:solid 1px Red;", untouched);
+				Assert.Contains("zoom: 1 !important;", untouched);
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+
+		static string[] Sorted(ICollection keys)
+		{
+			string[] a = new string[keys.Count];
+			keys.CopyTo(a, 0);
+			Array.Sort(a, StringComparer.Ordinal);
+			return a;
+		}
+	}
+}
