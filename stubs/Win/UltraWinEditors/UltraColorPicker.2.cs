@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-	public partial class UltraColorPicker : ISupportInitialize
+	public partial class UltraColorPicker
 	{
 		/// <summary>
 		/// Raised before the colour drop-down opens; cancelling keeps it closed.
@@ -33,14 +33,6 @@ namespace Infragistics.Win.UltraWinEditors
 			if (this.BeforeDropDown != null)
 				this.BeforeDropDown(this, e);
 			return e.Cancel;
-		}
-
-		public void BeginInit()
-		{
-		}
-
-		public void EndInit()
-		{
 		}
 	}
 }

@@ -1,11 +1,10 @@
 // Stands in for the WinForms control suite's font name editor: its drop-down style and selection event.
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-	public partial class UltraFontNameEditor : ISupportInitialize
+	public partial class UltraFontNameEditor
 	{
 		private DropDownStyle dropDownStyle;
 
@@ -31,14 +30,6 @@ namespace Infragistics.Win.UltraWinEditors
 			base.OnSelectedIndexChanged(e);
 			if (this.SelectionChanged != null)
 				this.SelectionChanged(this, EventArgs.Empty);
-		}
-
-		public void BeginInit()
-		{
-		}
-
-		public void EndInit()
-		{
 		}
 	}
 }
