@@ -6,6 +6,7 @@ using System.Web.UI.WebControls;
 using Infragistics.Web.UI.Framework;
 namespace Infragistics.Web.UI.LayoutControls
 {
+    namespace Superseded {
     /// <summary>
     /// Specifies which direction the <see cref="WebPanel"/> can be expanded and collapsed?.
     /// </summary>
@@ -49,6 +50,7 @@ namespace Infragistics.Web.UI.LayoutControls
     /// <param name="sender">The <see cref="WebPanel"/> that raised the event.</param>
     /// <param name="e">A <see cref="WebPanelStateChangedEventArgs"/> that contains the event data.</param>
     public delegate void WebPanelStateChangedEventHandler(object sender, WebPanelStateChangedEventArgs e);
+    }
 
     /// <summary>
     /// Provides data for the StateChanged event of the <see cref="WebPanel"/> control (See: <see cref="WebPanel.StateChanged"/>.)

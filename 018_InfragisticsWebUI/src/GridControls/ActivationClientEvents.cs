@@ -102,7 +102,7 @@ namespace Infragistics.Web.UI.GridControls
         #region Protected / Internal Methods
 
         #region PostBackAction
-        protected override GridControls.AutoPostBackFlag PostBackAction( int indexOfClientEventName )
+        protected override Framework.AutoPostBackFlag PostBackAction( int indexOfClientEventName )
         {
             // Only the changed event can post back; the changing event goes to the base class's
             // handling.
@@ -112,13 +112,13 @@ namespace Infragistics.Web.UI.GridControls
                     // With the server flag off, no postback happens even when a handler name is
                     // set.
                     if ( !this._activation.AutoPostBackFlags.ActiveCellChanged )
-                        return GridControls.AutoPostBackFlag.Off;
+                        return Framework.AutoPostBackFlag.Off;
 
                     // An AJAX-enabled grid uses a partial-page postback; otherwise the whole page
                     // posts back.
                     return this.Grid.EnableAjax ?
-                        GridControls.AutoPostBackFlag.Async :
-                        GridControls.AutoPostBackFlag.On;
+                        Framework.AutoPostBackFlag.Async :
+                        Framework.AutoPostBackFlag.On;
             }
 
             return base.PostBackAction( indexOfClientEventName );

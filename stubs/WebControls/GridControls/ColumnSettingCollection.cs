@@ -1,0 +1,42 @@
+// Stands in for a behavior's column settings: one setting per grid column, found by column key.
+using System;
+using Infragistics.Web.UI.Framework;
+
+namespace Infragistics.Web.UI.GridControls
+{
+	public class ColumnSettingCollection : ObjectCollection
+	{
+		private WebDataGrid _grid;
+
+		public ColumnSettingCollection()
+		{
+		}
+
+		public ColumnSettingCollection(WebDataGrid grid)
+		{
+			_grid = grid;
+		}
+
+		public WebDataGrid Grid
+		{
+			get { return _grid; }
+			internal set { _grid = value; }
+		}
+
+		/// <summary>
+		/// The setting of the column with this key; null when there is none.
+		/// </summary>
+		public ColumnSetting this[string columnKey]
+		{
+			get
+			{
+				foreach (ColumnSetting setting in this.InnerList)
+				{
+					if (string.Equals(setting.ColumnKey, columnKey, StringComparison.CurrentCultureIgnoreCase))
+						return setting;
+				}
+				return null;
+			}
+		}
+	}
+}
