@@ -255,7 +255,7 @@ namespace Infragistics.Web.UI.LayoutControls
 
             // Designer region 0 is the button; the contents area uses region 1.
             writer.AddAttribute(DesignerRegion.DesignerRegionAttributeName, "0");
-            _webPanel.Header.ExpansionIndicatior.Render(writer);
+            _webPanel.Header.ExpansionIndicatior.Render(writer, !_webPanel.Expanded);
 
             writer.RenderEndTag(); 
         }
@@ -395,7 +395,7 @@ namespace Infragistics.Web.UI.LayoutControls
             AddXAttribute(writer, "mkr", "Button");
 
             writer.AddAttribute(DesignerRegion.DesignerRegionAttributeName, "0");
-            _webPanel.Header.ExpansionIndicatior.Render(writer);
+            _webPanel.Header.ExpansionIndicatior.Render(writer, !_webPanel.Expanded);
 
             writer.RenderEndTag(); 
         }

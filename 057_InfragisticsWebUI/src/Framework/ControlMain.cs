@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Reflection;
 using System.Web.UI;
+using System.Web.UI.Design;
 using System.Web.UI.WebControls;
 
 namespace Infragistics.Web.UI.Framework
@@ -25,6 +27,18 @@ namespace Infragistics.Web.UI.Framework
 		#endregion // Members
 
 		#region Constructor
+
+		/// <summary>
+		/// Renderers mark their designer regions with DesignerRegion.DesignerRegionAttributeName,
+		/// which Mono's System.Design leaves null (an attribute with no name cannot be written); it
+		/// is given the name the design host reads.
+		/// </summary>
+		static ControlMain()
+		{
+			FieldInfo field = typeof(DesignerRegion).GetField("DesignerRegionAttributeName", BindingFlags.Public | BindingFlags.Static);
+			if (field != null && field.GetValue(null) == null)
+				field.SetValue(null, "_designerregion");
+		}
 
 		protected ControlMain()
 		{
