@@ -904,6 +904,8 @@ namespace Infragistics.Web.UI.EditorControls
                 // ToOption supplies the client-side literal; the result looks like
                 // allowedExtensions:<literal>.
                 options += string.Format("allowedExtensions:{0}", ((IJQueryOption)AllowedExtensions).ToOption());
+                // The upload module refuses, on the server too, the files these extensions leave out.
+                UploadProgressManager.Instance.SetAllowedExtensions(ClientControlId, AllowedExtensions);
             }
 
             if (_extensionIcons != null && FileExtensionIcons.Count > 0)

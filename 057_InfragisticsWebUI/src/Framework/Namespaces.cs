@@ -7,6 +7,7 @@ namespace Infragistics.Web.Shared.Controls.Design { }
 namespace Infragistics.Web.UI.Core { }
 namespace Infragistics.Web.UI.Editors { }
 namespace Infragistics.Web.UI.Internal { }
+namespace Infragistics.Web.UI.JQueryControls { }
 namespace Infragistics.Web.UI.Layout { }
 namespace Infragistics.Web.UI.NullableTypes { }
 namespace Infragistics.Web.UI.Shared { }
