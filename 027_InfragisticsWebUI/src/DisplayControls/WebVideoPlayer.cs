@@ -580,8 +580,8 @@ namespace Infragistics.Web.UI.DisplayControls
 				options += "sources:" + ((IJQueryOption)this.Sources).ToOption();
 			}
 
-			// The format is written only when it is non-empty and differs from the default. The
-			// value is appended as it stands, with no quoting added here.
+			// The format is written only when it is non-empty and differs from the default, as a
+			// quoted script string.
 			if (!string.IsNullOrEmpty(this.ProgressLabelFormat) && this.ProgressLabelFormat != PROGRESS_LABEL_DEFAULT)
 			{
 				if (options.Length > 0)
@@ -589,7 +589,7 @@ namespace Infragistics.Web.UI.DisplayControls
 					options += ",";
 				}
 
-				options += "progressLabelFormat:" + this.ProgressLabelFormat;
+				options += "progressLabelFormat:'" + HttpUtility.JavaScriptStringEncode(this.ProgressLabelFormat) + "'";
 			}
 
 			// The field is checked first so that an unused collection is never created just to be
