@@ -42,6 +42,12 @@ namespace DesignHost
 
 		/// <summary>A page to design, whose controls' designers are in the given assemblies.</summary>
 		public DesignSession(params Assembly[] designers)
+			: this(Environment.CurrentDirectory, designers)
+		{
+		}
+
+		/// <summary>A page of the web site in the folder given, whose controls' designers are in the given assemblies.</summary>
+		public DesignSession(string webRoot, params Assembly[] designers)
 		{
 			foreach (Assembly assembly in designers)
 				if (!designerAssemblies.Contains(assembly))
@@ -49,6 +55,7 @@ namespace DesignHost
 			ServiceContainer services = new ServiceContainer();
 			services.AddService(typeof(IUIService), UI);
 			services.AddService(typeof(IWindowsFormsEditorService), Editor);
+			services.AddService(typeof(System.Web.UI.Design.IWebApplication), new WebApplication(webRoot));
 			Surface = new DesignSurface(services);
 			Surface.BeginLoad(typeof(Page));
 			if (!Surface.IsLoaded)
