@@ -1,9 +1,10 @@
 using System;
 
-namespace Infragistics.Web.UI.Design
+namespace Infragistics.Web.UI
 {
 	/// <summary>
-	/// The editor a designer command opens in the designer dialog.
+	/// The editor a designer command opens in the designer dialog (the Web.UI designers and the
+	/// jQuery control designers share it).
 	/// </summary>
 	public enum ComponentEditorCommand
 	{
@@ -21,5 +22,13 @@ namespace Infragistics.Web.UI.Design
 		AddDataView,
 		AddDataRelation,
 		EditDataRelation,
+		EditSourcesCollection,
+		EditBannersCollection,
+		EditBookmarksCollection,
+		EditRelatedVideosCollection,
+		EditEmbeddedCommercialsCollection,
+		EditLinkedSourcesCollection,
+		EditExtensionsCollection,
+		EditExtensionIconsCollection,
 	}
 }

@@ -1,6 +1,6 @@
 using System;
 
-namespace Infragistics.Web.UI.Design
+namespace Infragistics.Web.UI
 {
 	/// <summary>
 	/// A designer that opens the shared editor dialog for a command and applies what it edited.

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 
-namespace Infragistics.Web.UI.Design
+namespace Infragistics.Web.UI
 {
 	/// <summary>
 	/// What the collection editors ask of the collection they edit: its items, their texts, adding,

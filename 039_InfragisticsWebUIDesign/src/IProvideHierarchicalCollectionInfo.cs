@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 
-namespace Infragistics.Web.UI.Design
+namespace Infragistics.Web.UI
 {
 	/// <summary>
 	/// What the hierarchical collection editor asks of a tree of items: children, adding a child and
