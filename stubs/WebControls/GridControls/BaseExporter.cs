@@ -10,7 +10,7 @@ namespace Infragistics.Web.UI.GridControls
 	/// exported and how the result reaches the browser. Its licence is the one it was validated
 	/// with, none until then.
 	/// </summary>
-	[Designer("Infragistics.Web.UI.Design.BaseExporterDesigner, Infragistics.Web.Design")]
+	[Designer("Infragistics.Web.UI.Design.BaseExporterDesigner, WebUI.Design")]
 	public class BaseExporter : Control, IUltraLicensedComponent
 	{
 		private UltraLicense _license;
