@@ -13,7 +13,7 @@ namespace Allabex.Web.MCUB
         private Logger()
         {
             XmlConfigurator.Configure(new FileInfo(HttpContext.Current.Server.MapPath("log.config")));
-            log = LogManager.GetLogger("WebBudget.Logging");
+            log = log4net.LogManager.GetLogger("WebBudget.Logging");
 
         }
         public static Logger Current

@@ -1,0 +1,16 @@
+// Stands in for the chart control's settings of one axis.
+using Infragistics.UltraChart.Shared.Styles;
+namespace Infragistics.UltraChart.Resources.Appearance
+{
+	public class AxisAppearance
+	{
+		private readonly AxisLabelAppearance labels = new AxisLabelAppearance();
+
+		public AxisLabelAppearance Labels
+		{
+			get { return this.labels; }
+		}
+
+		public LineCapStyle LineEndCapStyle { get; set; }
+	}
+}
