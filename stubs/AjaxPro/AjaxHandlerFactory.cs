@@ -19,7 +19,7 @@ namespace AjaxPro
 			string name = Path.GetFileNameWithoutExtension(context.Request.FilePath);
 			if (string.Compare(name, "core", true) == 0)
 				return new ScriptHandler(null);
-			Type type = BuildManager.GetType(name, false, true);
+			Type type = FindType(name);
 			if (type == null)
 				throw new HttpException(404, "Type not found: " + name);
 			if (requestType != "POST")
@@ -39,6 +39,25 @@ namespace AjaxPro
 				default:
 					return new AjaxMethodHandler(type, method);
 			}
+		}
+
+		/// <summary>
+		/// The type of a "&lt;type&gt;,&lt;assembly&gt;" name among the application's assemblies.
+		/// </summary>
+		private static Type FindType(string name)
+		{
+			int comma = name.IndexOf(',');
+			string typeName = comma < 0 ? name : name.Substring(0, comma).Trim();
+			string assemblyName = comma < 0 ? null : name.Substring(comma + 1).Trim();
+			foreach (Assembly assembly in BuildManager.GetReferencedAssemblies())
+			{
+				if (assemblyName != null && string.Compare(assembly.GetName().Name, assemblyName, true) != 0)
+					continue;
+				Type type = assembly.GetType(typeName, false, true);
+				if (type != null)
+					return type;
+			}
+			return null;
 		}
 
 		public void ReleaseHandler(IHttpHandler handler)

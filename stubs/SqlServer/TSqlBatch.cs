@@ -477,6 +477,10 @@ namespace SqlServer
 					tokens.RemoveRange(next, close - next + 1);
 					sql.Append(t.Text);
 				}
+				else if (t.Is("INSERT") && next < tokens.Count && !tokens[next].Is("INTO"))
+					sql.Append("INSERT INTO");
+				else if (t.Is("DELETE") && next < tokens.Count && !tokens[next].Is("FROM"))
+					sql.Append("DELETE FROM");
 				else if (t.Is("INTO") && next < tokens.Count && tokens[next].Text.StartsWith("\"#"))
 					sql.Append("INTO TEMP");
 				else if (call && t.Is("ISNULL"))
