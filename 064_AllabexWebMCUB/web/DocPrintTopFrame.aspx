@@ -1,0 +1,14 @@
+<%@ Page Language="C#" Inherits="Allabex.Web.MCUB.DocPrintTopFrame" Theme="" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title>Печать документа</title>
+</head>
+<body>
+    <form id="form1" runat="server">
+        <asp:Literal ID="Text0" runat="server" />
+        <asp:Literal ID="doc_link" runat="server" />
+        <asp:Literal ID="doc_base" runat="server" />
+    </form>
+</body>
+</html>
