@@ -8,7 +8,7 @@ namespace Infragistics.WebUI.WebNavBar
 	/// A bar of buttons that move through pages or rows; its client-side events are kept in its own
 	/// view state bag.
 	/// </summary>
-	public class WebNavBar : WebControl
+	public partial class WebNavBar : WebControl
 	{
 		private ClientSideEvents clientSideEvents;
 

@@ -7,7 +7,7 @@ namespace Infragistics.Win
 	/// <summary>
 	/// Drawing helpers.
 	/// </summary>
-	public static class DrawUtility
+	public static partial class DrawUtility
 	{
 		/// <summary>
 		/// Converts pixels to points (1/72 inch) at the screen's horizontal (isX) or vertical resolution.

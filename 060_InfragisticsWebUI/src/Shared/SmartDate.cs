@@ -7,7 +7,7 @@ namespace Infragistics.WebUI.Shared
 	/// in place (Value, Day) and compared and added to like a DateTime.
 	/// </summary>
 	[Serializable]
-	public class SmartDate : IComparable
+	public partial class SmartDate : IComparable
 	{
 		#region Members
 

@@ -17,7 +17,7 @@ namespace Infragistics.WebUI.WebSchedule
 	/// </summary>
 	[AspNetHostingPermission(SecurityAction.Demand, Level = AspNetHostingPermissionLevel.Minimal), 
 		ToolboxItem(false)]
-	public class Appointment : Activity
+	public partial class Appointment : Activity
 	{
 
 		#region Class Members

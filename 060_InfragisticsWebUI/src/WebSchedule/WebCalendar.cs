@@ -20,7 +20,7 @@ namespace Infragistics.WebUI.WebSchedule
 	[ToolboxData("<{0}:WebCalendar runat=server></{0}:WebCalendar>")]
 	[ParseChildren(true)]
 	[PersistChildren(false)]
-	public class WebCalendar : WebControl, IPostBackEventHandler, ICalendar
+	public partial class WebCalendar : WebControl, IPostBackEventHandler, ICalendar
 	{
 		#region Members
 

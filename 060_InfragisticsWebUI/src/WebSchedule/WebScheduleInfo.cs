@@ -20,7 +20,7 @@ namespace Infragistics.WebUI.WebSchedule
 	[ToolboxData("<{0}:WebScheduleInfo runat=server></{0}:WebScheduleInfo>")]
 	[DefaultProperty("ActiveDay")]
 	[ParseChildren(true)]
-	public class WebScheduleInfo : SmartWebControl, ICallbackEventHandler
+	public partial class WebScheduleInfo : SmartWebControl, ICallbackEventHandler
 	{
 		#region Constants
 

@@ -5,7 +5,7 @@ namespace Infragistics.WebUI.UltraWebTab
 	/// The tab control (see the schedule's tab control stand-in); its script and image files are
 	/// kept as set, the panes render as plain HTML.
 	/// </summary>
-	public class UltraWebTab : Infragistics.WebUI.WebSchedule.UltraWebTab.UltraWebTab
+	public partial class UltraWebTab : Infragistics.WebUI.WebSchedule.UltraWebTab.UltraWebTab
 	{
 		public string ImageDirectory { get; set; }
 		public string JavaScriptFileName { get; set; }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win
 {
-	public class UIElement
+	public partial class UIElement
 	{
 		private readonly List<UIElement> childElements = new List<UIElement>();
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
 {
-	public class UltraLabel : Label, ISupportInitialize
+	public partial class UltraLabel : Label, ISupportInitialize
 	{
 		private Appearance appearance;
 		private ControlUIElement controlUIElement;

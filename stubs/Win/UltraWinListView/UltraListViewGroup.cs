@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinListView
 {
-	public class UltraListViewGroup
+	public partial class UltraListViewGroup
 	{
 		private readonly ListViewGroup group = new ListViewGroup();
 

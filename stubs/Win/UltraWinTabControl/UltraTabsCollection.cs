@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 
 namespace Infragistics.Win.UltraWinTabControl
 {
-	public class UltraTabsCollection : Collection<UltraTab>
+	public partial class UltraTabsCollection : Collection<UltraTab>
 	{
 		private readonly UltraTabControlBase owner;
 

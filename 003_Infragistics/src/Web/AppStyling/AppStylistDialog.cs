@@ -20,6 +20,7 @@ using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Web.AppStyling.Canvases;
+using DefaultableBoolean = Infragistics.Win.DefaultableBoolean;
 
 namespace Infragistics.Web.AppStyling
 {
@@ -60,7 +61,7 @@ namespace Infragistics.Web.AppStyling
 		private Infragistics.Win.Misc.UltraLabel lblPreviewCanvas;
 		private System.Windows.Forms.HelpProvider helpProvider1;
 		private Infragistics.Shared.UltraLicense license;
-		private Infragistics.WebUI.Shared.AppStyling.ComponentRoleInfoCollection webComponentRoles;
+		private ComponentRoleInfoCollection webComponentRoles;
 		private bool mdiChildActivated;
 		private Infragistics.Win.Misc.UltraButton refreshButton;
 		private string[] commandLineArgs;
@@ -671,13 +672,13 @@ namespace Infragistics.Web.AppStyling
 			// 
 			this.appStylistSupport.OwningWindow = this;
 			this.appStylistSupport.SelectedStyleSet = null;
-			this.appStylistSupport.StyleChanged += new Infragistics.WebUI.Shared.AppStyling.StyleChangedEventHandler(this.appStylistSupport_StyleChanged);
+			this.appStylistSupport.StyleChanged += new StyleChangedEventHandler(this.appStylistSupport_StyleChanged);
 			this.appStylistSupport.FileNameChanged += new System.EventHandler(this.appStylistSupport_FileNameChanged);
 			this.appStylistSupport.SelectedStyleSetChanged += new System.EventHandler(this.appStylistSupport_SelectedStyleSetChanged);
-			this.appStylistSupport.ComponentChanged += new Infragistics.WebUI.Shared.AppStyling.StyleChangedEventHandler(this.appStylistSupport_ComponentChanged);
+			this.appStylistSupport.ComponentChanged += new StyleChangedEventHandler(this.appStylistSupport_ComponentChanged);
 			this.appStylistSupport.DirtyChanged += new System.EventHandler(this.appStylistSupport_DirtyChanged);
 			this.appStylistSupport.SelectedRoleChanged += new System.EventHandler(this.appStylistSupport_SelectedRoleChanged);
-			this.appStylistSupport.StyleLibrarySaved += new Infragistics.WebUI.Shared.AppStyling.StyleLibrarySavedEventHandler(this.appStylistSupport_StyleLibrarySaved);
+			this.appStylistSupport.StyleLibrarySaved += new StyleLibrarySavedEventHandler(this.appStylistSupport_StyleLibrarySaved);
 			this.appStylistSupport.StyleLibraryOpened += new Infragistics.Web.AppStyling.StyleLibraryOpenedEventHandler(this.appStylistSupport_StyleLibraryOpened);
 			// 
 			// ultraTabbedMdiManager1
@@ -812,7 +813,7 @@ namespace Infragistics.Web.AppStyling
 
 		private void LoadWebComponentRoles()
 		{
-			this.webComponentRoles = new Infragistics.WebUI.Shared.AppStyling.ComponentRoleInfoCollection();
+			this.webComponentRoles = new ComponentRoleInfoCollection();
             #region Initially put Common Info in the collection.
             Infragistics.WebUI.Shared.AppStyling.AppStyleInfo commonRolesInfo = Infragistics.WebUI.Shared.AppStyling.StyleInfoCatalog.GetAppStyleInfo(Infragistics.WebUI.Shared.AppStyling.StyleInfoNames.Common);
             // Shared roles go first, then each canvas's roles. Only canvases already created by
@@ -2241,7 +2242,7 @@ namespace Infragistics.Web.AppStyling
                             Infragistics.Shared.SR.GetString("PluginControl_Error_Caption") + error[0],
                             Infragistics.Shared.SR.GetString("PluginControl_Error_Exception"), 
                             error[1],
-                            CustomMessageBoxButtons.OK
+                            CustomMessageBoxButtons.Ok
                         );
                 }
 			}
@@ -2362,7 +2363,7 @@ namespace Infragistics.Web.AppStyling
 		{
 			PromptToSaveResult rslt = this.appStylistSupport.PromptToSave();
 
-			if ( rslt == PromptToSaveResult.Cancel )
+			if ( rslt == PromptToSaveResult.Cancelled )
 			{
 				e.Cancel = true;
 				return;
@@ -2734,7 +2735,7 @@ namespace Infragistics.Web.AppStyling
 			}
 		}
 
-		private void appStylistSupport_StyleChanged(object sender, Infragistics.WebUI.Shared.AppStyling.StyleChangedEventArgs e)
+		private void appStylistSupport_StyleChanged(object sender, StyleChangedEventArgs e)
 		{
             // Strip off the Role portions of the Category (everything after the underscore character)
             // To map back to the WebCanvas category.
@@ -2756,7 +2757,7 @@ namespace Infragistics.Web.AppStyling
 		}
 
 
-		private void appStylistSupport_ComponentChanged(object sender, Infragistics.WebUI.Shared.AppStyling.StyleChangedEventArgs e)
+		private void appStylistSupport_ComponentChanged(object sender, StyleChangedEventArgs e)
 		{
             RefreshCanvases(e.Category, true);
 		}

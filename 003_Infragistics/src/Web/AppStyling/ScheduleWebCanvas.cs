@@ -272,7 +272,7 @@ namespace Infragistics.Web.AppStyling
             mv.WeekNumbersVisible = canvasOptions.MonthViewWeekNumbersVisible;
             // When the compressed option is set, weekend days are compressed. Otherwise they are
             // shown the same way as weekdays.
-            mv.WeekendDisplayFormat = canvasOptions.MonthViewCompressedWeekends ? WeekendDisplayFormat.Compressed : WeekendDisplayFormat.ShowWithWeekdays;
+            mv.WeekendDisplayFormat = canvasOptions.MonthViewCompressedWeekends ? WeekendDisplayFormat.Compressed : WeekendDisplayFormat.Normal;
 
             return mv;
         }

@@ -3,7 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
-using Infragistics.Win.Utilities;
+using static Infragistics.Win.Utilities;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Shared;

@@ -93,7 +93,7 @@ namespace Infragistics.Web.AppStyling
 			if (location.StartsWith("Right") || location.StartsWith("Left"))
 			{
 				ultraWebTab.Tabs.Add(new Tab(SR.GetString("TabWebCanvas_First") + " " + SR.GetString("AppStylistDialog_CanvasText_Tab")));
-				TabItem tab = ultraWebTab.Tabs.Add(new Tab(SR.GetString("TabWebCanvas_Second") + " " + SR.GetString("AppStylistDialog_CanvasText_Tab")));
+				TabItem tab = (TabItem)ultraWebTab.Tabs[ultraWebTab.Tabs.Add(new Tab(SR.GetString("TabWebCanvas_Second") + " " + SR.GetString("AppStylistDialog_CanvasText_Tab")))];
 				tab.NextRow = true;
 			}
 			else
@@ -101,12 +101,12 @@ namespace Infragistics.Web.AppStyling
 				ultraWebTab.Tabs.Add(new Tab(SR.GetString("AppStylistDialog_CanvasText_Tab") + "1"));
 				ultraWebTab.Tabs.Add(new Tab(SR.GetString("AppStylistDialog_CanvasText_Tab") + "2"));
 				ultraWebTab.Tabs.Add(new Tab(SR.GetString("AppStylistDialog_CanvasText_Tab") + "3")); 
-				TabItem tab = ultraWebTab.Tabs.Add(new Tab(SR.GetString("AppStylistDialog_CanvasText_Tab") + "4"));
+				TabItem tab = (TabItem)ultraWebTab.Tabs[ultraWebTab.Tabs.Add(new Tab(SR.GetString("AppStylistDialog_CanvasText_Tab") + "4"))];
 				tab.NextRow = true;
 				ultraWebTab.Tabs.Add(new Tab(SR.GetString("AppStylistDialog_CanvasText_Tab") + "5"));
 			}
 			// Added last on every strip so the Disabled style state always has a tab to show.
-			Tab disabledTab = (Tab)ultraWebTab.Tabs.Add(new Tab(SR.GetString("AppStylistDialog_CanvasText_DisabledTab")));
+			Tab disabledTab = (Tab)ultraWebTab.Tabs[ultraWebTab.Tabs.Add(new Tab(SR.GetString("AppStylistDialog_CanvasText_DisabledTab")))];
 			disabledTab.Enabled = false;
 			
 			ultraWebTab.JavaScriptFileName = "file:\\\\\\";

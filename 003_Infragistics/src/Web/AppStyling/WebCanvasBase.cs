@@ -460,16 +460,16 @@ namespace Infragistics.Web.AppStyling
 
 
         protected ComponentRoleInfo GetComponentRoleInfo(
-            Infragistics.WebUI.Shared.AppStyling.StyleInfoNames name,
+            string name,
             Type type)
         {
             return GetComponentRoleInfo(name, type, this.Category);
         }
 
         protected ComponentRoleInfo GetComponentRoleInfo(
-            Infragistics.WebUI.Shared.AppStyling.StyleInfoNames name,
+            string name,
             Type type,
-            string[] backgroundImages)
+            params string[] backgroundImages)
         {
             Infragistics.WebUI.Shared.AppStyling.AppStyleInfo asi = Infragistics.WebUI.Shared.AppStyling.StyleInfoCatalog.GetAppStyleInfo(name);
             ComponentRoleInfo cri = new ComponentRoleInfo(asi, this.category, type, backgroundImages);
@@ -478,7 +478,7 @@ namespace Infragistics.Web.AppStyling
         }
 
         protected ComponentRoleInfo GetComponentRoleInfo(
-            Infragistics.WebUI.Shared.AppStyling.StyleInfoNames name,
+            string name,
             Type type,
             string category)
         {
@@ -486,7 +486,7 @@ namespace Infragistics.Web.AppStyling
         }
 
         protected ComponentRoleInfo GetComponentRoleInfo(
-            Infragistics.WebUI.Shared.AppStyling.StyleInfoNames name,
+            string name,
             Type type,
             string category,
             System.Collections.ArrayList images)
@@ -497,7 +497,7 @@ namespace Infragistics.Web.AppStyling
             return cri;
         }
 
-        protected HtmlTableRow AddRow(Control[] controls)
+        protected HtmlTableRow AddRow(params Control[] controls)
         {
 
             HtmlTableRow row = new HtmlTableRow();

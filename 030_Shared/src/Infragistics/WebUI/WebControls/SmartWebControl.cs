@@ -16,7 +16,7 @@ namespace Infragistics.WebUI.WebControls
 	/// script and style sheet files, the client state posted back as XML, and the licence check
 	/// of a control class that declares a licence provider, when it joins a page.
 	/// </summary>
-	public abstract class SmartWebControl : WebControlBase, IPostBackDataHandler, IPostBackEventHandler, IProvideImageDirectoryResolution, IUltraLicensedComponent
+	public abstract partial class SmartWebControl : WebControlBase, IPostBackDataHandler, IPostBackEventHandler, IProvideImageDirectoryResolution, IUltraLicensedComponent
 	{
 		#region Members
 

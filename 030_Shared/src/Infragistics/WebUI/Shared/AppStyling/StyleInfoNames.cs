@@ -4,7 +4,7 @@ namespace Infragistics.WebUI.Shared.AppStyling
 	/// The names of the controls' kinds in the style sets; a style set holds "ig_" and the name in
 	/// lower case, ".css", for each.
 	/// </summary>
-	public static class StyleInfoNames
+	public static partial class StyleInfoNames
 	{
 		public const string WebDayView = "WebDayView";
 		public const string WebMonthView = "WebMonthView";

@@ -1,0 +1,187 @@
+using System.Collections.Generic;
+using System.Web.UI;
+using Infragistics.WebUI.Shared;
+using Infragistics.WebUI.Shared.AppStyling;
+
+namespace Infragistics.WebUI.WebNavBar
+{
+	/// <summary>
+	/// The navigation bar's look (position, theme, app styling), its script files, and its
+	/// navigation and extension buttons, rendered as a row of buttons with their role classes.
+	/// </summary>
+	public partial class WebNavBar : IProvideAppStyling
+	{
+		private readonly NavigationButtons navigation = new NavigationButtons();
+		private readonly ExtensionButtons extension = new ExtensionButtons();
+		private string styleSetName = string.Empty;
+		private string styleSetPath = string.Empty;
+
+		public NavBarPosition Position { get; set; }
+
+		public NavBarTheme Theme { get; set; }
+
+		public NavigationButtons Navigation { get { return this.navigation; } }
+
+		public ExtensionButtons Extension { get { return this.extension; } }
+
+		public string JavaScriptFileName { get; set; }
+
+		public string JavaScriptFileNameBar { get; set; }
+
+		public string JavaScriptFileNameCommon { get; set; }
+
+		public string ImageDirectory { get; set; }
+
+		public DefaultableBoolean EnableAppStyling { get; set; }
+
+		public string StyleSetName
+		{
+			get { return this.styleSetName; }
+			set { this.styleSetName = value ?? string.Empty; }
+		}
+
+		public string StyleSetPath
+		{
+			get { return this.styleSetPath; }
+			set { this.styleSetPath = value ?? string.Empty; }
+		}
+
+		string IProvideAppStyling.StyleSheetFileName { get; set; }
+
+		string IProvideAppStyling.StylePrefix { get; set; }
+
+		ParsedStyleCollection IProvideAppStyling.ParsedStyles { get; set; }
+
+		string IProvideAppStyling.StyleSetPathResolved
+		{
+			get { return this.styleSetPath.TrimEnd('/', '\\') + "/" + (this.styleSetName.Length == 0 ? "Default" : this.styleSetName) + "/"; }
+		}
+
+		void IProvideAppStyling.DesignRefresh(bool enableAppStyling, string styleSetName, string styleSetPath)
+		{
+			this.EnableAppStyling = enableAppStyling ? DefaultableBoolean.True : DefaultableBoolean.False;
+			this.StyleSetName = styleSetName;
+			this.StyleSetPath = styleSetPath;
+		}
+
+		public string ResolveImageUrl(string url)
+		{
+			return (this.ImageDirectory ?? string.Empty) + url;
+		}
+
+		void IProvideAppStyling.InitializeStyles()
+		{
+		}
+
+		/// <summary>
+		/// Gives the bar the toolbar-like look: the default position and theme, every button with
+		/// its default image.
+		/// </summary>
+		public void Initialize()
+		{
+			this.Position = NavBarPosition.Top;
+			this.Theme = NavBarTheme.Default;
+			this.navigation.ResetAll();
+			this.extension.ResetAll();
+		}
+
+		private string RoleClass(string role)
+		{
+			if (this.EnableAppStyling != DefaultableBoolean.True)
+				return string.Empty;
+			return StyleInfoCatalog.GetAppStyleInfo(StyleInfoNames.WebNavBar).CssPrefix + this.styleSetName + role;
+		}
+
+		protected override void AddAttributesToRender(HtmlTextWriter writer)
+		{
+			string css = this.RoleClass("Control");
+			if (css.Length > 0)
+				writer.AddAttribute(HtmlTextWriterAttribute.Class, css);
+			base.AddAttributesToRender(writer);
+		}
+
+		/// <summary>
+		/// The buttons, each an image of its role.
+		/// </summary>
+		protected override void RenderContents(HtmlTextWriter writer)
+		{
+			List<KeyValuePair<string, string>> buttons = new List<KeyValuePair<string, string>>();
+			buttons.AddRange(this.navigation.Images);
+			buttons.AddRange(this.extension.Images);
+			foreach (KeyValuePair<string, string> button in buttons)
+			{
+				string css = this.RoleClass("Button");
+				if (css.Length > 0)
+					writer.AddAttribute(HtmlTextWriterAttribute.Class, css);
+				writer.AddAttribute(HtmlTextWriterAttribute.Src, this.ResolveImageUrl(button.Value));
+				writer.AddAttribute(HtmlTextWriterAttribute.Alt, button.Key);
+				writer.RenderBeginTag(HtmlTextWriterTag.Img);
+				writer.RenderEndTag();
+			}
+		}
+	}
+
+	public enum NavBarPosition
+	{
+		Top,
+		Bottom
+	}
+
+	public enum NavBarTheme
+	{
+		Default,
+		Classic,
+		XP
+	}
+
+	/// <summary>
+	/// Buttons of the bar, each with its image (none until reset to its default).
+	/// </summary>
+	public abstract class NavBarButtons
+	{
+		private readonly Dictionary<string, string> images = new Dictionary<string, string>();
+
+		internal IEnumerable<KeyValuePair<string, string>> Images { get { return this.images; } }
+
+		protected void Reset(string name)
+		{
+			this.images[name] = "ig_navbar_" + name.ToLowerInvariant() + ".gif";
+		}
+
+		internal abstract void ResetAll();
+	}
+
+	public class NavigationButtons : NavBarButtons
+	{
+		public void ResetStart() { this.Reset("Start"); }
+		public void ResetRewind() { this.Reset("Rewind"); }
+		public void ResetPrev() { this.Reset("Prev"); }
+		public void ResetNext() { this.Reset("Next"); }
+		public void ResetFastForward() { this.Reset("FastForward"); }
+		public void ResetEnd() { this.Reset("End"); }
+
+		internal override void ResetAll()
+		{
+			this.ResetStart();
+			this.ResetRewind();
+			this.ResetPrev();
+			this.ResetNext();
+			this.ResetFastForward();
+			this.ResetEnd();
+		}
+	}
+
+	public class ExtensionButtons : NavBarButtons
+	{
+		public void ResetInsert() { this.Reset("Insert"); }
+		public void ResetSubmit() { this.Reset("Submit"); }
+		public void ResetDelete() { this.Reset("Delete"); }
+
+		internal override void ResetAll()
+		{
+			this.ResetInsert();
+			this.ResetSubmit();
+			this.ResetDelete();
+		}
+	}
+}
