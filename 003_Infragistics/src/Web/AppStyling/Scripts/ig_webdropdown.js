@@ -1,0 +1,1 @@
+// Stands in for the client script of the web control ig_webdropdown.js belongs to: the preview shows the controls as rendered, without their client behaviour.

@@ -1,0 +1,87 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using Infragistics.Web.AppStyling;
+
+namespace WebAppStylist.Tests
+{
+	/// <summary>
+	/// The program's main window made behind its licence check: the form without its constructor,
+	/// then what the constructor does after the check (its field initializers, the embedded style
+	/// library, options, components, strings, the saved layout).
+	/// </summary>
+	static class MainWindow
+	{
+		const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
+		public static AppStylistDialog Create(params string[] args)
+		{
+			AppStylistDialog dialog = (AppStylistDialog)FormatterServices.GetUninitializedObject(typeof(AppStylistDialog));
+			typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(dialog, null);
+			Set(dialog, "webCanvases", new Hashtable());
+			Set(dialog, "options", new AppStylistOptions());
+			Set(dialog, "firstTime", true);
+			Set(dialog, "splashLoadedEvent", new System.Threading.ManualResetEvent(false));
+
+			System.IO.Stream stream = typeof(AppStylistDialog).Assembly.GetManifestResourceStream("Infragistics.Web.AppStyling.WebAppStylist.isl");
+			Infragistics.Win.AppStyling.StyleManager.Load(stream);
+			stream.Close();
+			Call(Get(dialog, "options"), "Load");
+			Call(dialog, "InitializeComponent");
+			Set(dialog, "commandLineArgs", args);
+			Call(dialog, "LocalizeStrings");
+			Set(dialog, "fullOptionsPath", AppStylistSupport.GetStoragePath() + "WebAppStylist.dat");
+			Call(dialog, "LoadAppOptions");
+			Call(dialog, "ToggleCanvasTools", false);
+			typeof(WebCanvasBase).GetProperty("CanvasOptions", Flags).SetValue(null, Get(dialog, "options"), null);
+			return dialog;
+		}
+
+		public static object Get(object target, string name)
+		{
+			Type t = target as Type ?? target.GetType();
+			for (; t != null; t = t.BaseType)
+			{
+				FieldInfo f = t.GetField(name, Flags);
+				if (f != null)
+					return f.GetValue(target is Type ? null : target);
+				PropertyInfo p = t.GetProperty(name, Flags);
+				if (p != null)
+					return p.GetValue(target is Type ? null : target, null);
+			}
+			throw new MissingMemberException(name);
+		}
+
+		public static void Set(object target, string name, object value)
+		{
+			for (Type t = target.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo f = t.GetField(name, Flags);
+				if (f != null)
+				{
+					f.SetValue(f.IsStatic ? null : target, value);
+					return;
+				}
+			}
+			throw new MissingMemberException(name);
+		}
+
+		public static object Call(object target, string name, params object[] args)
+		{
+			for (Type t = target.GetType(); t != null; t = t.BaseType)
+				foreach (MethodInfo m in t.GetMethods(Flags))
+					if (m.Name == name && m.GetParameters().Length == args.Length)
+						try
+						{
+							return m.Invoke(m.IsStatic ? null : target, args);
+						}
+						catch (TargetInvocationException e)
+						{
+							System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+						}
+			throw new MissingMethodException(name);
+		}
+	}
+}
