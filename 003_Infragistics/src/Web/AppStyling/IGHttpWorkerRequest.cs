@@ -155,7 +155,8 @@ namespace Infragistics.Web.AppStyling
 
 		public override string GetFilePath()
 		{
-			return base.GetFilePath();
+			// Mono's base answers an empty path (.NET's answers the URI path).
+			return this.GetPathInternal(false);
 		}
 
 		public override string GetLocalAddress()

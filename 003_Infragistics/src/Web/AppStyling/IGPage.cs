@@ -73,6 +73,9 @@ namespace Infragistics.Web.AppStyling
 			// RuntimeConfig and its _results field are internal to System.Web. The assembly is
 			// taken from the ClientScript type so the lookup uses the System.Web that is loaded.
 			Type configType = ClientScript.GetType().Assembly.GetType("System.Web.Configuration.RuntimeConfig");
+			// Mono's System.Web has no such internal type (its WebResource.axd handler is built in).
+			if (configType == null)
+				return;
 			MethodInfo getConfigMethodInfo = configType.GetMethod("GetConfig", staticFlags, null, new Type[] {}, null);
 			object runtimeConfig = getConfigMethodInfo.Invoke(null, null);
 			FieldInfo fieldInfo = configType.GetField("_results", instanceFlags);
