@@ -54,7 +54,7 @@ namespace Infragistics.WebUI.WebNavBar
 
 		string IProvideAppStyling.StyleSetPathResolved
 		{
-			get { return this.styleSetPath.TrimEnd('/', '\\') + "/" + (this.styleSetName.Length == 0 ? "Default" : this.styleSetName) + "/"; }
+			get { return this.styleSetPath.Replace('\\', '/').TrimEnd('/') + "/" + (this.styleSetName.Length == 0 ? "Default" : this.styleSetName) + "/"; }
 		}
 
 		void IProvideAppStyling.DesignRefresh(bool enableAppStyling, string styleSetName, string styleSetPath)
@@ -89,7 +89,7 @@ namespace Infragistics.WebUI.WebNavBar
 		{
 			if (this.EnableAppStyling != DefaultableBoolean.True)
 				return string.Empty;
-			return StyleInfoCatalog.GetAppStyleInfo(StyleInfoNames.WebNavBar).CssPrefix + this.styleSetName + role;
+			return StyleInfoCatalog.GetAppStyleInfo(StyleInfoNames.WebNavBar).CssPrefix + (this.styleSetName == "Default" ? string.Empty : this.styleSetName) + role;
 		}
 
 		protected override void AddAttributesToRender(HtmlTextWriter writer)

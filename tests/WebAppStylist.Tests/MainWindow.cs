@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
@@ -37,6 +38,19 @@ namespace WebAppStylist.Tests
 			Call(dialog, "ToggleCanvasTools", false);
 			typeof(WebCanvasBase).GetProperty("CanvasOptions", Flags).SetValue(null, Get(dialog, "options"), null);
 			return dialog;
+		}
+
+		/// <summary>
+		/// Shows the window; it is activated as the window system would (Xvfb has no window
+		/// manager to do it).
+		/// </summary>
+		public static void Show(AppStylistDialog dialog)
+		{
+			dialog.Show();
+			Application.DoEvents();
+			if (!(bool)Get(dialog, "hasBeenActivated"))
+				Call(dialog, "OnActivated", EventArgs.Empty);
+			Application.DoEvents();
 		}
 
 		public static object Get(object target, string name)

@@ -81,8 +81,26 @@ namespace AxSHDocVw
 			this.OnDocumentChanged();
 
 			if (this.NavigateComplete2 != null)
-				this.NavigateComplete2(this, new DWebBrowserEvents2_NavigateComplete2Event(this, url));
+			{
+				// As with the browser's own event sink, a handler's failure goes back to the browser,
+				// which keeps the document it has; the failure is kept for the host to read.
+				try
+				{
+					this.NavigateComplete2(this, new DWebBrowserEvents2_NavigateComplete2Event(this, url));
+					this.LastEventError = null;
+				}
+				catch (Exception e)
+				{
+					this.LastEventError = e;
+				}
+			}
 		}
+
+		/// <summary>
+		/// What the last navigation's NavigateComplete2 handler failed with, or null.
+		/// </summary>
+		[Browsable(false)]
+		public Exception LastEventError { get; private set; }
 
 		/// <summary>
 		/// The document's text changed: the view shows it.

@@ -112,14 +112,14 @@ namespace Infragistics.WebUI.Shared
 		#region Rendering
 
 		/// <summary>
-		/// The class of a role: the prefix, the style set name and the role; empty when app styling
-		/// is off.
+		/// The class of a role: the prefix, the style set name (none for the default set) and the
+		/// role; empty when app styling is off.
 		/// </summary>
 		public string RoleClass(string role)
 		{
 			if (this.EnableAppStyling == DefaultableBoolean.False)
 				return string.Empty;
-			return this.StylePrefix + this.styleSetName + role;
+			return this.StylePrefix + (this.styleSetName == "Default" ? string.Empty : this.styleSetName) + role;
 		}
 
 		/// <summary>

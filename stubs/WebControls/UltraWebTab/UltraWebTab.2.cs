@@ -39,7 +39,7 @@ namespace Infragistics.WebUI.UltraWebTab
 
 		string IProvideAppStyling.StyleSetPathResolved
 		{
-			get { return this.styleSetPath.TrimEnd('/', '\\') + "/" + (this.styleSetName.Length == 0 ? "Default" : this.styleSetName) + "/"; }
+			get { return this.styleSetPath.Replace('\\', '/').TrimEnd('/') + "/" + (this.styleSetName.Length == 0 ? "Default" : this.styleSetName) + "/"; }
 		}
 
 		void IProvideAppStyling.DesignRefresh(bool enableAppStyling, string styleSetName, string styleSetPath)
@@ -65,7 +65,7 @@ namespace Infragistics.WebUI.UltraWebTab
 		{
 			if (this.EnableAppStyling != DefaultableBoolean.True)
 				return string.Empty;
-			return StyleInfoCatalog.GetAppStyleInfo(StyleInfoNames.Enabled).CssPrefix + this.styleSetName + role;
+			return StyleInfoCatalog.GetAppStyleInfo(StyleInfoNames.Enabled).CssPrefix + (this.styleSetName == "Default" ? string.Empty : this.styleSetName) + role;
 		}
 
 		/// <summary>
