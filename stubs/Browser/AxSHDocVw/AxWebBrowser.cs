@@ -69,8 +69,10 @@ namespace AxSHDocVw
 			if (before.cancel)
 				return;
 
+			// The browser keeps its document object and loads the new page into it.
 			this.locationURL = url;
-			this.document = new HTMLDocument(this);
+			this.document.clear();
+			this.document.close();
 			string path = url.StartsWith("file:", StringComparison.OrdinalIgnoreCase) ? new Uri(url).LocalPath : url;
 			if (!url.Equals("about:blank", StringComparison.OrdinalIgnoreCase) && File.Exists(path))
 			{

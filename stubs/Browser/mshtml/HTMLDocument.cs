@@ -25,6 +25,12 @@ namespace mshtml
 		}
 
 		/// <summary>
+		/// How many style sheets the browser loaded for the document: its links' each time a page
+		/// is loaded into it, and a link's again when its address is set.
+		/// </summary>
+		public int StyleSheetRequests { get; internal set; }
+
+		/// <summary>
 		/// The text written into the document since it was last cleared.
 		/// </summary>
 		public string documentElementText
@@ -85,6 +91,7 @@ namespace mshtml
 		{
 			this.state = "complete";
 			this.Parse();
+			this.StyleSheetRequests += ((HTMLElementCollection)this.getElementsByTagName("link")).length;
 			if (this.owner != null)
 				this.owner.OnDocumentChanged();
 			HTMLElementNode t = this.Find(this.root, "title");

@@ -128,10 +128,18 @@ namespace mshtml
 			get { return (string)this.getAttribute("id") ?? string.Empty; }
 		}
 
+		/// <summary>
+		/// Setting a link's address makes the browser load the style sheet it names.
+		/// </summary>
 		public string href
 		{
 			get { return (string)this.getAttribute("href") ?? string.Empty; }
-			set { this.Attributes["href"] = value; }
+			set
+			{
+				this.Attributes["href"] = value;
+				if (this.Tag == "link" && this.document != null)
+					this.document.StyleSheetRequests++;
+			}
 		}
 
 		public string rel
