@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace Infragistics.Win
 {
-	public static class Utilities
+	public static partial class Utilities
 	{
 		/// <summary>
 		/// The screen's pixels in rect, or null when the screen can't be read.

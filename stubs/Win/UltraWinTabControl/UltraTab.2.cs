@@ -27,7 +27,7 @@ namespace Infragistics.Win.UltraWinTabControl
 		}
 
 		/// <summary>
-		/// True when the tab control shows this tab's page.
+		/// True when the tab control shows this tab's page; set, the tab control shows it.
 		/// </summary>
 		public bool Selected
 		{
@@ -35,6 +35,12 @@ namespace Infragistics.Win.UltraWinTabControl
 			{
 				TabControl owner = this.TabPage == null ? null : this.TabPage.Parent as TabControl;
 				return owner != null && owner.SelectedTab == this.TabPage;
+			}
+			set
+			{
+				TabControl owner = this.TabPage == null ? null : this.TabPage.Parent as TabControl;
+				if (value && owner != null)
+					owner.SelectedTab = this.TabPage;
 			}
 		}
 	}

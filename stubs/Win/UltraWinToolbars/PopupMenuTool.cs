@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
-	public class PopupMenuTool : ToolBase
+	public partial class PopupMenuTool : ToolBase
 	{
 		private readonly List<string> toolKeys = new List<string>();
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
-	public abstract class ToolBase
+	public abstract partial class ToolBase
 	{
 		private readonly SharedProps sharedProps = new SharedProps();
 

@@ -1,7 +1,7 @@
 // Stands in for the WinForms control suite's toolbar: a keyed, captioned row of tools docked to a side.
 namespace Infragistics.Win.UltraWinToolbars
 {
-	public class UltraToolbar
+	public partial class UltraToolbar
 	{
 		private readonly ToolsCollection tools;
 		private bool visible = true;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
-	public class UltraToolbarsManager : UltraComponentControlManagerBase
+	public partial class UltraToolbarsManager : UltraComponentControlManagerBase
 	{
 		private readonly ToolsCollection tools;
 		private readonly ToolbarsCollection toolbars;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTree
 {
-	public class TreeNodesCollection : IEnumerable<UltraTreeNode>
+	public partial class TreeNodesCollection : IEnumerable<UltraTreeNode>
 	{
 		private readonly TreeNodeCollection nodes;
 		private readonly Override nodesOverride = new Override();

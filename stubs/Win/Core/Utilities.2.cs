@@ -1,0 +1,14 @@
+// Stands in for the WinForms control suite's utilities: the message filter its controls need when hosted in another program's window.
+namespace Infragistics.Win
+{
+	public static partial class Utilities
+	{
+		/// <summary>
+		/// Makes keyboard messages reach the suite's controls inside a host window: Mono's
+		/// WinForms delivers them to its controls itself, so there is nothing to install.
+		/// </summary>
+		public static void ForceNativeMessageFilter()
+		{
+		}
+	}
+}

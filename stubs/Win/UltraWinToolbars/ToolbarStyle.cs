@@ -1,0 +1,13 @@
+// Stands in for the WinForms control suite's ToolbarStyle values: the look of a manager's toolbars.
+namespace Infragistics.Win.UltraWinToolbars
+{
+	public enum ToolbarStyle
+	{
+		Default,
+		Office2000,
+		OfficeXP,
+		Office2003,
+		VisualStudio2005,
+		Office2007
+	}
+}

@@ -1,0 +1,26 @@
+// Stands in for the WinForms control suite's toolbar: one made on its own (to be added to a manager), its row and column, and its settings.
+namespace Infragistics.Win.UltraWinToolbars
+{
+	public partial class UltraToolbar
+	{
+		private readonly ToolbarSettings settings = new ToolbarSettings();
+
+		/// <summary>
+		/// A toolbar for a manager's Toolbars; its tools are instances of the manager's tools of
+		/// the same keys.
+		/// </summary>
+		public UltraToolbar(string key)
+			: this(null, key)
+		{
+		}
+
+		public int DockedColumn { get; set; }
+
+		public int DockedRow { get; set; }
+
+		public ToolbarSettings Settings
+		{
+			get { return this.settings; }
+		}
+	}
+}
