@@ -8,7 +8,7 @@ namespace Infragistics.WebUI.WebSchedule.UltraWebTab
 	/// A tab of the tab control: its text and the content pane it shows (a page by URL, a user
 	/// control, a template or child controls) with the pane's border and scrolling.
 	/// </summary>
-	public class Tab
+	public class Tab : TabItem
 	{
 		#region Members
 

@@ -1,12 +1,12 @@
-using System.Collections;
+using System.Collections.Generic;
 
 namespace Infragistics.WebUI.Shared
 {
 	/// <summary>
-	/// The rules read from a style set's style sheet, by class name; a control keeps them while its
-	/// style set stays the same.
+	/// The rules read from a style set's or a control's style sheet, in their order; a control
+	/// keeps them while its style set stays the same.
 	/// </summary>
-	public class ParsedStyleCollection : Hashtable
+	public class ParsedStyleCollection : List<ParsedStyle>
 	{
 	}
 }

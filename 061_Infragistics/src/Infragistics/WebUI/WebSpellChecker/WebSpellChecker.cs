@@ -13,6 +13,7 @@ namespace Infragistics.WebUI.WebSpellChecker
 	/// </summary>
 	[UltraLicense("WebSpellChecker")]
 	[LicenseProvider(typeof(UltraLicenseProvider))]
+	[Designer("Infragistics.WebUI.WebSpellChecker.Design.WebSpellCheckerDesigner, " + AssemblyRef.WebSpellCheckerDesigner)]
 	public class WebSpellChecker : WebControl, IUltraLicensedComponent
 	{
 		#region Private Members

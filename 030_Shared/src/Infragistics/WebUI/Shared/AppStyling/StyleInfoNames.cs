@@ -6,6 +6,8 @@ namespace Infragistics.WebUI.Shared.AppStyling
 	/// </summary>
 	public static class StyleInfoNames
 	{
+		public const string WebSpellCheckerDialogStyleSet = "SpellCheckerDialog";
+
 		public const string WebDayView = "WebDayView";
 		public const string WebMonthView = "WebMonthView";
 		public const string WebDateChooser = "WebDateChooser";

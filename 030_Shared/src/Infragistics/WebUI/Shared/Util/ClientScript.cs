@@ -12,6 +12,19 @@ namespace Infragistics.WebUI.Shared.Util
 	public class ClientScript
 	{
 		/// <summary>
+		/// An application-relative URL ("~/...") made root relative: against the control's page
+		/// inside a request, else against the site root.
+		/// </summary>
+		public static string ResolveUrl(string url, Control control)
+		{
+			if (url == null || !url.StartsWith("~"))
+				return url;
+			if (control != null && control.Page != null && System.Web.HttpContext.Current != null)
+				return control.ResolveUrl(url);
+			return System.Web.HttpContext.Current != null ? System.Web.VirtualPathUtility.ToAbsolute(url) : url.Substring(1);
+		}
+
+		/// <summary>
 		/// Whether styles come from a content delivery network: appSettings enableCdn="true".
 		/// </summary>
 		public static bool IsCdnEnabled(Control control)
