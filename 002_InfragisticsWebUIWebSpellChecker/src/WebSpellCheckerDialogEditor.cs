@@ -3,6 +3,7 @@ using Infragistics.WebUI.Shared;
 using System.Collections;
 using System.ComponentModel.Design;
 using System.ComponentModel;
+using Infragistics.Web.UI.Design;
 
 namespace Infragistics.WebUI.WebSpellChecker.Design
 {

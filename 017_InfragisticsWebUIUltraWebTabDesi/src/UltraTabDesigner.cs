@@ -26,6 +26,8 @@ namespace Infragistics.WebUI.UltraWebTab.Design
 	using System.Web.UI.Design;
 	using System.Windows.Forms.Design;
 	using System.Windows.Forms;
+	using Infragistics.WebUI.WebSchedule.UltraWebTab;
+	using DisplayMode = Infragistics.WebUI.WebSchedule.UltraWebTab.DisplayMode;
 	
 
 	/// <summary>

@@ -1,3 +1,5 @@
+namespace Infragistics.WebUI.Misc.Design
+{
 internal class AssemblyRef
 {
     /// <summary>
@@ -5,4 +7,5 @@ internal class AssemblyRef
     /// strings.
     /// </summary>
     public const string BaseResourceName = "Infragistics.WebUI.Misc.Design.Strings";
+}
 }

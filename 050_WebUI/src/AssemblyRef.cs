@@ -1,3 +1,5 @@
+namespace Infragistics.WebUI.WebSchedule.Design
+{
 internal class AssemblyRef
 {
 	/// <summary>
@@ -5,4 +7,5 @@ internal class AssemblyRef
 	/// literal.
 	/// </summary>
 	public const string BaseResourceName = "Infragistics.WebUI.WebSchedule.Design.strings";
+}
 }
