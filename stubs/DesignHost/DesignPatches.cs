@@ -212,6 +212,8 @@ namespace DesignHost
 				{ Method(typeof(DesignerHierarchicalDataSourceView), ".ctor", typeof(IHierarchicalDataSourceDesigner), typeof(string)), "NewHierarchicalDataSourceView" },
 				{ Method(typeof(ControlPersister), "PersistControl", typeof(Control)), "PersistControl" },
 				{ Method(typeof(ControlPersister), "PersistControl", typeof(Control), host), "PersistControl" },
+				{ Method(typeof(ControlPersister), "PersistControl", typeof(TextWriter), typeof(Control)), "PersistControlToWriter" },
+				{ Method(typeof(ControlPersister), "PersistControl", typeof(TextWriter), typeof(Control), host), "PersistControlToWriter" },
 				{ Method(typeof(ControlPersister), "PersistTemplate", typeof(ITemplate), host), "PersistTemplate" },
 				{ Method(typeof(ControlParser), "ParseTemplate", host, typeof(string)), "ParseTemplate" },
 				{ Method(typeof(ControlParser), "ParseTemplate", host, typeof(string), typeof(string)), "ParseTemplate" },
@@ -798,6 +800,12 @@ namespace DesignHost
 		static bool PersistControl(object[] __args, ref object __result)
 		{
 			__result = ControlPersisterFor.Control((Control)__args[0]);
+			return false;
+		}
+
+		static bool PersistControlToWriter(object[] __args)
+		{
+			((TextWriter)__args[0]).Write(ControlPersisterFor.Control((Control)__args[1]));
 			return false;
 		}
 

@@ -18,6 +18,7 @@ namespace Infragistics.WebUI.WebSchedule
 	/// chooser's drop-down, and on an up-level page the chooser's script picks its days.
 	/// </summary>
 	[ToolboxData("<{0}:WebCalendar runat=server></{0}:WebCalendar>")]
+	[Designer("Infragistics.WebUI.WebSchedule.Design.CalendarDesigner, WebUI.Design")]
 	[ParseChildren(true)]
 	[PersistChildren(false)]
 	public class WebCalendar : WebControl, IPostBackEventHandler, ICalendar

@@ -29,6 +29,7 @@ namespace Infragistics.WebUI.WebSchedule
 	/// This object represents a web control which allows the user to select a date off of an embedded calendar, currently it can only be used to select dates.
 	/// </summary>
     [DefaultProperty("Value")]
+    [Designer("Infragistics.WebUI.WebSchedule.Design.WebDateChooserDesigner, WebUI.Design")]
     [Infragistics.WebUI.Design.IntellisenseTargetNamespaceAttribute("http://schemas.infragistics.com/ASPNET/WebControls/WebSchedule")]
     [Infragistics.WebUI.Shared.UltraLicense("WebDateChooser")]
 	// JJD 9/6/06 - BR14593 - Added ControlValueProperty attribute so that resizing will work correctly within an Infragistics embedded grid.

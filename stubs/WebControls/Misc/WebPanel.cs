@@ -1,7 +1,6 @@
 // Stands in for the classic expandable panel: a header with its text and an expand button over the contents.
 using System.ComponentModel;
 using System.Web.UI;
-using System.Web.UI.Design;
 
 namespace Infragistics.WebUI.Misc
 {
@@ -30,12 +29,12 @@ namespace Infragistics.WebUI.Misc
 		{
 			writer.RenderBeginTag(HtmlTextWriterTag.Div);
 			if (this.IsDesign)
-				writer.AddAttribute(DesignerRegion.DesignerRegionAttributeName, "1");
+				writer.AddAttribute("_designerRegion", "1");
 			writer.RenderBeginTag(HtmlTextWriterTag.Span);
 			writer.Write(this.Text);
 			writer.RenderEndTag();
 			if (this.IsDesign)
-				writer.AddAttribute(DesignerRegion.DesignerRegionAttributeName, "2");
+				writer.AddAttribute("_designerRegion", "2");
 			writer.RenderBeginTag(HtmlTextWriterTag.Span);
 			writer.Write(this.Expanded ? "[-]" : "[+]");
 			writer.RenderEndTag();

@@ -1,7 +1,6 @@
 // Stands in for the classic panels' base: a box with a header text and the contents of its template.
 using System.ComponentModel;
 using System.Web.UI;
-using System.Web.UI.Design;
 using System.Web.UI.WebControls;
 
 namespace Infragistics.WebUI.Misc
@@ -64,7 +63,7 @@ namespace Infragistics.WebUI.Misc
 		{
 			this.EnsureChildControls();
 			if (this.IsDesign)
-				writer.AddAttribute(DesignerRegion.DesignerRegionAttributeName, "0");
+				writer.AddAttribute("_designerRegion", "0");
 			if (!shown)
 				writer.AddStyleAttribute(HtmlTextWriterStyle.Display, "none");
 			writer.RenderBeginTag(HtmlTextWriterTag.Div);

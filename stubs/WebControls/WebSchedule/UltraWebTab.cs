@@ -1,7 +1,6 @@
 // Stands in for the tab control whose tab, tabs and content pane part 060 links in: it holds the tabs and hosts their panes, and draws the tab headers on the side its orientation names.
 using System.ComponentModel;
 using System.Web.UI;
-using System.Web.UI.Design;
 using System.Web.UI.WebControls;
 
 namespace Infragistics.WebUI.WebSchedule.UltraWebTab
@@ -144,7 +143,7 @@ namespace Infragistics.WebUI.WebSchedule.UltraWebTab
 				if (vertical)
 					writer.RenderBeginTag(HtmlTextWriterTag.Tr);
 				if (this.IsDesign)
-					writer.AddAttribute(DesignerRegion.DesignerRegionAttributeName, index.ToString());
+					writer.AddAttribute("_designerRegion", index.ToString());
 				writer.AddStyleAttribute(HtmlTextWriterStyle.FontWeight, index == this.SelectedTab ? "bold" : "normal");
 				writer.RenderBeginTag(HtmlTextWriterTag.Td);
 				writer.WriteEncodedText(tab.Text);
@@ -172,7 +171,7 @@ namespace Infragistics.WebUI.WebSchedule.UltraWebTab
 				if (index != this.SelectedTab)
 					writer.AddStyleAttribute(HtmlTextWriterStyle.Display, "none");
 				else if (this.IsDesign)
-					writer.AddAttribute(DesignerRegion.DesignerRegionAttributeName, count.ToString());
+					writer.AddAttribute("_designerRegion", count.ToString());
 				writer.RenderBeginTag(HtmlTextWriterTag.Div);
 				tab.ContentPane.RenderControl(writer);
 				writer.RenderEndTag();

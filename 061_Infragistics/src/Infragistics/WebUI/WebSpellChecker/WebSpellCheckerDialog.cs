@@ -173,6 +173,18 @@ namespace Infragistics.WebUI.WebSpellChecker
 			set { this.parsedStyles = value; }
 		}
 
+		/// <summary>
+		/// The dialog's controls: those of its template, else of its default layout.
+		/// </summary>
+		public override ControlCollection Controls
+		{
+			get
+			{
+				this.EnsureChildControls();
+				return base.Controls;
+			}
+		}
+
 		string IProvideAppStyling.StylePrefix
 		{
 			get { return StylePrefixStr; }
