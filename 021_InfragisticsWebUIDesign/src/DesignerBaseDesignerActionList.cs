@@ -42,11 +42,11 @@ namespace Infragistics.WebUI.Design
 		}
 
 		/// <summary>
-		/// Whether Load Preset is offered: for a control that takes presets.
+		/// Whether Load Preset is offered (unless a derived list turns it off).
 		/// </summary>
 		protected virtual bool EnableLoadPresets
 		{
-			get { return this.Component is ISupportPresetSerialization; }
+			get { return true; }
 		}
 
 		/// <summary>
