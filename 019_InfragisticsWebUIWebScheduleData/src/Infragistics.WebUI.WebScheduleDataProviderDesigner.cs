@@ -295,6 +295,22 @@ namespace Infragistics.WebUI.WebScheduleDataProvider.Design
 		private DesignerActionListCollection actionLists;
 		WebScheduleDataProviderActionList actionList;
 
+		/// <summary>
+		/// The providers' smart tag, kept so the ID editor can hand it the ID it chose.
+		/// </summary>
+		public override DesignerActionListCollection ActionLists
+		{
+			get
+			{
+				if (this.actionLists == null)
+				{
+					this.actionList = new WebScheduleDataProviderActionList(this.Component, new EventHandler(this.OnQuickDesignClick));
+					this.actionLists = new DesignerActionListCollection(new DesignerActionList[] { this.actionList });
+				}
+				return this.actionLists;
+			}
+		}
+
         /// <summary>
         /// Creates the DataProviderDesignerForm.
         /// </summary>

@@ -40,7 +40,7 @@ namespace DesignHost
 			typeof(EditableDesignerRegion), typeof(TemplatedEditableDesignerRegion), typeof(DesignerRegionCollection),
 			typeof(DesignerRegionMouseEventArgs), typeof(TemplateDefinition), typeof(TemplateGroup), typeof(TemplateGroupCollection),
 			typeof(DesignerDataSourceView), typeof(DesignerHierarchicalDataSourceView), typeof(ControlPersister), typeof(ControlParser),
-			typeof(DesignerAutoFormatCollection), typeof(UrlEditor),
+			typeof(DesignerAutoFormatCollection), typeof(UrlEditor), typeof(DesignerActionMethodItem),
 		};
 
 		/// <summary>Applies the patches once.</summary>
@@ -220,6 +220,7 @@ namespace DesignHost
 				{ Method(typeof(ControlParser), "ParseControl", host, typeof(string)), "ParseControl" },
 				{ Method(typeof(ControlParser), "ParseControl", host, typeof(string), typeof(string)), "ParseControl" },
 				{ Method(typeof(UrlEditor), "EditValue", typeof(ITypeDescriptorContext), typeof(IServiceProvider), typeof(object)), "EditUrl" },
+				{ Method(typeof(DesignerActionMethodItem), "Invoke"), "InvokeActionMethod" },
 			};
 			foreach (Type type in types.Where(Forwards))
 				foreach (ConstructorInfo ctor in type.GetConstructors())
@@ -824,6 +825,14 @@ namespace DesignHost
 		static bool ParseControl(object[] __args, ref object __result)
 		{
 			__result = new LiteralControl((string)__args[1]);
+			return false;
+		}
+
+		/// <summary>A smart tag's method item calls the method of its name on its action list.</summary>
+		static bool InvokeActionMethod(DesignerActionMethodItem __instance)
+		{
+			object list = typeof(DesignerActionMethodItem).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).First(f => f.FieldType == typeof(DesignerActionList)).GetValue(__instance);
+			list.GetType().GetMethod(__instance.MemberName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(list, null);
 			return false;
 		}
 
