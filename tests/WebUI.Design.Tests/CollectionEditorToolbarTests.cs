@@ -4,6 +4,9 @@ using System.Windows.Forms;
 using Infragistics.WebUI.Design;
 using Xunit;
 
+// The designers' dialogs and forms run on Mono's one WinForms driver: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace WebUI.Design.Tests
 {
 	public class CollectionEditorToolbarTests
