@@ -313,7 +313,7 @@ namespace Allabex.Web.MCUB
 
         private String GetTableReport(DataSet ds, int link)
         {
-            using (SqlConnection conn = SqlCommon.NewSqlConnection(connParam))
+            using (System.Data.Common.DbConnection conn = SqlCommon.NewSqlConnection(connParam))
             {
                 //Если колипса нет то не обарабатывается - данные баннера в Zapros_pol хранятся
                 string zName = SqlCommon.GetScalar(String.Format("select link_self from object_var where link={0}", link),

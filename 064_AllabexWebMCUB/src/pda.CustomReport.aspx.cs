@@ -333,7 +333,7 @@ namespace Allabex.Web.MCUB
         /// </returns>
         private string GetTableReport(DataSet ds, int link)
         {
-            SqlConnection reportSqlConnection = SqlCommon.NewSqlConnection(connParam);
+            System.Data.Common.DbConnection reportSqlConnection = SqlCommon.NewSqlConnection(connParam);
 
             // получить шаблон       
             string NameDoc = SqlCommon.GetScalar(string.Format("select link_self from object_var where link={0}", link), Base.Vars.ConnectionString.Replace(Base.Vars.User.SqlServer, this.connParam[0]).Replace(Base.Vars.User.DataBase, this.connParam[1]));

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.IO;
 using System.ServiceModel;
 using System.Threading;
 
@@ -13,6 +14,8 @@ namespace Services
 		{
 			var hosts = new List<ServiceHost>();
 			hosts.Add(Repmaker.RepmakerService.Open(int.Parse(ConfigurationManager.AppSettings["RepmakerServicePort"])));
+			hosts.Add(Upload.UploadService.Open(int.Parse(ConfigurationManager.AppSettings["UploadServicePort"]),
+				Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["UploadServiceFolder"])));
 
 			foreach (ServiceHost host in hosts)
 				foreach (var endpoint in host.Description.Endpoints)

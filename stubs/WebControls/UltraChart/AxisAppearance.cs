@@ -12,5 +12,10 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		}
 
 		public LineCapStyle LineEndCapStyle { get; set; }
+
+		/// <summary>
+		/// Room kept beside the axis for its labels, in pixels.
+		/// </summary>
+		public int Extent { get; set; }
 	}
 }
