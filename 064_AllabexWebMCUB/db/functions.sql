@@ -153,3 +153,165 @@ BEGIN
 		RETURN NEXT form;
 	END IF;
 END $$;
+
+-- SQL Server's types the site's temporary tables name, and object_id.
+CREATE DOMAIN tinyint AS smallint;
+CREATE DOMAIN datetime AS timestamp;
+CREATE FUNCTION object_id(name text) RETURNS int LANGUAGE sql STABLE AS $$ SELECT to_regclass(name)::oid::int $$;
+
+CREATE FUNCTION get_val_int(obj varchar, prop varchar, foruser int) RETURNS int LANGUAGE sql STABLE AS $$
+	SELECT dbo.get_val(obj, prop, foruser)::int
+$$;
+
+-- Runs the query of report variant nlink; cparams gives its parameters as @name='value' (quotes
+-- doubled inside), each put into the query as a literal. c2 and c3 are not used here.
+CREATE FUNCTION m_exec_squery_var(nlink int, c2 text, c3 text, cparams text) RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE
+	c refcursor;
+	q text;
+	p text[];
+BEGIN
+	SELECT v.sql_text INTO q FROM dbo.object_var v WHERE v.link = nlink;
+	IF q IS NULL THEN
+		RAISE EXCEPTION 'Вариант отчета % не найден', nlink;
+	END IF;
+	FOR p IN SELECT regexp_matches(coalesce(cparams, ''), '@(\w+)=''((?:[^'']|'''')*)''', 'g') LOOP
+		q := replace(q, '@' || p[1], quote_literal(replace(p[2], '''''', '''')));
+	END LOOP;
+	OPEN c FOR EXECUTE q;
+	RETURN NEXT c;
+END $$;
+
+-- The cells (ROW, COL, VALUE) of a template kept in the database; no result set when it is not.
+CREATE FUNCTION m_get_shabl_prop(cname varchar) RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor;
+BEGIN
+	IF EXISTS (SELECT 1 FROM dbo.rep_template t WHERE t.name = cname) THEN
+		OPEN c FOR SELECT t.r AS "ROW", t.c AS "COL", t.value AS "VALUE" FROM dbo.rep_template t WHERE t.name = cname ORDER BY t.r, t.c;
+		RETURN NEXT c;
+	END IF;
+END $$;
+
+-- The columns of a document type's list.
+CREATE FUNCTION get_object_fields(cobj varchar) RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor;
+BEGIN
+	OPEN c FOR SELECT f.obj_code, f.title, 1 AS visible, f.orders, f.field_data FROM dbo.object_fields f WHERE f.object_code = cobj ORDER BY f.orders;
+	RETURN NEXT c;
+END $$;
+
+-- A document with its daily-report indicators and who signed it (ecp).
+CREATE FUNCTION doc_select(cobjcode varchar, nlink int) RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor;
+BEGIN
+	OPEN c FOR
+		SELECT r.link, r.number AS "NUMBER", r.date AS "DATE", r.name, a.account, s.sname AS corr_sname,
+			d.s_f_in1, d.s_inctgt, d.s_incoth, d.s_ofr, d.s_in_acc, d.s_out_acc,
+			coalesce((SELECT 'Подписан: ' || string_agg(g.user_name || ' ' || to_char(g.date, 'DD.MM.YYYY'), ', ' ORDER BY g.link)
+				FROM dbo.doc_sign g WHERE g.doc_code = cobjcode AND g.doc_link = r.link), 'Отсутствует подпись.') AS ecp
+		FROM dbo.rem1 r
+			LEFT JOIN dbo.d0512884 d ON d.link = r.link
+			LEFT JOIN dbo.s_account a ON a.link = r.baccount
+			LEFT JOIN dbo.s_corr s ON s.link = r.bcorr
+		WHERE r.link = nlink AND r.object = dbo.obj_id(cobjcode);
+	RETURN NEXT c;
+END $$;
+
+-- The text to sign of each document of type objcode picked into sys_link under rid.
+CREATE FUNCTION signgettext(objcode varchar, rid uuid, mode varchar) RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor;
+BEGIN
+	OPEN c FOR
+		SELECT r.link, o.name || ' № ' || r.number || ' от ' || to_char(r.date, 'DD.MM.YYYY')
+			|| coalesce('; счет ' || a.account, '')
+			|| coalesce('; поступления ' || (d.s_f_in1 + d.s_inctgt + d.s_incoth) || '; выплаты ' || d.s_ofr, '') AS text
+		FROM dbo.sys_link s
+			JOIN dbo.rem1 r ON r.link = s.link
+			JOIN dbo.s_objects o ON o.link = r.object AND o.code = objcode
+			LEFT JOIN dbo.s_account a ON a.link = r.baccount
+			LEFT JOIN dbo.d0512884 d ON d.link = r.link
+		WHERE s.rid = signgettext.rid
+		ORDER BY r.link;
+	RETURN NEXT c;
+END $$;
+
+-- Stores the signatures of the temporary table ctablelinks (link, signature) on the documents
+-- of type cdoccode; tells how many were stored as an HTML page.
+CREATE FUNCTION web_sign_docssign(cdoccode varchar, ctablelinks varchar, xmllinks text) RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE
+	c refcursor;
+	n int;
+BEGIN
+	EXECUTE format('INSERT INTO dbo.doc_sign (doc_code, doc_link, signature, user_name, date)'
+		|| ' SELECT $1, t.link, t.signature, session_user, localtimestamp FROM %I t'
+		|| ' JOIN dbo.rem1 r ON r.link = t.link AND r.object = dbo.obj_id($1)'
+		|| ' WHERE coalesce(t.signature, '''') <> ''''', lower(ctablelinks)) USING cdoccode;
+	GET DIAGNOSTICS n = ROW_COUNT;
+	OPEN c FOR SELECT '<HTML><HEAD><META HTTP-EQUIV=CONTENT-TYPE CONTENT="TEXT/HTML; CHARSET=WINDOWS-1251"></HEAD><BODY>'
+		|| 'Подписано документов: ' || n || '</BODY></HTML>' AS htmlcode;
+	RETURN NEXT c;
+END $$;
+
+-- Puts into the temporary table cinto the state of each signature on the documents listed in
+-- ctable. The signature is kept as sent; with no certificate store here its signer's
+-- certificate and chain are not checked, so the whole check fails on them.
+CREATE FUNCTION signature_info(cobjcode varchar, ctable varchar, cinto varchar) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+	EXECUTE format('INSERT INTO %I (id, doc_link, level, date, users, checksignature, checksignaturestatus,'
+		|| ' findcertificate, findcertificatestatus, checkchain, checkchainstatus, subject, subjectname, "check", reason)'
+		|| ' SELECT g.link, g.doc_link, 1, g.date, u.oid::int, ''OK'', ''Подпись получена'','
+		|| ' ''FAIL'', ''Хранилища сертификатов нет'', ''FAIL'', ''Цепочка сертификатов не проверена'','
+		|| ' g.user_name, g.user_name, ''FAIL'', ''Подписание документа'''
+		|| ' FROM dbo.doc_sign g LEFT JOIN pg_roles u ON u.rolname = g.user_name'
+		|| ' WHERE g.doc_code = $1 AND g.doc_link IN (SELECT t.link FROM %I t) ORDER BY g.link', lower(cinto), lower(ctable)) USING cobjcode;
+END $$;
+
+-- The files attached to document linkdoc (mode 'list').
+CREATE FUNCTION set_get_primary_image(cmode varchar, linkdoc int) RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor;
+BEGIN
+	IF cmode = 'list' THEN
+		OPEN c FOR
+			SELECT f.path AS "PATH", f.filename AS "FILENAME", f.users AS "USERS", f.date AS "DATE", f.sig
+			FROM dbo.doc_files f WHERE f.doc_link = linkdoc ORDER BY f.link;
+		RETURN NEXT c;
+	END IF;
+END $$;
+
+-- The map's menu for a region's colour: the top items, then the items under them.
+CREATE FUNCTION armmenuget(nuid int, ncolor int) RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE
+	top refcursor;
+	side refcursor;
+BEGIN
+	OPEN top FOR
+		SELECT m.link AS "Link", m.note AS "Note", m.type, m.value, m.path, 0 AS "topItem"
+		FROM dbo.armmapmenu m WHERE coalesce(m.topitem, 0) = 0 AND (m.color IS NULL OR m.color = ncolor)
+		ORDER BY m.orders, m.link;
+	RETURN NEXT top;
+	OPEN side FOR
+		SELECT m.link AS "Link", m.note AS "Note", m.type, m.value, m.path, m.topitem AS "topItem"
+		FROM dbo.armmapmenu m WHERE coalesce(m.topitem, 0) <> 0 AND (m.color IS NULL OR m.color = ncolor)
+		ORDER BY m.orders, m.link;
+	RETURN NEXT side;
+END $$;
+
+-- A region's budget execution report of form codedoc over a period (yyyymmdd): its lines with
+-- the sums of the period in columns c8-c55. The other arguments shape the desktop client's own
+-- report and are not used here.
+CREATE FUNCTION vj_report_svod_value(linkrep int, corr_in int, ddatebegin varchar, ddateend varchar, codedoc varchar,
+	codedocstr varchar, sumnumstr varchar, fields text, "from" text, "where" text, "order" text, "group" text)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE
+	c refcursor;
+	cols text;
+BEGIN
+	SELECT string_agg(format('sum(v.value) FILTER (WHERE v.col = %s) AS c%s', n, n), ', ' ORDER BY n) INTO cols
+	FROM generate_series(8, 55) AS n;
+	OPEN c FOR EXECUTE
+		'SELECT v.orders AS link, v.name, v.code, v.cbkexp, v.razdel, 0 AS bar, 0 AS gr, v.orders, ' || cols
+		|| ' FROM dbo.svod_value v WHERE v.corr = $1 AND v.date BETWEEN to_date($2, ''YYYYMMDD'') AND to_date($3, ''YYYYMMDD'')'
+		|| ' GROUP BY v.razdel, v.orders, v.name, v.code, v.cbkexp ORDER BY v.razdel, v.orders'
+		USING corr_in, ddatebegin, ddateend;
+	RETURN NEXT c;
+END $$;

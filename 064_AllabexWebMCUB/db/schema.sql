@@ -132,5 +132,137 @@ FROM rem1 r
 	LEFT JOIN pay_doc p ON p.date = r.date AND p.baccount = r.baccount AND p.exec = 1
 GROUP BY r.link, r.date, r.number, r.baccount, r.bcorr;
 
+-- Report variants (object SQUERY_USER_VARIANT): their query, written for this database with the
+-- report's parameters as @name, and the code of their template (link_self).
+CREATE TABLE object_var (
+	link int PRIMARY KEY,
+	object int NOT NULL REFERENCES s_objects,
+	name varchar(254) NOT NULL,
+	link_self varchar(64),
+	sql_text text
+);
+
+-- The workplace's tree: catalogues (code), their folders, report variants (object_var) and
+-- document types (object, node type NODE_DOC_ARM); t_gate links parents to children.
+CREATE TABLE gate (
+	link int PRIMARY KEY,
+	code varchar(64),
+	name varchar(254) NOT NULL,
+	node_type varchar(32),
+	object int REFERENCES s_objects,
+	object_var int REFERENCES object_var
+);
+
+CREATE TABLE t_gate (
+	parent_id int NOT NULL REFERENCES gate,
+	child_id int NOT NULL REFERENCES gate,
+	PRIMARY KEY (parent_id, child_id)
+);
+
+-- Settings of a report or print form by code (a variant's link or a document type's code): page
+-- size and orientation, units, the template's name (TEMPLATE).
+CREATE TABLE rep_nastr (
+	code varchar(64) NOT NULL,
+	name varchar(64) NOT NULL,
+	value varchar(254),
+	note varchar(254),
+	PRIMARY KEY (code, name)
+);
+
+-- Templates kept in the database, cell by cell (a template not here is read from its file in
+-- the report folder).
+CREATE TABLE rep_template (
+	name varchar(254) NOT NULL,
+	r int NOT NULL,
+	c int NOT NULL,
+	value varchar(1000),
+	PRIMARY KEY (name, r, c)
+);
+
+-- The columns a document type's list has (field_data: the column of dbo.list's rows), and those
+-- the workplace shows (armDocFields).
+CREATE TABLE object_fields (
+	object_code varchar(64) NOT NULL,
+	obj_code varchar(64) NOT NULL,
+	title varchar(254),
+	field_data varchar(64),
+	orders int,
+	PRIMARY KEY (object_code, obj_code)
+);
+
+CREATE TABLE armdocfields (
+	doccode varchar(64) NOT NULL,
+	field varchar(64) NOT NULL,
+	PRIMARY KEY (doccode, field)
+);
+
+-- Files attached to documents: their name on the upload service (path) and as shown.
+CREATE TABLE doc_files (
+	link int PRIMARY KEY,
+	doc_link int NOT NULL REFERENCES rem1,
+	path varchar(254) NOT NULL,
+	filename varchar(254) NOT NULL,
+	users varchar(128),
+	date timestamp,
+	sig text
+);
+
+-- Signatures put on documents.
+CREATE TABLE doc_sign (
+	link serial PRIMARY KEY,
+	doc_code varchar(64) NOT NULL,
+	doc_link int NOT NULL,
+	signature text NOT NULL,
+	user_name varchar(128) NOT NULL,
+	date timestamp NOT NULL
+);
+
+-- The map: a region's colour on the map bitmap (0xRRGGBB), its correspondent, its node in the
+-- Svod database and its name.
+CREATE TABLE armcolorcorr (
+	color int PRIMARY KEY,
+	corr int NOT NULL REFERENCES s_corr,
+	svodcorr int,
+	note varchar(254),
+	base varchar(128)
+);
+
+-- Correspondents' values by kind (object): a region's colour in the colour dictionary, the
+-- database holding its own dictionary.
+CREATE TABLE s_corr_app (
+	link_up int NOT NULL REFERENCES s_corr,
+	object int NOT NULL REFERENCES s_objects,
+	orders int NOT NULL DEFAULT 1,
+	value varchar(254)
+);
+
+-- The map's menu: sections (type 0), a region's report file (1), a report of all regions (2), a
+-- link (3); color null for every region.
+CREATE TABLE armmapmenu (
+	link int PRIMARY KEY,
+	note varchar(254) NOT NULL,
+	type int NOT NULL,
+	value varchar(254),
+	path varchar(254),
+	topitem int,
+	color int,
+	orders int
+);
+
+-- The regions' budget execution reports (form 72N317): a line of a section (razdel 1 income,
+-- 2 expense, 3 sources) and its value in a column (8-55: 16 per section).
+CREATE TABLE svod_value (
+	corr int NOT NULL REFERENCES s_corr,
+	date timestamp NOT NULL,
+	razdel int NOT NULL,
+	orders int NOT NULL,
+	name varchar(254),
+	code varchar(10),
+	cbkexp varchar(20),
+	col int NOT NULL,
+	value numeric(18,2)
+);
+
 GRANT USAGE ON SCHEMA dbo TO mcub_users;
 GRANT SELECT, INSERT, UPDATE, DELETE ON ALL TABLES IN SCHEMA dbo TO mcub_users;
+GRANT USAGE ON ALL SEQUENCES IN SCHEMA dbo TO mcub_users;

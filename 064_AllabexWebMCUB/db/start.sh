@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts the PostgreSQL server that stands in for the site's SQL Server (127.0.0.1, port MCUB_PGPORT,
-# 5417 by default) and loads the main and Delo databases: schema, functions and seed data.
+# 5417 by default) and loads the main, Delo and Svod databases: schema, functions and seed data.
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 data="${MCUB_PGDATA:-/tmp/mcub-pgdata}"
@@ -21,9 +21,10 @@ fi
 
 sql() { psql -h /tmp -p "$port" -U postgres -v ON_ERROR_STOP=1 -q "$@"; }
 sql -d postgres -f "$here/roles.sql"
-for db in mcub delo; do
+for db in mcub delo svod; do
 	sql -d postgres -c "DROP DATABASE IF EXISTS $db" -c "CREATE DATABASE $db"
 done
 sql -d mcub -f "$here/schema.sql" -f "$here/functions.sql" -f "$here/seed.sql"
 sql -d delo -f "$here/delo.sql"
-echo "PostgreSQL for the site on 127.0.0.1:$port (databases mcub, delo)"
+sql -d svod -f "$here/svod.sql"
+echo "PostgreSQL for the site on 127.0.0.1:$port (databases mcub, delo, svod)"

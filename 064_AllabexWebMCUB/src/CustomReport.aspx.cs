@@ -126,7 +126,7 @@ namespace Allabex.Web.MCUB
             phisPath = PathProvider.MapPhisicalRepGen(false, link.ToString());
 
             //Если нет файла или обновить - ? перестраиваем отчет : Отдаем результат. 
-            FileInfo fileExit = new FileInfo(phisPath + "\\" + nameFile + ".files/Sheet_1_1.htm");
+            FileInfo fileExit = new FileInfo(Path.Combine(phisPath, nameFile + ".files/Sheet_1_1.htm"));
             DataSet ds = new DataSet();
             string sql;
             if ((!fileExit.Exists) || (reload))
@@ -210,7 +210,7 @@ namespace Allabex.Web.MCUB
                 if (filename != null)
                 {
                     //Вывести получившийся результат
-                    fileExit = new FileInfo(phisPath + "\\" + nameFile + ".files/Sheet_1_1.htm");
+                    fileExit = new FileInfo(Path.Combine(phisPath, nameFile + ".files/Sheet_1_1.htm"));
                     string date1 = DateTime.Now.ToShortDateString();
                     if (fileExit.Exists)
                     {
@@ -342,7 +342,7 @@ namespace Allabex.Web.MCUB
                     {
                         Logger.Debug("Получение шаблона из файла " + Base.Vars.ReportDir.Trim('\\') + "\\" + DataBase);
                         Allabex.CellConvert.CellConvert cc = new Allabex.CellConvert.CellConvert();
-                        ds2 = cc.ConvertToDataSet(Base.Vars.ReportDir.TrimEnd('\\') + "\\" + DataBase, true);
+                        ds2 = cc.ConvertToDataSet(Path.Combine(Base.Vars.ReportDir, DataBase), true);
                         if(ds2==null)
                             Logger.Error(string.Format("Не удалось конвертировать шаблон. Число ошибок: {0}. Ошибки: {1}", cc.ErrorsCount, cc.Errors));
                     }

@@ -198,7 +198,7 @@ $(window).load(function(){
                         Logger.Debug("Получение шаблона из файла " + Base.Vars.ReportDir.Trim('\\') + "\\" + tname);
                         // получить данные из файла шаблона
                         Allabex.CellConvert.CellConvert cc = new Allabex.CellConvert.CellConvert();
-                        template = cc.ConvertToDataSet(Base.Vars.ReportDir.TrimEnd('\\') + "\\" + tname, true);
+                        template = cc.ConvertToDataSet(Path.Combine(Base.Vars.ReportDir, tname), true);
                         if (template == null)
                         {
                             Logger.Error(String.Format("Не удалось конвертировать шаблон. Число ошибок: {0}. Ошибки: {1}", cc.ErrorsCount, cc.Errors));

@@ -59,10 +59,10 @@ namespace Allabex.Web.MCUB
         /// </summary>
         public static DataSet getDocData(string docCode, string link, string variant, string section, DbConnection connection)
         {
-            return Execute(connection, "EXEC dbo.doc_select @cObjCode = @code, @nLink = @link", "code", docCode, "link", link);
+            return Execute(connection, "EXEC dbo.doc_select @cObjCode = @code, @nLink = @link", "code", docCode, "link", Convert.ToInt32(link));
         }
 
-        private static DataSet Execute(DbConnection connection, string sql, params string[] parameters)
+        private static DataSet Execute(DbConnection connection, string sql, params object[] parameters)
         {
             using (DbCommand command = connection.CreateCommand())
             {
@@ -70,9 +70,9 @@ namespace Allabex.Web.MCUB
                 for (int i = 0; i < parameters.Length; i += 2)
                 {
                     DbParameter p = command.CreateParameter();
-                    p.ParameterName = parameters[i];
-                    p.DbType = DbType.String;
-                    p.Value = (object)parameters[i + 1] ?? DBNull.Value;
+                    p.ParameterName = (string)parameters[i];
+                    p.DbType = parameters[i + 1] is int ? DbType.Int32 : DbType.String;
+                    p.Value = parameters[i + 1] ?? DBNull.Value;
                     command.Parameters.Add(p);
                 }
                 DataSet ds = new DataSet();

@@ -83,7 +83,7 @@ namespace Allabex.Web.MCUB
                         {
                             throw new Exception(string.Format("#msg#На сервисе [{0}] не найден файл [{1}]", serviceURL, relFilePath));
                         }
-                        string localPath = string.Format("{0}\\{1}", dirPhisicalPath, relFilePath);
+                        string localPath = Path.Combine(dirPhisicalPath, relFilePath);
                         if (!IsInsideFolder(dirPhisicalPath, localPath))
                         {
                             throw new Exception(string.Format("#msg#Недопустимый путь к файлу [{0}]", relFilePath));

@@ -69,7 +69,10 @@ namespace Allabex.Web.MCUB
         public string ArmForReports { get { return Param("arm_for_reports"); } }
         public string BksBase { get { return Param("bks_base"); } }
         public string PathForStorageReports { get { return Param("path_for_storage_reports"); } }
-        public string ReportDir { get { return Param("report_dir"); } }
+        /// <summary>
+        /// Каталог шаблонов отчетов; относительный путь считается от каталога сайта
+        /// </summary>
+        public string ReportDir { get { return Param("report_dir") == "" ? "" : System.IO.Path.Combine(BaseDir, Param("report_dir")); } }
         public string WeatherHTML { get { return Param("weather_html"); } }
         public string region { get { return Param("region"); } }
         public string serverMapPath { get { return Param("server_map_path"); } }

@@ -233,7 +233,7 @@ namespace Allabex.Web.MCUB
                 }
                 else
                 {
-                    FileInfo fi = new FileInfo(phisPath + "\\" + nameFile + ".files/Sheet_1_1.htm");
+                    FileInfo fi = new FileInfo(Path.Combine(phisPath, nameFile + ".files/Sheet_1_1.htm"));
 
                     if (fi.Exists)
                     {
@@ -247,7 +247,7 @@ namespace Allabex.Web.MCUB
 
                 if (virtFileNameStatic != null)
                 {
-                    FileInfo fi = new FileInfo(phisPath + "\\" + nameFile + ".files/Sheet_1_1.htm");
+                    FileInfo fi = new FileInfo(Path.Combine(phisPath, nameFile + ".files/Sheet_1_1.htm"));
                     string fileGenerateDate = DateTime.Now.ToShortDateString(); 
                     if (fi.Exists)
                     {
@@ -255,7 +255,7 @@ namespace Allabex.Web.MCUB
                     }
 
                     string filename = CreateFramesHtml(virtFileNameStatic, fileGenerateDate, link.ToString());
-                    Response.Redirect(filename + "?link=" + link.ToString() + "&date=" + sdate + "&base=" + sDBName);
+                    Response.Redirect(filename + "?link=" + link.ToString() + "&date=" + sdate + "&base=" + HttpUtility.UrlEncode(sDBName));
                 }
                 else
                 {
@@ -364,7 +364,7 @@ namespace Allabex.Web.MCUB
                     Logger.Debug("Получение шаблона из файла " + Base.Vars.ReportDir.Trim('\\') + @"\" + nameTemplate);
 
                     Allabex.CellConvert.CellConvert defaultconv = new Allabex.CellConvert.CellConvert();
-                    TemplDS = defaultconv.ConvertToDataSet(Base.Vars.ReportDir.TrimEnd('\\') + @"\" + nameTemplate, true);
+                    TemplDS = defaultconv.ConvertToDataSet(Path.Combine(Base.Vars.ReportDir, nameTemplate), true);
 
                     if (TemplDS == null)
                     {

@@ -6,9 +6,11 @@
 </head>
 <body>
     <form id="form1" runat="server">
-        <asp:Literal ID="Text0" runat="server" />
-        <asp:Literal ID="doc_link" runat="server" />
-        <asp:Literal ID="doc_base" runat="server" />
+        <script type="text/javascript"><asp:Literal ID="Text0" runat="server" /></script>
+        <a href="#" onclick="return goback()">Назад</a> |
+        <a href="#" onclick="return viewsign()">Подписи</a> |
+        <a href="DocSources.aspx?link=<asp:Literal ID="doc_link" runat="server" />&amp;base=<asp:Literal ID="doc_base" runat="server" />" target="_top">Файлы</a> |
+        <a href="#" onclick="return prn()">Печать</a>
     </form>
 </body>
 </html>

@@ -7,8 +7,10 @@ using Npgsql;
 namespace SqlServer
 {
 	/// <summary>
-	/// A connection given in SQL Server's terms (Data Source=host[,port]; Initial Catalog; User ID;
-	/// Password), opened on the PostgreSQL server of that host; the logins are its roles.
+	/// A connection given in SQL Server's terms (Data Source=host[,port] or host\instance, where a
+	/// named instance's port, which SQL Server's browser service would tell, is the instance's name;
+	/// Initial Catalog; User ID; Password), opened on the PostgreSQL server of that host; the logins
+	/// are its roles.
 	/// </summary>
 	public class SqlServerConnection : DbConnection
 	{
@@ -56,7 +58,8 @@ namespace SqlServer
 					case "server":
 					case "address":
 					case "addr":
-						string[] hostPort = value.Split(',');
+						// host,port or host\instance, an instance's name being its port.
+						string[] hostPort = value.Split(',', '\\');
 						pg.Host = hostPort[0].Trim();
 						if (hostPort.Length > 1)
 							pg.Port = int.Parse(hostPort[1].Trim());

@@ -13,14 +13,16 @@ namespace SqlServer
 	/// <summary>
 	/// Runs one T-SQL batch on a PostgreSQL connection, in one transaction: DECLARE'd variables
 	/// and the command's parameters are held here and passed to each statement as parameters;
-	/// SET/SELECT @v = … assign them; EXEC calls the function of the procedure's name (one
-	/// returning cursors gives a result set per cursor); every other statement is carried over
-	/// (TOP, [names], #temp tables, convert, isnull, len) and run. Each row set is kept in
+	/// SET/SELECT @v = … assign them; EXEC (or a procedure's name opening the batch) calls the
+	/// function of the procedure's name (one returning cursors gives a result set per cursor);
+	/// IF … [ELSE …] runs one of the next statements; COMMIT and ROLLBACK end the transaction
+	/// and begin the next (BEGIN TRAN is the one already open); every other statement is carried
+	/// over (TOP, [names], #temp tables, convert, isnull, len) and run. Each row set is kept in
 	/// <see cref="Results"/> in order.
 	/// </summary>
 	internal class TSqlBatch
 	{
-		static readonly string[] statementWords = { "DECLARE", "SET", "SELECT", "INSERT", "UPDATE", "DELETE", "EXEC", "EXECUTE", "CREATE", "DROP", "TRUNCATE", "PRINT" };
+		static readonly string[] statementWords = { "DECLARE", "SET", "SELECT", "INSERT", "UPDATE", "DELETE", "EXEC", "EXECUTE", "CREATE", "DROP", "TRUNCATE", "PRINT", "IF", "ELSE", "BEGIN", "COMMIT", "ROLLBACK" };
 
 		readonly NpgsqlConnection connection;
 		readonly Dictionary<string, NpgsqlParameter> variables = new Dictionary<string, NpgsqlParameter>(StringComparer.OrdinalIgnoreCase);
@@ -46,8 +48,12 @@ namespace SqlServer
 			this.transaction = this.connection.BeginTransaction();
 			try
 			{
-				foreach (List<TSqlToken> statement in Split(TSqlToken.Read(sql)))
-					this.RunStatement(statement);
+				List<List<TSqlToken>> statements = Split(TSqlToken.Read(sql));
+				// A batch opening with a procedure's name executes it.
+				if (statements.Count > 0 && statements[0][0].Kind == TSqlTokenKind.Word && !statements[0][0].Is("WITH")
+					&& Array.IndexOf(statementWords, statements[0][0].Text.ToUpperInvariant()) < 0)
+					statements[0].InsertRange(0, new[] { new TSqlToken(TSqlTokenKind.Word, "EXEC"), new TSqlToken(TSqlTokenKind.Space, " ") });
+				this.RunStatements(statements);
 				this.transaction.Commit();
 			}
 			catch
@@ -70,6 +76,7 @@ namespace SqlServer
 			string first = null;
 			bool hasSource = false;
 			int depth = 0;
+			int cases = 0;
 			TSqlToken previous = null;
 			foreach (TSqlToken t in tokens)
 			{
@@ -80,7 +87,10 @@ namespace SqlServer
 					Flush(result, ref current, ref first);
 					continue;
 				}
-				if (depth == 0 && t.Kind == TSqlTokenKind.Word && Array.IndexOf(statementWords, t.Text.ToUpperInvariant()) >= 0 && first != null)
+				if (t.Is("CASE")) cases++;
+				if (t.Is("END") && cases > 0) cases--;
+				if (depth == 0 && t.Kind == TSqlTokenKind.Word && Array.IndexOf(statementWords, t.Text.ToUpperInvariant()) >= 0 && first != null
+					&& !(t.Is("ELSE") && cases > 0))
 				{
 					bool part = false;
 					if (t.Is("SELECT") || t.Is("EXEC") || t.Is("EXECUTE"))
@@ -122,11 +132,48 @@ namespace SqlServer
 			while (tokens.Count > 0 && tokens[tokens.Count - 1].Kind == TSqlTokenKind.Space) tokens.RemoveAt(tokens.Count - 1);
 		}
 
+		void RunStatements(List<List<TSqlToken>> statements)
+		{
+			for (int i = 0; i < statements.Count; )
+				i = this.RunAt(statements, i, true);
+		}
+
+		/// <summary>
+		/// Runs (when <paramref name="run"/>) the statement at <paramref name="i"/>: an IF runs the
+		/// statement after it when its condition holds, else the one after ELSE. Returns the index
+		/// of the next statement.
+		/// </summary>
+		int RunAt(List<List<TSqlToken>> statements, int i, bool run)
+		{
+			List<TSqlToken> s = statements[i];
+			if (!s[0].Is("IF"))
+			{
+				if (run)
+					this.RunStatement(s);
+				return i + 1;
+			}
+			bool holds = run && System.Convert.ToInt32(this.Scalar("SELECT CASE WHEN (" + this.Translate(s.GetRange(1, s.Count - 1)) + ") THEN 1 ELSE 0 END")) == 1;
+			int next = i + 1 < statements.Count ? this.RunAt(statements, i + 1, holds) : i + 1;
+			if (next < statements.Count && statements[next].Count == 1 && statements[next][0].Is("ELSE"))
+				next = next + 1 < statements.Count ? this.RunAt(statements, next + 1, run && !holds) : next + 1;
+			return next;
+		}
+
 		void RunStatement(List<TSqlToken> s)
 		{
 			TSqlToken first = s[0];
 			int next = NextWord(s, 1);
-			if (first.Is("DECLARE"))
+			if (first.Is("BEGIN"))
+				return;
+			if (first.Is("COMMIT") || first.Is("ROLLBACK"))
+			{
+				if (first.Is("COMMIT"))
+					this.transaction.Commit();
+				else
+					this.transaction.Rollback();
+				this.transaction = this.connection.BeginTransaction();
+			}
+			else if (first.Is("DECLARE"))
 				this.Declare(s.GetRange(1, s.Count - 1));
 			else if (first.Is("SET"))
 			{
@@ -260,7 +307,7 @@ namespace SqlServer
 
 		/// <summary>
 		/// EXEC [@ret =] proc arg, @name = arg, …: the function of that name is called with the
-		/// arguments (named ones by name).
+		/// arguments (named ones by their name in lower case).
 		/// </summary>
 		void Exec(List<TSqlToken> s)
 		{
@@ -295,7 +342,8 @@ namespace SqlServer
 				int eq = arg.Count > 1 && arg[0].Kind == TSqlTokenKind.Variable ? arg.FindIndex(t => t.Is("=")) : -1;
 				if (eq > 0)
 				{
-					sql.Append(arg[0].Text.Substring(1)).Append(" => ");
+					// T-SQL's parameter names know no case, and may be key words (@from, @order).
+					sql.Append('"').Append(arg[0].Text.Substring(1).ToLowerInvariant()).Append("\" => ");
 					arg = arg.GetRange(eq + 1, arg.Count - eq - 1);
 				}
 				sql.Append(this.Translate(arg));
@@ -307,21 +355,65 @@ namespace SqlServer
 		}
 
 		/// <summary>
-		/// EXEC sp_executesql N'sql', N'@p int, …', @p = value, …
+		/// EXEC sp_executesql N'sql' (or @variable), N'@p int [OUTPUT], …', [@p =] value [OUTPUT], …:
+		/// the statements run with the declared parameters as their only own variables; an
+		/// OUTPUT argument that is a variable gets the parameter's value back.
 		/// </summary>
 		void ExecuteSql(List<List<TSqlToken>> args)
 		{
-			string text = args[0][0].Text;
-			text = text.Substring(1, text.Length - 2).Replace("''", "'");
+			string text = this.Text(args[0]);
+			Dictionary<string, NpgsqlParameter> outer = new Dictionary<string, NpgsqlParameter>(this.variables, StringComparer.OrdinalIgnoreCase);
+			Dictionary<string, NpgsqlParameter> back = new Dictionary<string, NpgsqlParameter>(StringComparer.OrdinalIgnoreCase);
 			if (args.Count > 1)
 			{
-				string declared = args[1][0].Text;
-				this.Declare(TSqlToken.Read(declared.Substring(1, declared.Length - 2).Replace("''", "'")));
+				List<TSqlToken> declared = TSqlToken.Read(this.Text(args[1]));
+				List<List<TSqlToken>> parameters = SplitList(declared);
+				Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 				for (int a = 2; a < args.Count; a++)
-					this.Assign(args[a]);
+				{
+					List<TSqlToken> arg = args[a];
+					bool output = arg.Count > 0 && (arg[arg.Count - 1].Is("OUTPUT") || arg[arg.Count - 1].Is("OUT"));
+					if (output)
+					{
+						arg.RemoveAt(arg.Count - 1);
+						Trim(arg);
+					}
+					int eq = arg.Count > 1 && arg[0].Kind == TSqlTokenKind.Variable ? arg.FindIndex(t => t.Is("=")) : -1;
+					string name = eq > 0 ? arg[0].Text.Substring(1) : parameters[a - 2][0].Text.Substring(1);
+					List<TSqlToken> expr = eq > 0 ? arg.GetRange(eq + 1, arg.Count - eq - 1) : arg;
+					Trim(expr);
+					values[name] = this.Scalar("SELECT (" + this.Translate(expr) + ")");
+					if (output && expr.Count == 1 && expr[0].Kind == TSqlTokenKind.Variable)
+						back[name] = this.Variable(expr[0].Text);
+				}
+				declared.RemoveAll(t => t.Is("OUTPUT") || t.Is("OUT"));
+				this.Declare(declared);
+				foreach (KeyValuePair<string, object> v in values)
+					this.Variable("@" + v.Key).Value = v.Value ?? DBNull.Value;
 			}
-			foreach (List<TSqlToken> statement in Split(TSqlToken.Read(text)))
-				this.RunStatement(statement);
+			try
+			{
+				this.RunStatements(Split(TSqlToken.Read(text)));
+				foreach (KeyValuePair<string, NpgsqlParameter> b in back)
+					b.Value.Value = this.Variable("@" + b.Key).Value;
+			}
+			finally
+			{
+				this.variables.Clear();
+				foreach (KeyValuePair<string, NpgsqlParameter> v in outer)
+					this.variables.Add(v.Key, v.Value);
+			}
+		}
+
+		/// <summary>
+		/// The text a string literal or a variable holds.
+		/// </summary>
+		string Text(List<TSqlToken> s)
+		{
+			if (s[0].Kind == TSqlTokenKind.Variable)
+				return System.Convert.ToString(this.Variable(s[0].Text).Value);
+			string text = s[0].Text;
+			return text.Substring(1, text.Length - 2).Replace("''", "'");
 		}
 
 		void Query(List<TSqlToken> s)

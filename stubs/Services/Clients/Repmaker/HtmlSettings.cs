@@ -3,8 +3,9 @@ namespace Allabex.Core.Repmaker
 {
 	/// <summary>
 	/// How a report is written as HTML: the document's title, the text put before and after the
-	/// report in the body, the width of the report (a per cent of the window, else the screen's
-	/// pixels) and whether a report of several sheets begins with links to them.
+	/// report in the body, the report's width as a per cent of the window (ScalableWidth; the
+	/// screen's width in pixels is kept for the caller), and whether each sheet of a report of
+	/// several begins with links to the others.
 	/// </summary>
 	public class HtmlSettings
 	{

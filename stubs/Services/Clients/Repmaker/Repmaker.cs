@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
-using System.Net;
 using System.Text;
 
 namespace Allabex.Core.Repmaker
@@ -106,8 +105,8 @@ namespace Allabex.Core.Repmaker
 					html.AppendFormat(n == number ? "<b>Лист {0}</b> " : "<a href='Sheet_1_{0}.htm'>Лист {0}</a> ", n);
 				html.Append("</div>");
 			}
-			string width = HTML_settings.ScalableWidth > 0 ? HTML_settings.ScalableWidth + "%" : HTML_settings.ScreenWidth > 0 ? HTML_settings.ScreenWidth + "px" : "100%";
-			html.AppendFormat("<table class='report' border='1' cellspacing='0' cellpadding='2' style='width:{0}'>", width);
+			html.AppendFormat("<table class='report' border='1' cellspacing='0' cellpadding='2'{0}>",
+				HTML_settings.ScalableWidth > 0 ? " style='width:" + HTML_settings.ScalableWidth + "%'" : "");
 			if (head != null && head.Rows.Count > 0)
 				Head(html, head, data.Columns.Count);
 			html.Append("<tr>");
@@ -163,7 +162,7 @@ namespace Allabex.Core.Repmaker
 
 		private static string Encode(string text)
 		{
-			return WebUtility.HtmlEncode(text ?? "");
+			return (text ?? "").Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;").Replace("'", "&#39;");
 		}
 	}
 }

@@ -2,6 +2,7 @@
 using System;
 using System.IO;
 using System.ServiceModel;
+using System.Transactions;
 using Allabex.WCF.Common;
 using Allabex.WCF.UploadService.Common;
 
@@ -25,7 +26,12 @@ namespace Allabex.WCF.UploadService.Client
 			binding.ReaderQuotas.MaxArrayLength = Math.Max(16384, bufferSize * 2);
 			binding.SendTimeout = binding.ReceiveTimeout = TimeSpan.FromSeconds(conn.Timeout);
 			factory = new ChannelFactory<IUploadService>(binding, new EndpointAddress(conn.ToString()));
+			// Mono's CreateChannel leaves a transaction scope of its own as the thread's ambient
+			// transaction; once the channel closes, that completed scope would fail every later use
+			// of the ambient transaction on the thread (a database connection enlisting in it).
+			Transaction ambient = Transaction.Current;
 			channel = factory.CreateChannel();
+			Transaction.Current = ambient;
 		}
 
 		public CredentialInfo Credentials { get; set; }
