@@ -4,6 +4,23 @@
 <head runat="server">
     <title>Карта</title>
     <link rel="stylesheet" type="text/css" href="App_Themes/Desktop/desktop.css" />
+    <script type="text/javascript">
+        // The map's clicks go to the page's AJAX methods: the region under the point, its info and its menu.
+        var YMenu = { items: [], addItem: function (id, parent, text, action) { this.items.push({ text: text, action: action }); } };
+        function mapPoint() { var e = window.event, r = document.getElementById('MapImg').getBoundingClientRect(); return { x: Math.round(e.clientX - r.left), y: Math.round(e.clientY - r.top) }; }
+        function MapsMouseMove() { var p = mapPoint(); document.getElementById('KoordXY').innerHTML = 'X:' + p.x + '  Y:' + p.y; }
+        function MapsMouseOut() { document.getElementById('KoordXY').innerHTML = 'X:0  Y:0'; }
+        function MapsClick() {
+            var p = mapPoint(), maps = Allabex.Web.MCUB.FormMaps, info = document.getElementById('RaionInfo');
+            if (maps.MapsClick(p.x, p.y).value == 'NoInfo') { info.innerHTML = ''; return; }
+            YMenu.items = [];
+            eval(maps.getMenu(maps.getColor(p.x, p.y).value).value);
+            var html = maps.GetRaionInfo(p.x, p.y).value.split('|').join('<br />');
+            for (var i = 0; i < YMenu.items.length; i++)
+                html += YMenu.items[i].action ? '<a href="#" onclick="' + YMenu.items[i].action + '; return false;">' + YMenu.items[i].text + '</a><br />' : '<b>' + YMenu.items[i].text + '</b><br />';
+            info.innerHTML = html;
+        }
+    </script>
 </head>
 <body>
     <form id="Form1" runat="server">
@@ -20,6 +37,7 @@
         <h3><asp:Label ID="NameMap" runat="server" /></h3>
         <asp:Image ID="MapImg" runat="server" />
         <div><asp:Label ID="KoordXY" runat="server" /></div>
+        <div id="RaionInfo"></div>
         <asp:Button ID="Button2" runat="server" Text="Обновить" />
     </form>
 </body>
