@@ -1,0 +1,13 @@
+// Stands in for the WinForms control suite's background gradient styles.
+namespace Infragistics.Win
+{
+	public enum GradientStyle
+	{
+		Default,
+		None,
+		Vertical,
+		Horizontal,
+		ForwardDiagonal,
+		BackwardDiagonal
+	}
+}

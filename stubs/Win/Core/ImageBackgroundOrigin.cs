@@ -1,0 +1,10 @@
+// Stands in for the WinForms control suite's ImageBackgroundOrigin values.
+namespace Infragistics.Win
+{
+	public enum ImageBackgroundOrigin
+	{
+		Container,
+		Client,
+		Form
+	}
+}

@@ -1,0 +1,11 @@
+// Stands in for the WinForms control suite's ImageBackgroundStyle values.
+namespace Infragistics.Win
+{
+	public enum ImageBackgroundStyle
+	{
+		Default,
+		Centered,
+		Stretched,
+		Tiled
+	}
+}

@@ -1,0 +1,20 @@
+// Stands in for the WinForms control suite's time zone editor: a combo box of the system's time zones.
+using System;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinEditors
+{
+	public class UltraTimeZoneEditor : ComboBox
+	{
+		public UltraTimeZoneEditor()
+		{
+			this.DropDownStyle = ComboBoxStyle.DropDownList;
+			foreach (TimeZoneInfo zone in TimeZoneInfo.GetSystemTimeZones())
+				this.Items.Add(zone.DisplayName);
+		}
+
+		public DropDownResizeHandleStyle DropDownResizeHandleStyle { get; set; }
+
+		public bool UseAppStyling { get; set; } = true;
+	}
+}
