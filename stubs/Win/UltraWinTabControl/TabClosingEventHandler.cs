@@ -1,0 +1,5 @@
+// Stands in for the WinForms control suite's tab closing delegate.
+namespace Infragistics.Win.UltraWinTabControl
+{
+	public delegate void TabClosingEventHandler(object sender, TabClosingEventArgs e);
+}

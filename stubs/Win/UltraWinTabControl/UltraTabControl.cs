@@ -1,0 +1,7 @@
+// Stands in for the WinForms control suite's tab control.
+namespace Infragistics.Win.UltraWinTabControl
+{
+	public class UltraTabControl : UltraTabControlBase
+	{
+	}
+}

@@ -1,0 +1,11 @@
+// Stands in for the WinForms control suite's TabScrollButtons values.
+namespace Infragistics.Win.UltraWinTabs
+{
+	public enum TabScrollButtons
+	{
+		Default,
+		None,
+		Always,
+		Automatic
+	}
+}
