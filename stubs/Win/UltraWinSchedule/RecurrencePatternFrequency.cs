@@ -1,0 +1,11 @@
+// Stands in for the WinForms control suite's RecurrencePatternFrequency values.
+namespace Infragistics.Win.UltraWinSchedule
+{
+	public enum RecurrencePatternFrequency
+	{
+		Daily,
+		Weekly,
+		Monthly,
+		Yearly
+	}
+}

@@ -1,0 +1,10 @@
+// Stands in for the WinForms control suite's ResizeMode values.
+namespace Infragistics.Win.UltraWinSchedule
+{
+	public enum ResizeMode
+	{
+		Default,
+		ResizeCurrentMonthOnly,
+		AddRemoveMonths
+	}
+}
