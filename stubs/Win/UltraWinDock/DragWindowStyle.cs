@@ -1,0 +1,11 @@
+// Stands in for the WinForms control suite's DragWindowStyle values.
+namespace Infragistics.Win.UltraWinDock
+{
+	public enum DragWindowStyle
+	{
+		Default,
+		Outline,
+		Layered,
+		LayeredWindowWithIndicators
+	}
+}

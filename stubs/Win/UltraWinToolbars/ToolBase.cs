@@ -1,0 +1,41 @@
+// Stands in for the WinForms control suite's tool: a keyed command shown on toolbars, menus and ribbon groups.
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinToolbars
+{
+	public abstract class ToolBase
+	{
+		private readonly SharedProps sharedProps = new SharedProps();
+
+		protected ToolBase(string key)
+		{
+			this.Key = key;
+			this.sharedProps.Caption = key;
+		}
+
+		public string Key { get; private set; }
+
+		public SharedProps SharedProps { get { return this.sharedProps; } }
+
+		/// <summary>
+		/// Raised when the tool is clicked.
+		/// </summary>
+		public event System.EventHandler ToolClick;
+
+		/// <summary>
+		/// The tool strip item that shows the tool.
+		/// </summary>
+		internal virtual ToolStripItem CreateItem(UltraToolbarsManager manager)
+		{
+			ToolStripButton b = new ToolStripButton(this.sharedProps.Caption) { ToolTipText = this.sharedProps.ToolTipText, Name = this.Key };
+			b.Click += (s, e) => this.OnToolClick();
+			return b;
+		}
+
+		protected void OnToolClick()
+		{
+			if (this.ToolClick != null)
+				this.ToolClick(this, System.EventArgs.Empty);
+		}
+	}
+}
