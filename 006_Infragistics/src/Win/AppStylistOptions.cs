@@ -13,6 +13,7 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTabs;
+using ViewStyle = Infragistics.Win.UltraWinTree.ViewStyle;
 
 namespace Infragistics.Win
 {
@@ -95,7 +96,7 @@ namespace Infragistics.Win
 			this.Add( "RibbonCanvas", "FileMenuStyle", FileMenuStyle.ApplicationMenu );
 
 			//TabCanvas Secion
-			this.Add( "TabCanvas", "TabStyle", Infragistics.Win.UltraWinTabs.TabStyle.Default );
+			this.Add( "TabCanvas", "TabStyle", UltraTabControlStyle.Default );
 			this.Add( "TabCanvas", "TabCloseButtonLocation", TabCloseButtonLocation.None );
 			this.Add( "TabCanvas", "TabCloseButtonVisibility", TabCloseButtonVisibility.Default );
 

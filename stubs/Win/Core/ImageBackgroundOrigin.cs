@@ -5,6 +5,7 @@ namespace Infragistics.Win
 	{
 		Container,
 		Client,
-		Form
+		Form,
+		Margins
 	}
 }

@@ -18,6 +18,7 @@ namespace Infragistics.Win
 		ScenicRibbonButtonGlow,
 		VisualStudio2005Button,
 		WindowsVistaButton,
+		WindowsVista,
 		WindowsXPCommandButton
 	}
 }

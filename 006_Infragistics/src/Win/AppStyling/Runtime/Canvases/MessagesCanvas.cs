@@ -17,6 +17,7 @@ using Infragistics.Win.UltraWinExplorerBar;
 using oc = Infragistics.Win.AppStyling.Runtime.AppStylingObjectControlRelationships;
 using spk = Infragistics.Win.AppStyling.Runtime.PropIds;
 using Infragistics.Win.UltraWinToolTip;
+using Infragistics.Shared;
 
 namespace Infragistics.Win.AppStyling.Runtime.Canvases
 {

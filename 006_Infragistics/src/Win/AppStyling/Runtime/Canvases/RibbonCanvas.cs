@@ -13,6 +13,7 @@ using Infragistics.Win.Misc;
 
 using Infragistics.Win.AppStyling.Runtime.Actions;
 using Infragistics.Win.AppStyling.Runtime.GroupBy;
+using Infragistics.Shared;
 
 #endregion // Using directives
 

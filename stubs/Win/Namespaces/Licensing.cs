@@ -1,0 +1,7 @@
+// Stands in for the licensing library's namespace (the licence table file names it and uses none of its types).
+namespace Infragistics.Licensing
+{
+	internal static class LicensingNamespace
+	{
+	}
+}
