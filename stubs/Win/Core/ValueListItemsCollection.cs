@@ -11,7 +11,7 @@ namespace Infragistics.Win
 		public ValueListItem Add(object dataValue, string displayText)
 		{
 			ValueListItem item = new ValueListItem(dataValue, displayText);
-			this.Add(item);
+			base.Add(item);
 			return item;
 		}
 
@@ -23,7 +23,7 @@ namespace Infragistics.Win
 		public void AddRange(ValueListItem[] items)
 		{
 			foreach (ValueListItem item in items)
-				this.Add(item);
+				base.Add(item);
 		}
 
 		protected override void InsertItem(int index, ValueListItem item)

@@ -96,10 +96,10 @@ namespace Infragistics.Win.UltraWinGrid
 				this.AddTableBand(table, table.TableName, -1);
 			else
 			{
-				IList list = ListBindingHelper.GetList(dataSource, dataMember) as IList;
+				IList list = dataSource is IListSource ? ((IListSource)dataSource).GetList() : dataSource as IList;
 				UltraGridBand band = new UltraGridBand(dataMember ?? string.Empty, -1);
 				this.bands.Add(band);
-				band.Bind(list ?? new object[0], ListBindingHelper.GetListItemProperties(dataSource, dataMember, null));
+				band.Bind(list ?? new object[0], GetItemProperties(list));
 				this.HookBand(band);
 			}
 
@@ -107,6 +107,17 @@ namespace Infragistics.Win.UltraWinGrid
 				if (this.bandsSerializer[i].RowEditTemplate != null)
 					this.bands[i].RowEditTemplate = this.bandsSerializer[i].RowEditTemplate;
 			this.OnChanged();
+		}
+
+		/// <summary>
+		/// The properties of a list's items: its own when typed, else those of its element type.
+		/// </summary>
+		private static PropertyDescriptorCollection GetItemProperties(IList list)
+		{
+			if (list is ITypedList)
+				return ((ITypedList)list).GetItemProperties(null);
+			Type itemType = list == null ? null : list.GetType().IsArray ? list.GetType().GetElementType() : list.Count > 0 && list[0] != null ? list[0].GetType() : null;
+			return itemType == null ? new PropertyDescriptorCollection(null) : TypeDescriptor.GetProperties(itemType);
 		}
 
 		private void AddTableBand(DataTable table, string key, int parentIndex)

@@ -105,6 +105,7 @@ namespace Infragistics.Win.AppStyling.Runtime.Canvases
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
+			this.LoadUserControls();
 		}
 
 		#region Windows Form Designer generated code

@@ -90,6 +90,9 @@ namespace Infragistics.Win.AppStyling.Runtime.Canvases
 		static void Main() 
 		{
 			// Lets the canvas run as a standalone application.
+			CanvasBase.CanvasOptions = new AppStylistOptions();
+			CanvasBase.CanvasOptions.Load();
+			CanvasBase.CanLoadUserControls = true;
 			Application.Run(new WinGridCanvas());
 		}
 		#endregion
