@@ -8,7 +8,7 @@ using Infragistics.Win.Layout;
 
 namespace Infragistics.Win.Misc
 {
-	public class UltraGridBagLayoutManager : Component
+	public class UltraGridBagLayoutManager : Component, ISupportInitialize
 	{
 		private readonly Dictionary<Control, GridBagConstraint> constraints = new Dictionary<Control, GridBagConstraint>();
 		private readonly Dictionary<Control, Size> preferredSizes = new Dictionary<Control, Size>();
@@ -158,6 +158,14 @@ namespace Infragistics.Win.Misc
 			int x = a.EndsWith("West") ? cell.Left : a.EndsWith("East") ? cell.Right - w : cell.Left + (cell.Width - w) / 2;
 			int y = a.StartsWith("North") ? cell.Top : a.StartsWith("South") ? cell.Bottom - h : cell.Top + (cell.Height - h) / 2;
 			return new Rectangle(x, y, w, h);
+		}
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
 		}
 	}
 }

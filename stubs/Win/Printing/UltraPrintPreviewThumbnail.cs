@@ -1,17 +1,18 @@
-// Stands in for the WinForms control suite's print preview thumbnail: the pages of a preview control, small.
+// Stands in for the WinForms control suite's print preview thumbnail: the pages of a preview control, small, one under another.
+using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.Printing
 {
-	public class UltraPrintPreviewThumbnail : PrintPreviewControl
+	public class UltraPrintPreviewThumbnail : Control, ISupportInitialize
 	{
 		private UltraPrintPreviewControl previewControl;
 
 		public UltraPrintPreviewThumbnail()
 		{
-			this.Zoom = 0.1;
-			this.Columns = 3;
+			this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
 		}
 
 		public Color BackColorInternal
@@ -21,18 +22,51 @@ namespace Infragistics.Win.Printing
 		}
 
 		/// <summary>
-		/// The preview whose document the thumbnails show.
+		/// The preview whose pages the thumbnails show.
 		/// </summary>
 		public UltraPrintPreviewControl PreviewControl
 		{
 			get { return this.previewControl; }
 			set
 			{
+				if (this.previewControl != null)
+					this.previewControl.PreviewGenerated -= this.OnPreviewGenerated;
 				this.previewControl = value;
-				this.Document = value == null ? null : value.Document;
+				if (value != null)
+					value.PreviewGenerated += this.OnPreviewGenerated;
+				this.Invalidate();
 			}
 		}
 
 		public bool UseAppStyling { get; set; } = true;
+
+		private void OnPreviewGenerated(object sender, EventArgs e)
+		{
+			this.Invalidate();
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			if (this.previewControl == null)
+				return;
+			int y = 4, w = Math.Max(1, this.Width / 3);
+			foreach (Image page in this.previewControl.Pages)
+			{
+				int h = page.Height * w / page.Width;
+				e.Graphics.DrawImage(page, new Rectangle((this.Width - w) / 2, y, w, h));
+				y += h + 4;
+				if (y > this.Height)
+					break;
+			}
+		}
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
 	}
 }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-	public class UltraColorPicker : Control
+	public class UltraColorPicker : Control, ISupportInitialize
 	{
 		private Color color;
 
@@ -53,6 +53,14 @@ namespace Infragistics.Win.UltraWinEditors
 			using (ColorDialog d = new ColorDialog { Color = this.color })
 				if (d.ShowDialog(this) == DialogResult.OK)
 					this.Color = d.Color;
+		}
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
 		}
 	}
 }

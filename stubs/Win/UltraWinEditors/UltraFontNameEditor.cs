@@ -1,10 +1,11 @@
 // Stands in for the WinForms control suite's font name editor: a combo box of the installed font families.
 using System.Drawing;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-	public class UltraFontNameEditor : ComboBox
+	public class UltraFontNameEditor : ComboBox, ISupportInitialize
 	{
 		public UltraFontNameEditor()
 		{
@@ -15,5 +16,13 @@ namespace Infragistics.Win.UltraWinEditors
 		public DropDownResizeHandleStyle DropDownResizeHandleStyle { get; set; }
 
 		public bool UseAppStyling { get; set; } = true;
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
 	}
 }

@@ -1,10 +1,11 @@
 // Stands in for the WinForms control suite's time span editor: a text box holding a TimeSpan.
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-	public class UltraTimeSpanEditor : TextBox
+	public class UltraTimeSpanEditor : TextBox, ISupportInitialize
 	{
 		private TimeSpan timeSpan;
 
@@ -19,5 +20,13 @@ namespace Infragistics.Win.UltraWinEditors
 		}
 
 		public bool UseAppStyling { get; set; } = true;
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
 	}
 }

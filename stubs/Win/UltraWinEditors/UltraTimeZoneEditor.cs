@@ -1,10 +1,11 @@
 // Stands in for the WinForms control suite's time zone editor: a combo box of the system's time zones.
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-	public class UltraTimeZoneEditor : ComboBox
+	public class UltraTimeZoneEditor : ComboBox, ISupportInitialize
 	{
 		public UltraTimeZoneEditor()
 		{
@@ -16,5 +17,13 @@ namespace Infragistics.Win.UltraWinEditors
 		public DropDownResizeHandleStyle DropDownResizeHandleStyle { get; set; }
 
 		public bool UseAppStyling { get; set; } = true;
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
 	}
 }

@@ -1,11 +1,12 @@
 // Stands in for the WinForms control suite's calendar combo: a date picker with date buttons.
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinSchedule.CalendarCombo;
 
 namespace Infragistics.Win.UltraWinSchedule
 {
-	public class UltraCalendarCombo : DateTimePicker
+	public class UltraCalendarCombo : DateTimePicker, ISupportInitialize
 	{
 		private readonly List<DateButton> dateButtons = new List<DateButton>();
 
@@ -18,5 +19,13 @@ namespace Infragistics.Win.UltraWinSchedule
 		}
 
 		public bool UseAppStyling { get; set; } = true;
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
 	}
 }

@@ -2,11 +2,12 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinSchedule
 {
-	public class UltraMonthViewMulti : MonthCalendar
+	public class UltraMonthViewMulti : MonthCalendar, ISupportInitialize
 	{
 		private UltraCalendarInfo calendarInfo;
 
@@ -54,6 +55,14 @@ namespace Infragistics.Win.UltraWinSchedule
 				foreach (Appointment a in this.calendarInfo.Appointments)
 					days.Add(a.StartDateTime.Date);
 			this.BoldedDates = days.ToArray();
+		}
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
 		}
 	}
 }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinSpellChecker
 {
-	public class UltraSpellChecker : Component
+	public class UltraSpellChecker : Component, ISupportInitialize
 	{
 		private readonly HashSet<string> words = new HashSet<string>(System.StringComparer.OrdinalIgnoreCase);
 
@@ -67,6 +67,14 @@ namespace Infragistics.Win.UltraWinSpellChecker
 			dialog.Controls.Add(add);
 			dialog.Show(control.FindForm());
 			return dialog;
+		}
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
 		}
 	}
 }

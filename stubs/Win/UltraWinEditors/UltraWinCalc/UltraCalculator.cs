@@ -1,11 +1,12 @@
 // Stands in for the WinForms control suite's calculator: a display over digit and operator keys that computes as they are pressed.
 using System;
 using System.Globalization;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors.UltraWinCalc
 {
-	public class UltraCalculator : TableLayoutPanel
+	public class UltraCalculator : TableLayoutPanel, ISupportInitialize
 	{
 		private readonly TextBox display = new TextBox { ReadOnly = true, Dock = DockStyle.Fill, TextAlign = HorizontalAlignment.Right, Text = "0" };
 		private decimal accumulator;
@@ -70,6 +71,14 @@ namespace Infragistics.Win.UltraWinEditors.UltraWinCalc
 			this.pending = key;
 			this.display.Text = this.accumulator.ToString(CultureInfo.InvariantCulture);
 			this.fresh = true;
+		}
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
 		}
 	}
 }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors.UltraWinCalc
 {
-	public class UltraCalculatorDropDown : TextBox
+	public class UltraCalculatorDropDown : TextBox, ISupportInitialize
 	{
 		[Bindable(true)]
 		public object Value
@@ -20,5 +20,13 @@ namespace Infragistics.Win.UltraWinEditors.UltraWinCalc
 		}
 
 		public bool UseAppStyling { get; set; } = true;
+
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
 	}
 }
