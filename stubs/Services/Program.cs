@@ -13,6 +13,7 @@ namespace Services
 		{
 			var hosts = new List<ServiceHost>();
 			hosts.Add(Repmaker.RepmakerService.Open(int.Parse(ConfigurationManager.AppSettings["RepmakerServicePort"])));
+			Diagnostics.IssueReporterService.Start(int.Parse(ConfigurationManager.AppSettings["IssueReporterPort"]));
 
 			foreach (ServiceHost host in hosts)
 				foreach (var endpoint in host.Description.Endpoints)

@@ -546,9 +546,10 @@ using System;
         /// <returns>string.</returns>
         private static string GetDiagnosticsWebServiceURL()
         {
-            // The request follows the redirect. ResponseUri is the final address, and that becomes
-            // the service URL.
-            Uri uri = new System.Uri("http://www.vendor.example/scripts/redirects.aspx?ID=WSISRPTR");
+            // The redirect page comes from the DiagnosticsRedirectUrl setting when there is one. The
+            // request follows the redirect. ResponseUri is the final address, and that becomes the
+            // service URL.
+            Uri uri = new System.Uri(System.Configuration.ConfigurationManager.AppSettings["DiagnosticsRedirectUrl"] ?? "http://www.vendor.example/scripts/redirects.aspx?ID=WSISRPTR");
             WebRequest request = WebRequest.CreateDefault(uri);
             try
             {

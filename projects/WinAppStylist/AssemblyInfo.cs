@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The tests are signed with the program's own strong-name key (WinAppStylist.snk, a build input).
+[assembly: InternalsVisibleTo("WinAppStylist.Tests, PublicKey=00240000048000009400000006020000002400005253413100040000010001003b46ab161b18888dbd2a6677b546f2bea0d03815543119bd47258b12431ecae564c10e17223ad6b43cc3ce4645726e5fddbf1f829f28b388727aef6eebb2b82979cacbaaf2e37d151435f67e7a5bfaab4db48b2c42e525341e57ffb928eb2b6f27386b21b18448155dc9a7af9210692c14b9fbeadff184b2a0ac4263d27a80a1")]
