@@ -36,11 +36,12 @@ namespace WinAppStylist.Tests
 		public static string Home { get { return home; } }
 
 		/// <summary>
-		/// Fresh preferences, loaded, handed to the canvases.
+		/// Fresh preferences (the saved ones deleted), loaded, handed to the canvases.
 		/// </summary>
 		public static AppStylistOptions NewOptions()
 		{
 			var options = new AppStylistOptions();
+			Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(options.RootRegKeyName, false);
 			options.Load();
 			CanvasBase.CanvasOptions = options;
 			CanvasBase.CanLoadUserControls = true;

@@ -9,6 +9,7 @@ namespace Infragistics.Win.Misc
 	public class UltraDesktopAlert : Component
 	{
 		private readonly List<string> alertButtons = new List<string>();
+		private readonly List<UltraDesktopAlertWindowInfo> open = new List<UltraDesktopAlertWindowInfo>();
 
 		public UltraDesktopAlert()
 		{
@@ -64,6 +65,7 @@ namespace Infragistics.Win.Misc
 			}
 			window.FormClosed += (s, e) =>
 			{
+				this.open.Remove(windowInfo);
 				if (this.DesktopAlertClosed != null)
 					this.DesktopAlertClosed(this, new DesktopAlertClosedEventArgs(windowInfo));
 			};
@@ -87,6 +89,7 @@ namespace Infragistics.Win.Misc
 					window.Location = new Point(screen.Right - window.Width, screen.Bottom - window.Height);
 					break;
 			}
+			this.open.Add(windowInfo);
 			window.Show();
 			return windowInfo;
 		}
@@ -98,6 +101,17 @@ namespace Infragistics.Win.Misc
 		{
 			if (windowInfo != null && !windowInfo.DesktopAlertWindow.IsDisposed)
 				windowInfo.DesktopAlertWindow.Close();
+		}
+
+		/// <summary>
+		/// Closes the alert windows still open.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				foreach (UltraDesktopAlertWindowInfo windowInfo in this.open.ToArray())
+					this.Close(windowInfo);
+			base.Dispose(disposing);
 		}
 
 		private void OnButtonClicked(string key, UltraDesktopAlertWindowInfo windowInfo)
