@@ -18,19 +18,24 @@ namespace WinAppStylist.Tests
 	/// </summary>
 	static class TestHost
 	{
-		static readonly string home = Path.Combine(Path.GetTempPath(), "winappstylist-tests-" + Guid.NewGuid().ToString("N"));
+		// One folder, emptied at the start of each run (the test host may end without unloading).
+		static readonly string home = Path.Combine(Path.GetTempPath(), "winappstylist-tests");
 
 		static TestHost()
 		{
 			// Mono keeps HKCU under $HOME/.mono/registry, read once: this runs before any test touches it.
 			string oldHome = Environment.GetEnvironmentVariable("HOME");
+			if (Directory.Exists(home))
+				Directory.Delete(home, true);
 			Directory.CreateDirectory(home);
 			Environment.SetEnvironmentVariable("HOME", home);
-			AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+			EventHandler cleanUp = (s, e) =>
 			{
 				Environment.SetEnvironmentVariable("HOME", oldHome);
 				try { Directory.Delete(home, true); } catch (IOException) { }
 			};
+			AppDomain.CurrentDomain.DomainUnload += cleanUp;
+			AppDomain.CurrentDomain.ProcessExit += cleanUp;
 		}
 
 		public static string Home { get { return home; } }

@@ -549,12 +549,14 @@ using System;
             // The redirect page comes from the DiagnosticsRedirectUrl setting when there is one. The
             // request follows the redirect. ResponseUri is the final address, and that becomes the
             // service URL.
-            Uri uri = new System.Uri(System.Configuration.ConfigurationManager.AppSettings["DiagnosticsRedirectUrl"] ?? "http://www.vendor.example/scripts/redirects.aspx?ID=WSISRPTR");
+            Uri uri = new System.Uri(DiagnosticsRedirectUrl ?? "http://www.vendor.example/scripts/redirects.aspx?ID=WSISRPTR");
             WebRequest request = WebRequest.CreateDefault(uri);
             try
             {
-                WebResponse response = request.GetResponse();
-                return response.ResponseUri.AbsoluteUri;
+                // Closed at once: a response left open holds one of the few connections to the
+                // host, and a later report in the same process waits for it until it times out.
+                using (WebResponse response = request.GetResponse())
+                    return response.ResponseUri.AbsoluteUri;
             }
             catch (Exception)
             {
@@ -1004,6 +1006,11 @@ using System;
         /// Assigned only in the static constructor and used in the manual-report messages.
         /// </summary>
         private static string BETA_EMAIL_FOR_MANUAL_REPORTS;
+        /// <summary>
+        /// The DiagnosticsRedirectUrl setting, read once (Mono's SOAP client can swap the
+        /// configuration a process reads settings from).
+        /// </summary>
+        private static readonly string DiagnosticsRedirectUrl = System.Configuration.ConfigurationManager.AppSettings["DiagnosticsRedirectUrl"];
 
         #endregion Private Members
     }

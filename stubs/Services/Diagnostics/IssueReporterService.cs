@@ -113,6 +113,8 @@ namespace Services.Diagnostics
 
 		private void Handle(HttpListenerContext context)
 		{
+			// Each request on its own connection: a client keeps no connection to a stopped service.
+			context.Response.KeepAlive = false;
 			string path = context.Request.Url.AbsolutePath;
 			if (context.Request.HttpMethod == "GET" && string.Equals(path, RedirectPath, StringComparison.OrdinalIgnoreCase))
 			{

@@ -59,8 +59,12 @@ namespace Infragistics.Win.Misc
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
+			// The settings made on the Appearance go in first, so what ResolveAppearance adds (a
+			// derived label's style, then the control's colours) fills only what they leave unset.
 			AppearanceData data = new AppearanceData();
 			AppearancePropFlags flags = AppearancePropFlags.AllRender;
+			if (this.appearance != null)
+				this.appearance.MergeData(ref data, ref flags);
 			this.ResolveAppearance(ref data, ref flags);
 
 			Rectangle rect = this.ClientRectangle;
