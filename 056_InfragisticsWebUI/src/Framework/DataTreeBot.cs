@@ -14,7 +14,7 @@ using System.Xml.Linq;
 using System.Collections.Specialized;
 using Infragistics.Web.Model.Interfaces;
 using Infragistics.Web.UI.Framework;
-using Infragistics.Web.UI.Infragistics.Web.UI;
+using DataTreeAppStyling = Infragistics.Web.UI.NavigationControls.WebDataTreeRoles;
 using Infragistics.Web.UI.Framework.AppStyling;
 
 namespace Infragistics.Web.UI.Framework
@@ -616,7 +616,7 @@ namespace Infragistics.Web.UI.Framework
             {
                 // The control counts as dirty only when the positional flag is exactly 1. Missing
                 // or any other value means clean.
-                object val = PreFetchPositionalClientProperty((int)Infragistics.Web.UI.NavigationControls.DataTreeProps.ClientStateDirty);
+                object val = PreFetchPositionalClientProperty((int)Infragistics.Web.UI.NavigationControls.WebDataTreeProps.IsClientStateDirty);
                 if (val != null)
                 {
                     int result = (int)val;
@@ -810,7 +810,7 @@ namespace Infragistics.Web.UI.Framework
             this.WriteClientOnlyProperty("expandImageToolTip", this._dataTree.ExpandImageToolTip);
 
             this.WriteClientOnlyProperty("checkBoxMode", (int)_dataTree.CheckBoxMode);
-            if (_dataTree.CheckBoxMode != NavigationControls.CheckBoxMode.None)
+            if (_dataTree.CheckBoxMode != NavigationControls.CheckBoxMode.Off)
             {
                 this.WriteClientOnlyProperty("uncheckedImageURL", this.StyleBot.ResolveImageUrl("ig_checkbox_off.gif"));
                 this.WriteClientOnlyProperty("checkedImageURL", this.StyleBot.ResolveImageUrl("ig_checkbox_on.gif"));
@@ -830,7 +830,7 @@ namespace Infragistics.Web.UI.Framework
 
             // The selected node addresses are sent only when selection is enabled, in the same
             // comma-joined form.
-            if (_dataTree.SelectionType != NavigationControls.DataTreeSelectionType.None)
+            if (_dataTree.SelectionType != NavigationControls.NodeSelectionTypes.None)
             {
                 List<Infragistics.Web.UI.NavigationControls.DataTreeNode> selectedNodes = this._dataTree.SelectedNodes;
                 string[] selectedNodesAdr = new string[selectedNodes.Count];
@@ -1179,9 +1179,9 @@ namespace Infragistics.Web.UI.Framework
         {
             get
             {
-                // The number of positional client properties equals the MAX value of
-                // DataTreeProps, so new properties must be added before MAX.
-                return (int)Infragistics.Web.UI.NavigationControls.DataTreeProps.MAX;
+                // The number of positional client properties equals the Count value of
+                // WebDataTreeProps, so new properties must be added before Count.
+                return (int)Infragistics.Web.UI.NavigationControls.WebDataTreeProps.Count;
             }
         }
 

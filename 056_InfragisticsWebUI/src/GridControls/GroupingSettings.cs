@@ -1163,7 +1163,7 @@ namespace Infragistics.Web.UI.GridControls
 			else
 				grid = ((Band)_band).Owner;
 
-			Infragistics.Web.UI.Framework.AppStyling.StyleBot styleBot = grid.RunBot.StyleBot;
+			Infragistics.Web.UI.Framework.StyleBot styleBot = grid.RunBot.StyleBot;
 			string roleClass = styleBot.GetStyleClassString( role );
 			if ( propertyClass != null  &&  propertyClass.Length > 0 )
 				roleClass = roleClass + " " + propertyClass;

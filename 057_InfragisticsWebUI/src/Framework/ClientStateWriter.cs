@@ -8,7 +8,7 @@ namespace Infragistics.Web.UI.Framework
 	/// Gathers one object's client state: its positional values ("p", by property index), its named
 	/// values ("n"), its child objects ("o") and its client events ("e").
 	/// </summary>
-	internal class ClientStateWriter
+	internal partial class ClientStateWriter
 	{
 		private readonly object[] _positional;
 		private readonly Dictionary<string, object> _named = new Dictionary<string, object>();
@@ -70,6 +70,8 @@ namespace Infragistics.Web.UI.Framework
 				state["o"] = _objects;
 			if (_events != null && _events.Count > 0)
 				state["e"] = _events;
+			if (_collections != null)
+				state["c"] = _collections;
 			return state;
 		}
 	}

@@ -17,7 +17,7 @@ namespace Infragistics.Web.UI.Framework
 	/// </summary>
 	[ParseChildren(true)]
 	[PersistChildren(false)]
-	public abstract class ControlMain : WebControl, IControlMain, IPostBackDataHandler, INamingContainer
+	public abstract partial class ControlMain : WebControl, IControlMain, IPostBackDataHandler, INamingContainer
 	{
 		#region Members
 
@@ -187,6 +187,7 @@ namespace Infragistics.Web.UI.Framework
 		{
 			if (Attribute.IsDefined(this.GetType(), typeof(LicenseProviderAttribute), true))
 				LicenseManager.Validate(this.GetType(), this);
+			_initCalled = true;
 			base.OnInit(e);
 			if (this.Page != null && !this.DesignMode)
 				this.Page.RegisterRequiresPostBack(this);
@@ -196,6 +197,8 @@ namespace Infragistics.Web.UI.Framework
 		protected override void OnPreRender(EventArgs e)
 		{
 			base.OnPreRender(e);
+			if (this.WriteCallbackResponse())
+				return;
 			this.EnsureTemplates();
 			if (this.Page != null && !this.DesignMode)
 				this.RunBot.RegisterClientResources();
@@ -207,8 +210,7 @@ namespace Infragistics.Web.UI.Framework
 		protected override void Render(HtmlTextWriter writer)
 		{
 			this.EnsureTemplates();
-			RendererBase renderer = this.CreateRenderer();
-			renderer.Initialize(this);
+			RendererBase renderer = this.Renderer;
 			renderer.RenderContents(writer);
 			if (!this.DesignMode)
 				this.RunBot.RenderClientState(writer);
@@ -220,12 +222,12 @@ namespace Infragistics.Web.UI.Framework
 
 		bool IPostBackDataHandler.LoadPostData(string postDataKey, NameValueCollection postCollection)
 		{
-			return this.RunBot.LoadClientState(postCollection[postDataKey + RunBot.ClientStateSuffix]);
+			return this.RunBot.HandleLoadPostData(postDataKey, postCollection);
 		}
 
 		void IPostBackDataHandler.RaisePostDataChangedEvent()
 		{
-			this.RunBot.RaisePostDataChanged();
+			this.RaisePostDataChangedEvent();
 		}
 
 		#endregion // IPostBackDataHandler

@@ -12,7 +12,7 @@ namespace Infragistics.Web.UI.Framework
 	/// kept in its view state, by property index or by name, and go to the client inside its
 	/// owner's client state.
 	/// </summary>
-	public class ControlObject : WebControl, IClientStateObject
+	public partial class ControlObject : WebControl, IClientStateObject
 	{
 		private ITemplate _template;
 		private Control _templateContainer;

@@ -7,7 +7,7 @@ namespace Infragistics.Web.UI.Framework
 	/// An image a control shows as a button, with its normal, hover and pressed images and its alt
 	/// text. An image not set is the control's default image, embedded in the framework.
 	/// </summary>
-	public class ImageButton : ObjectBase
+	public partial class ImageButton : ObjectBase
 	{
 		#region Constants
 

@@ -20,3 +20,7 @@ namespace Infragistics.Web.UI.Framework.Licensing.Extenders { }
 namespace Infragistics.Web.UI.Framework.Providers { }
 namespace Infragistics.Web.UI.Framework.Resources { }
 namespace Infragistics.Web.UI.Framework.UI { }
+namespace Infragistics.Web.Model.Interfaces { }
+namespace Infragistics.Web.UI.Miscellaneous { }
+namespace Infragistics.Web.UI.Framework.Attributes { }
+namespace Infragistics.Web.UI.Framework.Base.Data { }

@@ -14,7 +14,7 @@ namespace Infragistics.Web.UI.Framework
 	/// state. Values are kept by property index (the positional values) or by name.
 	/// </summary>
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public class ObjectBase : IStateManager, IClientStateObject
+	public partial class ObjectBase : IStateManager, IClientStateObject
 	{
 		#region Members
 
@@ -236,6 +236,9 @@ namespace Infragistics.Web.UI.Framework
 				ArrayList objects = new ArrayList();
 				this.SaveClientObjects(objects);
 				_clientState.WriteObjects(objects);
+				ArrayList collections = new ArrayList();
+				this.SaveClientCollections(collections);
+				_clientState.WriteCollections(collections);
 				_clientState.WriteEvents(this.GetClientEvents());
 				return _clientState.ToState(this.FullAddress);
 			}

@@ -3,7 +3,7 @@ namespace Infragistics.Web.UI.Framework.AppStyling
 	/// <summary>
 	/// A style role of a control: a part the control styles with its own css class.
 	/// </summary>
-	public class RoleInfo
+	public partial class RoleInfo
 	{
 		private readonly string _name;
 		private readonly int _styleIndex;

@@ -19,7 +19,7 @@ namespace Infragistics.Web.UI.Framework
 	/// script that creates the client object, registers the control's scripts and style sheet, and
 	/// on postback reads the changed client state and raises the server events it queued.
 	/// </summary>
-	public class RunBot
+	public partial class RunBot
 	{
 		#region Constants
 
@@ -46,7 +46,7 @@ namespace Infragistics.Web.UI.Framework
 		private readonly IControlMain _iControlMain;
 		private StateBag _values;
 		private bool _isTrackingViewState;
-		private readonly ArrayList _eventList = new ArrayList();
+		private readonly List<Pair> _eventList = new List<Pair>();
 		private ClientStateWriter _clientState;
 		private StyleBot _styleBot;
 		private bool _appStyleInfoRead;
@@ -88,7 +88,7 @@ namespace Infragistics.Web.UI.Framework
 		/// The events queued while the posted client state was read, raised in
 		/// RaisePostDataChangedEvent.
 		/// </summary>
-		protected internal ArrayList EventList
+		protected internal List<Pair> EventList
 		{
 			get { return _eventList; }
 		}
@@ -191,6 +191,7 @@ namespace Infragistics.Web.UI.Framework
 
 		internal void LoadViewState(object savedState)
 		{
+			this.OnViewStateLoaded();
 			if (savedState != null)
 				((IStateManager)this.Values).LoadViewState(savedState);
 		}
@@ -332,6 +333,7 @@ namespace Infragistics.Web.UI.Framework
 			_clientState = new ClientStateWriter(this.PropCount);
 			try
 			{
+				this.EnsureFlags();
 				this.SaveClientProperties();
 				ArrayList objects = new ArrayList();
 				this.SaveClientObjects(objects);
@@ -339,7 +341,7 @@ namespace Infragistics.Web.UI.Framework
 				ControlMain control = this.Control as ControlMain;
 				if (control != null)
 					_clientState.WriteEvents(control.ClientEventsForClient);
-				return new JavaScriptSerializer().Serialize(_clientState.ToState(null));
+				return this.SerializeClientState(_clientState.ToState(null));
 			}
 			finally
 			{
@@ -385,12 +387,14 @@ namespace Infragistics.Web.UI.Framework
 			if (state == null)
 				return false;
 			this.LoadClientState(state);
+			this.LoadClientStateParts(state);
 			return _eventList.Count > 0;
 		}
 
 		/// <summary>
-		/// Stores each posted positional value that differs from the control's, then hands it to
-		/// LoadPositionalProperty, which queues the events the change raises.
+		/// Hands each posted positional value that differs from the control's to
+		/// LoadPositionalProperty, which queues the events the change raises (reading the old value
+		/// from the control), then stores it.
 		/// </summary>
 		protected virtual void LoadClientState(IDictionary state)
 		{
@@ -404,8 +408,8 @@ namespace Infragistics.Web.UI.Framework
 				if (!ValueConverter.Differs(positional[i], current))
 					continue;
 				object value = ValueConverter.FromClient(positional[i], current);
-				this.SetValue(key, value);
 				this.LoadPositionalProperty(i, value);
+				this.SetValue(key, value);
 			}
 		}
 

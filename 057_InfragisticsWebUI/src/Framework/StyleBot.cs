@@ -5,7 +5,7 @@ namespace Infragistics.Web.UI.Framework
 	/// <summary>
 	/// Gives the css classes of a control's style roles.
 	/// </summary>
-	public class StyleBot
+	public partial class StyleBot
 	{
 		private readonly RunBot _runBot;
 

@@ -1,5 +1,6 @@
 using System.Web.UI;
 using Infragistics.Shared;
+using Infragistics.Web.UI.Framework;
 
 namespace Infragistics.Web.UI.NavigationControls
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Web.UI;
 using Infragistics.Web.UI.Framework;
+using Infragistics.Web.UI.Framework.AppStyling;
 
 namespace Infragistics.Web.UI.GridControls
 {
@@ -47,6 +48,42 @@ namespace Infragistics.Web.UI.GridControls
 		protected virtual ClientEventsBase CreateClientEvents()
 		{
 			return null;
+		}
+
+		/// <summary>
+		/// Whether the behavior is on.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool Enabled
+		{
+			get { return this.GetValue("Enabled", true); }
+			set { this.SetValue("Enabled", value ? (object)null : false); }
+		}
+
+		/// <summary>
+		/// The behavior's style role at index; null when it has none there.
+		/// </summary>
+		protected virtual RoleInfo GetRoleInfo(int index)
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// The number of the behavior's style roles.
+		/// </summary>
+		protected virtual int GetRoleCount()
+		{
+			return 0;
+		}
+
+		/// <summary>
+		/// The class of the behavior's role (the grid's class prefix and the role name) followed by
+		/// cssClass.
+		/// </summary>
+		protected string ResolveCssClass(string cssClass, int role)
+		{
+			RoleInfo info = this.GetRoleInfo(role);
+			return StyleBot.GetCssClassAttribute(info == null ? null : "igg_" + info.Name, cssClass);
 		}
 
 		protected virtual void OnLoad()

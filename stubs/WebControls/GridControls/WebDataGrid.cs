@@ -1,4 +1,5 @@
-// Stands in for the web data grid: a control holding its behaviors, whose state and client events go to the client with the grid's.
+// Stands in for the web data grid: a control holding its behaviors and editor providers, whose state and client events go to the client with the grid's and come back from it.
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -16,6 +17,50 @@ namespace Infragistics.Web.UI.GridControls
 	{
 		private GridBehaviorCollection _behaviors;
 		private GridAutoPostBackFlags _autoPostBackFlags;
+		private EditorProviderCollection _editorProviders;
+		private GridBehaviorEvents _behaviorEvents;
+
+		/// <summary>
+		/// The editors the grid's cells are edited with.
+		/// </summary>
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		public EditorProviderCollection EditorProviders
+		{
+			get
+			{
+				if (_editorProviders == null)
+				{
+					_editorProviders = new EditorProviderCollection();
+					if (this.IsTrackingViewState)
+						((IStateManager)_editorProviders).TrackViewState();
+				}
+				return _editorProviders;
+			}
+		}
+
+		/// <summary>
+		/// The events of the grid's rendering the behaviors add their markup at.
+		/// </summary>
+		[Browsable(false)]
+		public GridBehaviorEvents BehaviorEvents
+		{
+			get
+			{
+				if (_behaviorEvents == null)
+					_behaviorEvents = new GridBehaviorEvents();
+				return _behaviorEvents;
+			}
+		}
+
+		/// <summary>
+		/// The objects whose state goes to the client with the grid's, in order: the behaviors, then
+		/// the editor providers.
+		/// </summary>
+		internal virtual void AddClientObjects(ArrayList objects)
+		{
+			objects.AddRange(this.Behaviors);
+			objects.AddRange(this.EditorProviders);
+		}
 
 		/// <summary>
 		/// The grid's behaviors.
@@ -72,18 +117,24 @@ namespace Infragistics.Web.UI.GridControls
 
 		protected override object SaveAdditionalViewState()
 		{
-			return ((IStateManager)this.Behaviors).SaveViewState();
+			object behaviors = ((IStateManager)this.Behaviors).SaveViewState();
+			object providers = _editorProviders == null ? null : ((IStateManager)_editorProviders).SaveViewState();
+			return providers == null ? behaviors : new Pair(behaviors, providers);
 		}
 
 		protected override void LoadAdditionalViewState(object savedState)
 		{
-			((IStateManager)this.Behaviors).LoadViewState(savedState);
+			Pair state = savedState as Pair;
+			((IStateManager)this.Behaviors).LoadViewState(state == null ? savedState : state.First);
+			if (state != null)
+				((IStateManager)this.EditorProviders).LoadViewState(state.Second);
 		}
 
 		protected override void TrackViewState()
 		{
 			base.TrackViewState();
 			((IStateManager)this.Behaviors).TrackViewState();
+			((IStateManager)this.EditorProviders).TrackViewState();
 		}
 
 		protected override RunBot CreateRunBot()
@@ -122,7 +173,27 @@ namespace Infragistics.Web.UI.GridControls
 
 			protected override void SaveClientObjects(ArrayList propertyObjectList)
 			{
-				propertyObjectList.AddRange(_grid.Behaviors);
+				_grid.AddClientObjects(propertyObjectList);
+			}
+
+			/// <summary>
+			/// Each posted object state goes to the object saved at its place.
+			/// </summary>
+			protected override int LoadClientObjects(object[] objects)
+			{
+				ArrayList saved = new ArrayList();
+				_grid.AddClientObjects(saved);
+				for (int i = 0; i < objects.Length && i < saved.Count; i++)
+					((IClientState)saved[i]).LoadClientState(objects[i] as object[]);
+				return Math.Min(objects.Length, saved.Count);
+			}
+
+			protected override void LoadClientObjectsTransactionList()
+			{
+				ArrayList saved = new ArrayList();
+				_grid.AddClientObjects(saved);
+				foreach (IClientState item in saved)
+					item.LoadTransationList(false);
 			}
 		}
 
