@@ -365,26 +365,26 @@ namespace Infragistics.Web.UI.EditorControls
     public class RatingClientEvents : ClientEventsBase
     {
         #region Private members
-        private const int KeyDownID = 1;
-        private const int MouseOverID = 2;
-        private const int MouseOutID = 3;
-        private const int MouseMoveID = 4;
-        private const int RatingID = 5;
-        private const int RatedId = 6;
-        private const int FocusID = 7;
-        private const int BlurID = 8;
+        private const int KeyDownID = 3;
+        private const int MouseOverID = 4;
+        private const int MouseOutID = 5;
+        private const int MouseMoveID = 6;
+        private const int RatingID = 7;
+        private const int RatedId = 8;
+        private const int FocusID = 9;
+        private const int BlurID = 10;
         /// <summary>
-        /// The eight local events use IDs 1 to 8. ID 0 is left for the base class.
+        /// The eight local events use IDs 3 to 10. IDs 0 to 2 are the base class's.
         /// </summary>
         private const int NumberOfPropertiesLocal = 8;
 
         /// <summary>
         /// This gives derived classes a start index past the local IDs.
         /// </summary>
-        protected const int NumberOfProperties = 9;
+        protected const int NumberOfProperties = 11;
 
         /// <summary>
-        /// The array order is the ID order minus one: KeyDown is 1 and Blur is 8. Adding an event
+        /// The array order is the ID order minus three: KeyDown is 3 and Blur is 10. Adding an event
         /// means adding a name and an ID together.
         /// </summary>
         private static string[] _namesLocal = new string[] { "KeyDown", "MouseOver", "MouseOut", "MouseMove", "Rating", "Rated", "Focus", "Blur" };

@@ -400,6 +400,7 @@ namespace Infragistics.Web.UI.EditorControls
 				cssClass = StyleBot.GetCssClassAttribute(cssClass, this.StyleBot.GetStyleClassString(RatingStyles.ControlDisabled));
 			writer.AddAttribute(HtmlTextWriterAttribute.Id, rating.ClientID);
 			writer.AddAttribute(HtmlTextWriterAttribute.Class, cssClass);
+			this.AddXAttribute(writer, "val", rating.Value.ToString(CultureInfo.InvariantCulture));
 			if (rating.ToolTip.Length > 0)
 				writer.AddAttribute(HtmlTextWriterAttribute.Title, rating.ToolTip);
 			if (rating.TabIndex != 0)
@@ -416,21 +417,15 @@ namespace Infragistics.Web.UI.EditorControls
 				order.Reverse();
 			foreach (int i in order)
 			{
-				bool selected = values[i] <= rating.Value;
-				string imageClass = this.StyleBot.GetStyleClassString(rating.Enabled
-					? (selected ? RatingStyles.SelectedImage : RatingStyles.EmptyImage)
-					: (selected ? RatingStyles.DisabledSelectedImage : RatingStyles.DisabledEmptyImage));
-				if (rating.IsCustom)
-				{
-					RatingImageItem item = rating.CustomImages[i];
-					imageClass = StyleBot.GetCssClassAttribute(imageClass, rating.Enabled ? (selected ? item.SelectedImageCssClass : item.ImageCssClass) : (selected ? item.DisabledSelectedImageCssClass : item.DisabledImageCssClass));
-				}
+				string selectedClass = this.ImageClass(rating, i, true), emptyClass = this.ImageClass(rating, i, false);
 				writer.AddAttribute(HtmlTextWriterAttribute.Class, this.StyleBot.GetStyleClassString(vertical ? RatingStyles.SelectedContainerVert : RatingStyles.SelectedContainerHorz));
 				this.AddXAttribute(writer, "mkr", "item");
 				this.AddXAttribute(writer, "val", values[i].ToString(CultureInfo.InvariantCulture));
+				this.AddXAttribute(writer, "sc", selectedClass);
+				this.AddXAttribute(writer, "ec", emptyClass);
 				writer.AddAttribute(HtmlTextWriterAttribute.Title, string.Format(CultureInfo.CurrentCulture, rating.RatingImage.ToolTipFormat ?? "{0}", values[i]));
 				writer.RenderBeginTag(HtmlTextWriterTag.Span);
-				writer.AddAttribute(HtmlTextWriterAttribute.Class, imageClass);
+				writer.AddAttribute(HtmlTextWriterAttribute.Class, values[i] <= rating.Value ? selectedClass : emptyClass);
 				writer.AddStyleAttribute(HtmlTextWriterStyle.Width, rating.ImageWidth.ToString(CultureInfo.InvariantCulture));
 				writer.AddStyleAttribute(HtmlTextWriterStyle.Height, rating.ImageHeight.ToString(CultureInfo.InvariantCulture));
 				writer.AddStyleAttribute(HtmlTextWriterStyle.Display, "inline-block");
@@ -441,6 +436,20 @@ namespace Infragistics.Web.UI.EditorControls
 					writer.WriteBreak();
 			}
 			writer.RenderEndTag();
+		}
+
+		/// <summary>
+		/// The class of image index, selected or empty, for an enabled or disabled rating.
+		/// </summary>
+		private string ImageClass(WebRating rating, int index, bool selected)
+		{
+			string imageClass = this.StyleBot.GetStyleClassString(rating.Enabled
+				? (selected ? RatingStyles.SelectedImage : RatingStyles.EmptyImage)
+				: (selected ? RatingStyles.DisabledSelectedImage : RatingStyles.DisabledEmptyImage));
+			if (!rating.IsCustom)
+				return imageClass;
+			RatingImageItem item = rating.CustomImages[index];
+			return StyleBot.GetCssClassAttribute(imageClass, rating.Enabled ? (selected ? item.SelectedImageCssClass : item.ImageCssClass) : (selected ? item.DisabledSelectedImageCssClass : item.DisabledImageCssClass));
 		}
 	}
 

@@ -517,6 +517,10 @@ namespace Infragistics.Web.UI.Framework
 
         protected override void LoadClientCollections(object[] data)
         {
+            //save off the selected nodes and checked nodes, before the posted values change them, for post-processing later
+            this._oldSelectedNodes = this._dataTree.SelectedNodes;
+            this._oldCheckedNodes = this._dataTree.CheckedNodes;
+
             // Without client rendering, the posted data is one dictionary keyed by node address.
             // With client rendering, it is a nested array of property bags handled by
             // LoadNodePropsRecursive.
@@ -604,10 +608,6 @@ namespace Infragistics.Web.UI.Framework
                 object[] propertyObjectBatch = (object[])data[0];
                 LoadNodePropsRecursive(propertyObjectBatch);
             }
-
-            //save off the selected nodes and checked nodes for post-processing later
-            this._oldSelectedNodes = this._dataTree.SelectedNodes;
-            this._oldCheckedNodes = this._dataTree.CheckedNodes;
         }
 
         protected override bool IsClientStateDirty

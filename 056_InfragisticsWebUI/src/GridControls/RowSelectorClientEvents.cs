@@ -13,27 +13,26 @@ namespace Infragistics.Web.UI.GridControls
     public class RowSelectorClientEvents : ClientEventsBase
     {
         // ids
-        private const int RowSelectorClickingID = 1;   // do not change! serialized
+        private const int RowSelectorClickingID = 3;
         /// <summary>
-        /// Each ID selects a serialized event slot, and the numbering leaves gaps: 1, 2, 4 and 6.
-        /// Changing them breaks persisted client-event settings.
+        /// Each ID selects an event slot after the base's three events, and the numbering leaves
+        /// gaps: 3, 4, 6 and 8.
         /// </summary>
-        private const int RowSelectorClickedID = 2;    // do not change! serialized
+        private const int RowSelectorClickedID = 4;
         /// <summary>
-        /// ID 4 pairs with "HeaderRowSelectorClicked", the fourth name in _namesLocal. ID 3,
+        /// ID 6 pairs with "HeaderRowSelectorClicked", the fourth name in _namesLocal. ID 5,
         /// "HeaderRowSelectorClicking", has no property here.
         /// </summary>
-        private const int HeaderRowSelectorClickedID = 4;  // do not change! serialized
+        private const int HeaderRowSelectorClickedID = 6;
         /// <summary>
-        /// ID 6 pairs with "FooterRowSelectorClicked", the sixth name. ID 5,
+        /// ID 8 pairs with "FooterRowSelectorClicked", the sixth name. ID 7,
         /// "FooterRowSelectorClicking", has no property here.
         /// </summary>
-        private const int FooterRowSelectorClickedID = 6;  // do not change! serialized
+        private const int FooterRowSelectorClickedID = 8;
 
         // the number of javascript events supported
         private const int NumberOfPropertiesLocal = 6;
-        // do not change! serialized
-        protected const int NumberOfProperties = 7;
+        protected const int NumberOfProperties = 9;
 
         // cached copies of names 
         private static string[] _namesLocal = { 

@@ -14,24 +14,24 @@ namespace Infragistics.Web.UI.LayoutControls
 		#region Private Vars
 
 
-		private const int HeaderMouseDownID = 1;
-		private const int HeaderMouseUpID = 2;
-		private const int HeaderMouseOverID = 3;
-		private const int HeaderMouseOutID = 4;
-		private const int MovingID = 5;
-		private const int MovedID = 6;
-		private const int ResizerMouseOverID = 7;
-		private const int ResizerMouseOutID = 8;
-		private const int ResizingID = 9;
-		private const int ResizedID = 10;
-		private const int WindowStateChangingID = 11;
-		private const int WindowStateChangedID = 12;
-		private const int LoadedID = 13;
+		private const int HeaderMouseDownID = 3;
+		private const int HeaderMouseUpID = 4;
+		private const int HeaderMouseOverID = 5;
+		private const int HeaderMouseOutID = 6;
+		private const int MovingID = 7;
+		private const int MovedID = 8;
+		private const int ResizerMouseOverID = 9;
+		private const int ResizerMouseOutID = 10;
+		private const int ResizingID = 11;
+		private const int ResizedID = 12;
+		private const int WindowStateChangingID = 13;
+		private const int WindowStateChangedID = 14;
+		private const int LoadedID = 15;
 		private const int NumberOfPropertiesLocal = 13;
 		/// <summary>
 		/// Defines the total number of properties in this object. Subclasses should use this value if they also want to add new properties.
 		/// </summary>
-		protected const int NumberOfProperties = 14;
+		protected const int NumberOfProperties = 16;
 
 		// names of the client events, in the order of their IDs
 		private static string[] _namesLocal = new string[]

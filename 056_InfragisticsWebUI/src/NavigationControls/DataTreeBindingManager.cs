@@ -97,6 +97,7 @@ namespace Infragistics.Web.UI.NavigationControls
 				this.BindLevel(records, null, 1);
 				return;
 			}
+			_rootWebObject = null;
 			IHierarchyData parent = FindRecord(records, root.DataPath);
 			if (parent != null && parent.HasChildren)
 				this.BindLevel(parent.GetChildren(), root, root.Level + 2);
@@ -117,11 +118,11 @@ namespace Infragistics.Web.UI.NavigationControls
 			{
 				IHierarchyData data = records.GetHierarchyData(record);
 				DataTreeNode node = (DataTreeNode)this.CreateWebObject(collection);
-				node.DataItem = data.Item;
+				node.DataItem = record;
 				node.DataPath = data.Path;
 				DataBinding binding = this.FindBinding(data.Type);
 				if (binding != null)
-					binding.Bind(node, data.Item);
+					binding.Bind(node, record);
 				if (node.Text.Length == 0 && (binding == null || ((DataTreeNodeBinding)binding).TextField.Length == 0))
 					node.Text = data.ToString();
 				if (_tree.InitialExpandDepth >= 1 && depth <= _tree.InitialExpandDepth)

@@ -136,30 +136,30 @@ namespace Infragistics.Web.UI.NavigationControls
 		#region Constants
 
 		/// <summary>
-		/// Each ID must line up with the position of its name in _namesLocal, counting from 1:
-		/// ItemClick is 1 and the first name, ItemPopulating is 11 and the last.
+		/// Each ID must line up with the position of its name in _namesLocal, counting from 3 (after
+		/// the base's three events): ItemClick is 3 and the first name, ItemPopulating is 13 and the last.
 		/// </summary>
-		private const int ItemClickID = 1;
+		private const int ItemClickID = 3;
 
-		private const int ItemCollapsedID = 2;
+		private const int ItemCollapsedID = 4;
 
-		private const int ItemCollapsingID = 3;
+		private const int ItemCollapsingID = 5;
 
-		private const int ItemExpandedID = 4;
+		private const int ItemExpandedID = 6;
 
-		private const int ItemExpandingID = 5;
+		private const int ItemExpandingID = 7;
 
-		private const int ItemHoveredID = 6;
+		private const int ItemHoveredID = 8;
 
-		private const int ItemUnhoveredID = 7;
+		private const int ItemUnhoveredID = 9;
 
-		private const int ItemSelectedID = 8;
+		private const int ItemSelectedID = 10;
 
-		private const int ItemSelectingID = 9;
+		private const int ItemSelectingID = 11;
 
-		private const int ItemPopulatedID = 10;
+		private const int ItemPopulatedID = 12;
 
-		private const int ItemPopulatingID = 11;
+		private const int ItemPopulatingID = 13;
 
 		/// <summary>
 		/// Equals the count of local IDs and of names in _namesLocal; adding an event means raising
@@ -176,7 +176,7 @@ namespace Infragistics.Web.UI.NavigationControls
 		/// <summary>
 		/// Represents the total number of <see cref="ClientEventsBase.GetProperty(int)"/> or <see cref="ClientEventsBase.SetProperty(int, string)"/> required.
 		/// </summary>
-		protected const int NumberOfProperties = 12;
+		protected const int NumberOfProperties = 14;
 
 		#endregion //NumberOfProperties
 
@@ -504,7 +504,7 @@ namespace Infragistics.Web.UI.NavigationControls
 		#region Private Members
 
         /// <summary>
-        /// Order matters: entry n-1 is the name for event ID n, so reordering here silently remaps
+        /// Order matters: entry n-3 is the name for event ID n, so reordering here silently remaps
         /// events.
         /// </summary>
         private static string[] _namesLocal = { "ItemClick", "ItemCollapsed", "ItemCollapsing", "ItemExpanded", "ItemExpanding", "ItemHovered", "ItemUnhovered", "ItemSelected", "ItemSelecting", "ItemPopulated", "ItemPopulating" };
