@@ -190,5 +190,40 @@ namespace WebUI.Tests
 			Assert.Matches("^<ul class=\"igdt_NodeGroup\" nw=\"1\">\\s*<li class=\"igdt_NodeHolder\" adr=\"0.0\">.*Apple</a></li><li class=\"igdt_NodeHolder\" adr=\"0.1\">.*Pear</a></li>\\s*</ul>$", answer[0]);
 			Assert.Equal("['0.0',[null,\"Apple\",null,null,null,null,null,null,\"/*[position()=1]/*[position()=1]/*[position()=1]\"]]", answer[1]);
 		}
+
+		// Posts changes the client logged (the tree marked dirty, positional value 24) with every
+		// node's entry; returns the events and the tree's nodes after them.
+		static string PostChanges(string commands, string added)
+		{
+			WebDataTree tree = Tree();
+			StringBuilder log = Log(tree);
+			string nodes = "\"0\":[null,\"Fruit\"],\"0.0\":[null,\"Apple\"],\"0.1\":[null,\"Pear\"],\"1\":[null,\"Vegetables\"],\"1.0\":[null,\"Leek\"]," + added + "\"changeLog\":[[" + commands + "]]";
+			Post(tree, nodes, null, string.Join(",", new string[25]).Replace(",", "null,") + "1");
+			return log + "|" + Shape(tree);
+		}
+
+		static string AddAndRemove()
+		{
+			return PostChanges("\"a:2,1\",\"r:1.0\"", "\"2,1\":[null,\"Herbs\",\"h\"],");
+		}
+
+		static string Move()
+		{
+			return PostChanges("\"m:0.0:1.0\",\"NodeDropped:1.0:tree:0.0:Move:On\"", "");
+		}
+
+		[Fact]
+		public void PostedAddsRemovesAndDropsChangeTheNodesAndRaiseTheirEvents()
+		{
+			string[] result = host.Run(AddAndRemove).Split('|');
+			// The added node's posted values load as any node's (its text raising TextChanged).
+			Assert.EndsWith("NodeAdded:Herbs;NodeRemoved:Leek;", result[0]);
+			Assert.Equal("0 Fruit\n0.0 Apple\n0.1 Pear\n1 Vegetables\n2 Herbs\n", result[1]);
+
+			// Apple dropped on Vegetables: moved to its first node.
+			result = host.Run(Move).Split('|');
+			Assert.Equal("NodeDropped:Apple>Vegetables Move On;", result[0]);
+			Assert.Equal("0 Fruit\n0.0 Pear\n1 Vegetables\n1.0 Apple\n1.1 Leek\n", result[1]);
+		}
 	}
 }

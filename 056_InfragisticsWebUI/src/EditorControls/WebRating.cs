@@ -288,7 +288,7 @@ namespace Infragistics.Web.UI.EditorControls
 				// The event is only queued here. It is raised later, in RaisePostDataChangedEvent,
 				// once the post data pass is complete.
 				this.EventList.Add(new Pair("value", new RatingRatedEventArgs(rat, rating)));
-				this._webRating.Value = rating;
+				this._webRating.Value = rat;
 			}
 			
 		}

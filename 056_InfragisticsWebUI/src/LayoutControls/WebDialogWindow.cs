@@ -497,11 +497,10 @@ namespace Infragistics.Web.UI.LayoutControls
 			writer.AddAttribute(HtmlTextWriterAttribute.Id, window.ClientID);
 			writer.AddAttribute(HtmlTextWriterAttribute.Class, this.StyleBot.GetStyleClassString(0));
 			this.AddStyleAttributeToRender(writer);
-			if (window.fixWidthHeight)
-			{
+			if (window.fixWidthHeight && window.Width.IsEmpty)
 				writer.AddStyleAttribute(HtmlTextWriterStyle.Width, window.WidthOfControl.ToString(CultureInfo.InvariantCulture));
+			if (window.fixWidthHeight && window.Height.IsEmpty)
 				writer.AddStyleAttribute(HtmlTextWriterStyle.Height, window.HeightOfControl.ToString(CultureInfo.InvariantCulture));
-			}
 			if (!window.Left.IsEmpty || !window.Top.IsEmpty)
 				writer.AddStyleAttribute(HtmlTextWriterStyle.Position, "absolute");
 			if (!window.Left.IsEmpty)
