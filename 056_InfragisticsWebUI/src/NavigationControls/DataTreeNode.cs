@@ -11,7 +11,6 @@ namespace Infragistics.Web.UI.NavigationControls
 	/// A node of the WebDataTree: a navigation item with the nodes under it, whether they show
 	/// (Expanded), and its check box.
 	/// </summary>
-	[ParseChildren(true, "Nodes")]
 	public class DataTreeNode : NavItem
 	{
 		#region Members
@@ -46,7 +45,7 @@ namespace Infragistics.Web.UI.NavigationControls
 		/// <summary>
 		/// The nodes under this one.
 		/// </summary>
-		[PersistenceMode(PersistenceMode.InnerDefaultProperty)]
+		[PersistenceMode(PersistenceMode.InnerProperty)]
 		public DataTreeNodeCollection Nodes
 		{
 			get { return (DataTreeNodeCollection)this.InnerItems; }

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Globalization;
 using Infragistics.Web.UI.Framework;
 
 namespace Infragistics.Web.UI.GridControls
@@ -104,8 +103,8 @@ namespace Infragistics.Web.UI.GridControls
 		}
 
 		/// <summary>
-		/// Sends the client class, the editor's type and its settings (as text where they are no
-		/// plain values).
+		/// Sends the client class, the editor's type and its settings (as invariant text where they
+		/// are no plain values).
 		/// </summary>
 		protected override void SaveClientOnlyProperties()
 		{
@@ -114,9 +113,7 @@ namespace Infragistics.Web.UI.GridControls
 			foreach (KeyValuePair<string, object> prop in _editorProps)
 			{
 				object value = prop.Value;
-				if (!(value is string || value is bool || value is int || value is double || value is DateTime || value is Enum || value is System.Drawing.Color || value is System.Web.UI.WebControls.Unit))
-					value = TypeDescriptor.GetConverter(value).ConvertToString(null, CultureInfo.InvariantCulture, value);
-				props[prop.Key] = value is Enum ? (object)value.ToString() : value;
+				props[prop.Key] = value is string || value is bool || value is int || value is double ? value : TypeDescriptor.GetConverter(value).ConvertToInvariantString(value);
 			}
 			this.WriteClientOnlyProperty("type", this.ClientObjectClassName);
 			this.WriteClientOnlyProperty("editor", this.TypeName);
