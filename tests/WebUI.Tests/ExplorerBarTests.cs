@@ -45,6 +45,7 @@ namespace WebUI.Tests
 		static string RenderGroups()
 		{
 			WebExplorerBar bar = Bar();
+			bar.ItemClick += (s, e) => { };
 			Step(bar, "OnLoad");
 			Step(bar, "OnPreRender");
 			return ScenarioHost.Render(bar);
@@ -64,6 +65,8 @@ namespace WebUI.Tests
 			Assert.Contains("ig_initControl(\"Infragistics.Web.UI.WebDataTree\",\"bar_tree\"", html);
 			Assert.Contains("ig_initControl(\"Infragistics.Web.UI.WebExplorerBar\",\"bar\"", html);
 			Assert.Contains("&quot;tree&quot;:&quot;bar_tree&quot;", html);
+			// A server ItemClick handler makes the bar's ItemClick post back.
+			Assert.Contains("&quot;e&quot;:{&quot;ItemClick&quot;:[&quot;&quot;,1]}", html);
 		}
 
 		static string BindGroups()

@@ -49,8 +49,8 @@ Infragistics.Web.UI.WebDataTree = ig_inherit(function (clientID, uniqueID) {
 			this.clickNode(hit.address);
 	},
 
-	// Raises the events named, then posts back once when one of them says so (and none was
-	// cancelled), with argument.
+	// Raises the events named, then posts back once when one of them says so, or an owner of the
+	// tree (_forcePost) did, and none was cancelled, with argument.
 	_raise: function (names, args, argument) {
 		var post = false, events = this._state.e || {};
 		for (var i = 0; i < names.length; i++) {
@@ -66,6 +66,8 @@ Infragistics.Web.UI.WebDataTree = ig_inherit(function (clientID, uniqueID) {
 				return;
 			post = post || ev[1] > 0;
 		}
+		post = post || this._forcePost;
+		this._forcePost = false;
 		this._saveState();
 		if (post)
 			this._postBack(argument || names[0]);
