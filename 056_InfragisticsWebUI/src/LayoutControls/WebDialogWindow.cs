@@ -30,7 +30,6 @@ namespace Infragistics.Web.UI.LayoutControls
 		private const string HeightID = "Height";
 		private const string ModalTabIndicesID = "ModalTab";
 		private const string UseBodyAsParentID = "BodyParent";
-		private const string ModalID = "Modal";
 		private const string ModalBackgroundCssClassID = "ModalCss";
 
 		private static readonly object MovedEvent = new object();
@@ -111,16 +110,6 @@ namespace Infragistics.Web.UI.LayoutControls
 		{
 			get { return this.RunBot.GetValue(WindowStateID, DialogWindowState.Normal); }
 			set { this.RunBot.SetValue(WindowStateID, value); }
-		}
-
-		/// <summary>
-		/// Whether the window keeps the page behind it from use while it shows.
-		/// </summary>
-		[DefaultValue(false)]
-		public bool Modal
-		{
-			get { return this.RunBot.GetValue(ModalID, false); }
-			set { this.RunBot.SetValue(ModalID, value); }
 		}
 
 		/// <summary>

@@ -24,14 +24,6 @@ namespace Infragistics.Web.UI.GridControls
 		private BandCollection _ownerCollection;
 		private GroupingSettings _groupingSettings;
 		private BandCollection _bands;
-		private string _key = string.Empty;
-
-		public string Key
-		{
-			get { return _key; }
-			set { _key = value ?? string.Empty; }
-		}
-
 		/// <summary>
 		/// The bands the band is in.
 		/// </summary>

@@ -21,11 +21,6 @@ namespace Infragistics.Web.UI.GridControls
 				((IStateManager)provider).TrackViewState();
 		}
 
-		public ExternalEditorProvider this[int index]
-		{
-			get { return (ExternalEditorProvider)this.List[index]; }
-		}
-
 		/// <summary>
 		/// The provider with this ID; null when there is none.
 		/// </summary>

@@ -63,11 +63,6 @@ namespace Infragistics.Web.UI.GridControls
 			return false;
 		}
 
-		internal bool CallCanEditType(Type t)
-		{
-			return this.CanEditType(t);
-		}
-
 		internal void EnsureInitialized()
 		{
 			if (_initialized)

@@ -1,4 +1,4 @@
-// Stands in for the grid's behavior events: the points of its XSL rendering where behaviors add their markup, and the client row template.
+// Stands in for the grid's behavior events: the points of its XSL rendering where behaviors add their markup, and the client row template (the stand-in renders no XSL, so none is raised).
 using System;
 using System.Xml;
 
@@ -22,51 +22,6 @@ namespace Infragistics.Web.UI.GridControls
 		public event BeforeFooterCaptionsXslRenderHandler BeforeFooterCaptionsXslRender;
 		public event CreateCustomTemplateHandler CreateCustomTemplates;
 		public event RowTemplateEventHandler ClientRowTemplateGenerating;
-
-		/// <summary>
-		/// Lets the behaviors write the cells before a header row's captions.
-		/// </summary>
-		public void OnBeforeHeaderCaptionsXslRender(object sender, RenderingXslEventArgs e)
-		{
-			if (this.BeforeHeaderCaptionsXslRender != null)
-				this.BeforeHeaderCaptionsXslRender(sender, e);
-		}
-
-		/// <summary>
-		/// Lets the behaviors write the cells before a record's items.
-		/// </summary>
-		public void OnBeforeRecordItemsXslRender(object sender, RenderingRowSelectorXslEventArgs e)
-		{
-			if (this.BeforeRecordItemsXslRender != null)
-				this.BeforeRecordItemsXslRender(sender, e);
-		}
-
-		/// <summary>
-		/// Lets the behaviors write the cells before a footer row's captions.
-		/// </summary>
-		public void OnBeforeFooterCaptionsXslRender(object sender, RenderingXslEventArgs e)
-		{
-			if (this.BeforeFooterCaptionsXslRender != null)
-				this.BeforeFooterCaptionsXslRender(sender, e);
-		}
-
-		/// <summary>
-		/// Lets the behaviors add their templates to the XSL.
-		/// </summary>
-		public void OnCreateCustomTemplates(object sender, RenderingXslEventArgs e)
-		{
-			if (this.CreateCustomTemplates != null)
-				this.CreateCustomTemplates(sender, e);
-		}
-
-		/// <summary>
-		/// Lets the behaviors give their parts of the row template the client renders rows from.
-		/// </summary>
-		public void OnClientRowTemplateGenerating(object sender, RowTemplateEventArgs e)
-		{
-			if (this.ClientRowTemplateGenerating != null)
-				this.ClientRowTemplateGenerating(sender, e);
-		}
 	}
 
 	/// <summary>
