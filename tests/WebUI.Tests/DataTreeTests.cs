@@ -16,13 +16,14 @@ namespace WebUI.Tests
 	/// The tree declares a licence provider, whose check runs as it joins a processed page: these
 	/// tests put it on a page that is not processed, render it and post its client state to it.
 	/// </summary>
-	public class DataTreeTests : IClassFixture<FrameworkSite>
+	[Collection("Part 056")]
+	public class DataTreeTests
 	{
 		readonly ScenarioHost host;
 
-		public DataTreeTests(FrameworkSite site)
+		public DataTreeTests(ScenarioSite site)
 		{
-			host = ScenarioHost.Create(site);
+			host = site.Scenarios;
 		}
 
 		// Fruit (Apple, Pear) and Vegetables (Leek), with check boxes and single selection.

@@ -15,13 +15,14 @@ namespace WebUI.Tests
 	/// these tests put it on a page that is not processed, run its load and pre-render steps, render
 	/// it and post its tree's client state to it.
 	/// </summary>
-	public class ExplorerBarTests : IClassFixture<FrameworkSite>
+	[Collection("Part 056")]
+	public class ExplorerBarTests
 	{
 		readonly ScenarioHost host;
 
-		public ExplorerBarTests(FrameworkSite site)
+		public ExplorerBarTests(ScenarioSite site)
 		{
-			host = ScenarioHost.Create(site);
+			host = site.Scenarios;
 		}
 
 		static void Step(Control control, string method)

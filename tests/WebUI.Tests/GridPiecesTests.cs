@@ -9,11 +9,12 @@ namespace WebUI.Tests
 	/// editor providers in the grid's client state, and the hierarchical grid's group-by settings in
 	/// its own, both ways.
 	/// </summary>
-	public class GridPiecesTests : IClassFixture<FrameworkSite>
+	[Collection("Part 056")]
+	public class GridPiecesTests
 	{
 		readonly FrameworkSite site;
 
-		public GridPiecesTests(FrameworkSite site)
+		public GridPiecesTests(ScenarioSite site)
 		{
 			this.site = site;
 			File.WriteAllText(Path.Combine(site.Folder, "gridpieces.aspx"), "<%@ Page Language=\"C#\" %>\n" +

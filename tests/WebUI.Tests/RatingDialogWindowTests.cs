@@ -9,11 +9,12 @@ namespace WebUI.Tests
 	/// The rating and the dialog window on pages of the site: rendered, then posted back with the
 	/// client state their scripts keep.
 	/// </summary>
-	public class RatingDialogWindowTests : IClassFixture<FrameworkSite>
+	[Collection("Part 056")]
+	public class RatingDialogWindowTests
 	{
 		readonly FrameworkSite site;
 
-		public RatingDialogWindowTests(FrameworkSite site)
+		public RatingDialogWindowTests(ScenarioSite site)
 		{
 			this.site = site;
 			Page("rating.aspx", "EditorControls",

@@ -4,9 +4,30 @@ using System.IO;
 using System.Web;
 using System.Web.Hosting;
 using System.Web.UI;
+using Xunit;
 
 namespace WebUI.Tests
 {
+	/// <summary>
+	/// The site of part 056's tests, with a scenario host in its application domain; its tests run
+	/// one at a time and apart from the others, whose sites start their application domains at
+	/// the same time.
+	/// </summary>
+	public class ScenarioSite : FrameworkSite
+	{
+		public readonly ScenarioHost Scenarios;
+
+		public ScenarioSite()
+		{
+			Scenarios = ScenarioHost.Create(this);
+		}
+	}
+
+	[CollectionDefinition("Part 056", DisableParallelization = true)]
+	public class Part056Collection : ICollectionFixture<ScenarioSite>
+	{
+	}
+
 	/// <summary>
 	/// Runs a test's scenario (a static method) inside the site's ASP.NET application domain,
 	/// within a request, so that controls can be put on a page that is not processed: they render
