@@ -16,6 +16,7 @@ namespace Services
 			hosts.Add(Repmaker.RepmakerService.Open(int.Parse(ConfigurationManager.AppSettings["RepmakerServicePort"])));
 			hosts.Add(Upload.UploadService.Open(int.Parse(ConfigurationManager.AppSettings["UploadServicePort"]),
 				Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["UploadServiceFolder"])));
+			Diagnostics.IssueReporterService.Start(int.Parse(ConfigurationManager.AppSettings["IssueReporterPort"]));
 
 			foreach (ServiceHost host in hosts)
 				foreach (var endpoint in host.Description.Endpoints)
