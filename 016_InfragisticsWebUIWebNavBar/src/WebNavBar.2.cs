@@ -16,10 +16,6 @@ namespace Infragistics.WebUI.WebNavBar
 		private string styleSetName = string.Empty;
 		private string styleSetPath = string.Empty;
 
-		public NavBarPosition Position { get; set; }
-
-		public NavBarTheme Theme { get; set; }
-
 		public NavigationButtons Navigation { get { return this.navigation; } }
 
 		public ExtensionButtons Extension { get { return this.extension; } }
@@ -119,19 +115,6 @@ namespace Infragistics.WebUI.WebNavBar
 				writer.RenderEndTag();
 			}
 		}
-	}
-
-	public enum NavBarPosition
-	{
-		Top,
-		Bottom
-	}
-
-	public enum NavBarTheme
-	{
-		Default,
-		Classic,
-		XP
 	}
 
 	/// <summary>

@@ -39,6 +39,7 @@ namespace Infragistics.WebUI.Shared.AppStyling
 					Add( table, StyleInfoNames.WebNavBar, "ig_webnavbar.css", "ignb_", "Control", "Button", "ButtonHover", "ButtonPressed", "ButtonDisabled", "Label" );
 					Add( table, StyleInfoNames.WebPanel, "ig_webpanel.css", "igwpnl_", "Control", "Header", "HeaderExpanded", "Content", "GroupBox", "GroupBoxCaption" );
 					Add( table, StyleInfoNames.Editor, "ig_editor.css", "igte_", "Edit", "EditHover", "EditFocus", "EditDisabled", "Button", "ButtonHover", "ButtonPressed", "ButtonDisabled" );
+					Add( table, StyleInfoNames.WebSpellCheckerDialogStyleSet, "ig_spellcheckerdialog.css", "igspell_", "Wrapper", "DocumentText", "BadWord", "Suggestions", "Button" );
 					Add( table, StyleInfoNames.ControlFrameStyle, "ig_controlframestyle.css", "igsc_", "ControlFrame", "Caption", "Content", "Button", "ButtonHover", "TextBox", "ListBox", "ErrorWord" );
 					Add( table, StyleInfoNames.WebCalendar, "ig_webcalendar.css", "igcal_", "Control", "Title", "DayHeader", "Day", "DayOther", "DaySelected", "Today", "Footer" );
 					Add( table, StyleInfoNames.WebCalendarView, "ig_webcalendarview.css", "igcv_", "Control", "Title", "DayHeader", "Day", "DayOther", "DaySelected", "Today", "Appointment" );

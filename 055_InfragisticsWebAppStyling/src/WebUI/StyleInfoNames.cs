@@ -21,7 +21,6 @@ namespace Infragistics.WebUI.Shared.AppStyling
 		public const string WebPanel = "WebPanel";
 		public const string Editor = "Editor";
 		public const string ControlFrameStyle = "ControlFrameStyle";
-		public const string WebSpellCheckerDialogStyleSet = ControlFrameStyle;
 		public const string WebCalendar = "WebCalendar";
 		public const string WebCalendarView = "WebCalendarView";
 		public const string WebWeekView = "WebWeekView";

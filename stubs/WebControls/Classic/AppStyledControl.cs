@@ -113,11 +113,11 @@ namespace Infragistics.WebUI.Shared
 
 		/// <summary>
 		/// The class of a role: the prefix, the style set name (none for the default set) and the
-		/// role; empty when app styling is off.
+		/// role; empty when app styling is off (left to its default: as the site's settings say).
 		/// </summary>
 		public string RoleClass(string role)
 		{
-			if (this.EnableAppStyling == DefaultableBoolean.False)
+			if (this.EnableAppStyling == DefaultableBoolean.False || (this.EnableAppStyling == DefaultableBoolean.Default && (HttpContext.Current == null || !AppStylingManager.Settings.EnableAppStyling)))
 				return string.Empty;
 			return this.StylePrefix + (this.styleSetName == "Default" ? string.Empty : this.styleSetName) + role;
 		}

@@ -8,9 +8,9 @@ namespace Infragistics.WebUI.UltraWebTab
 		/// <summary>
 		/// The tab at a tab index (separators not counted).
 		/// </summary>
-		public static Tab GetTab(this Tabs tabs, int index)
+		public static Infragistics.WebUI.WebSchedule.UltraWebTab.Tab GetTab(this Tabs tabs, int index)
 		{
-			return (Tab)tabs[tabs.ConvertTabIndexToCollectionIndex(index)];
+			return (Infragistics.WebUI.WebSchedule.UltraWebTab.Tab)tabs[tabs.ConvertTabIndexToCollectionIndex(index)];
 		}
 	}
 }

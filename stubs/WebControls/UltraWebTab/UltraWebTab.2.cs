@@ -1,4 +1,4 @@
-// Stands in for the classic web tab control's own settings: orientation, display mode, rounded images, app styling, and the strip of its classic tabs with their role classes.
+// Stands in for the classic web tab control's own settings: rounded images, app styling, and its classic tabs' headers with their role classes.
 using System.Web.UI;
 using Infragistics.WebUI.Shared;
 using Infragistics.WebUI.Shared.AppStyling;
@@ -10,10 +10,6 @@ namespace Infragistics.WebUI.UltraWebTab
 		private readonly RoundedImage roundedImage = new RoundedImage();
 		private string styleSetName = string.Empty;
 		private string styleSetPath = string.Empty;
-
-		public TabOrientation TabOrientation { get; set; }
-
-		public DisplayMode DisplayMode { get; set; }
 
 		public RoundedImage RoundedImage { get { return this.roundedImage; } }
 
@@ -68,37 +64,36 @@ namespace Infragistics.WebUI.UltraWebTab
 			return StyleInfoCatalog.GetAppStyleInfo(StyleInfoNames.Enabled).CssPrefix + (this.styleSetName == "Default" ? string.Empty : this.styleSetName) + role;
 		}
 
+		protected override void AddAttributesToRender(HtmlTextWriter writer)
+		{
+			string css = this.RoleClass("Control");
+			if (css.Length > 0)
+				writer.AddAttribute(HtmlTextWriterAttribute.Class, css);
+			base.AddAttributesToRender(writer);
+		}
+
 		/// <summary>
-		/// The style set's tab style sheet and a strip of the classic tabs (selected, enabled or
-		/// disabled, a new row where one asks for it), then the panes.
+		/// The style set's tab style sheet, then the tab control.
 		/// </summary>
-		protected override void RenderContents(HtmlTextWriter writer)
+		protected override void Render(HtmlTextWriter writer)
 		{
 			if (this.EnableAppStyling == DefaultableBoolean.True)
 				writer.Write("<link rel=\"stylesheet\" type=\"text/css\" href=\"" + System.Web.HttpUtility.HtmlAttributeEncode(((IProvideAppStyling)this).StyleSetPathResolved + StyleInfoCatalog.GetAppStyleInfo(StyleInfoNames.Enabled).CssFileName) + "\" />");
-			bool strip = false;
-			int index = 0;
-			foreach (object item in this.Tabs)
-				if (item is TabItem)
-				{
-					if (!strip)
-					{
-						writer.AddAttribute(HtmlTextWriterAttribute.Class, this.RoleClass("Control"));
-						writer.AddAttribute("orientation", this.TabOrientation.ToString());
-						writer.RenderBeginTag(HtmlTextWriterTag.Div);
-						strip = true;
-					}
-					TabItem tab = (TabItem)item;
-					if (tab.NextRow)
-						writer.Write("<br />");
-					writer.AddAttribute(HtmlTextWriterAttribute.Class, this.RoleClass(!tab.Enabled ? "DisabledTab" : index++ == 0 ? "SelectedTab" : "Tab"));
-					writer.RenderBeginTag(HtmlTextWriterTag.Span);
-					writer.WriteEncodedText(tab.Text ?? string.Empty);
-					writer.RenderEndTag();
-				}
-			if (strip)
-				writer.RenderEndTag();
-			base.RenderContents(writer);
+			base.Render(writer);
+		}
+
+		/// <summary>
+		/// A classic tab's header: the class of its role (selected, enabled or disabled), on a new
+		/// row where it asks for one.
+		/// </summary>
+		protected override void RenderingHeader(HtmlTextWriter writer, Infragistics.WebUI.WebSchedule.UltraWebTab.Tab tab, int index, bool vertical)
+		{
+			TabItem item = tab as TabItem;
+			if (item != null && item.NextRow && !vertical && index > 0)
+				writer.Write("</tr><tr>");
+			string css = this.RoleClass(item != null && !item.Enabled ? "DisabledTab" : index == this.SelectedTab ? "SelectedTab" : "Tab");
+			if (css.Length > 0)
+				writer.AddAttribute(HtmlTextWriterAttribute.Class, css);
 		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stands in for the WinForms control suite's popup menu tool: its tools, and showing it at a point.
+// Stands in for the WinForms control suite's popup menu tool: its tools, its arrow style and popup settings, and showing it at a point.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -6,17 +6,31 @@ namespace Infragistics.Win.UltraWinToolbars
 {
 	public partial class PopupMenuTool
 	{
+		private readonly PopupMenuSettings settings = new PopupMenuSettings();
 		private ToolsCollection tools;
 		private UltraToolbarsManager manager;
 		private ContextMenuStrip shownMenu;
 
 		/// <summary>
-		/// The tools of the menu.
+		/// Segmented: the tool is a button beside its drop-down arrow.
+		/// </summary>
+		public DropDownArrowStyle DropDownArrowStyle { get; set; }
+
+		public PopupMenuSettings Settings
+		{
+			get { return this.settings; }
+		}
+
+		/// <summary>
+		/// The tools of the menu (an instance placed on a toolbar shows its manager's menu).
 		/// </summary>
 		public ToolsCollection Tools
 		{
 			get
 			{
+				PopupMenuTool shared = this.Root as PopupMenuTool;
+				if (shared != null && shared != this)
+					return shared.Tools;
 				if (this.tools == null)
 					this.tools = new ToolsCollection(this.manager);
 				return this.tools;
@@ -58,7 +72,7 @@ namespace Infragistics.Win.UltraWinToolbars
 				this.shownMenu.Dispose();
 			this.shownMenu = new ContextMenuStrip();
 			foreach (ToolBase tool in this.Tools)
-				this.shownMenu.Items.Add(tool.CreateItem(this.manager));
+				this.shownMenu.Items.Add(tool.CreateInstanceItem(this.manager));
 			this.shownMenu.Show(location);
 		}
 	}

@@ -21,6 +21,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		internal override ToolStripItem CreateItem(UltraToolbarsManager manager)
 		{
 			ToolStripDropDownButton b = new ToolStripDropDownButton(this.SharedProps.Caption) { Name = this.Key, ShowDropDownArrow = false };
+			b.Click += (s, e) => this.OnToolClick();
 			foreach (string key in this.toolKeys)
 				if (manager.Tools.Exists(key))
 					b.DropDownItems.Add(manager.Tools[key].CreateItem(manager));

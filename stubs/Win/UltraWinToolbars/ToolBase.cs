@@ -15,7 +15,10 @@ namespace Infragistics.Win.UltraWinToolbars
 
 		public string Key { get; private set; }
 
-		public SharedProps SharedProps { get { return this.sharedProps; } }
+		/// <summary>
+		/// The settings shared by every instance of the tool (an instance's are its manager's tool's).
+		/// </summary>
+		public SharedProps SharedProps { get { return this.root != null ? this.root.SharedProps : this.sharedProps; } }
 
 		/// <summary>
 		/// Raised when the tool is clicked.

@@ -1,19 +1,19 @@
-// Stands in for the WinForms control suite's toolbars dock area: the side of a form the manager's toolbars dock to.
+// Stands in for the WinForms control suite's toolbar dock area: the strip along one side of a container where a manager's toolbars dock.
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
-	public class UltraToolbarsDockArea : Control
+	/// <summary>
+	/// A tool strip docked to the side its DockedPosition names.
+	/// </summary>
+	public class UltraToolbarsDockArea : ToolStrip
 	{
 		private DockedPosition dockedPosition;
 
 		public UltraToolbarsDockArea()
 		{
-			this.Dock = DockStyle.Top;
-			this.Height = 0;
+			this.GripStyle = ToolStripGripStyle.Hidden;
 		}
-
-		public UltraToolbarsManager ToolbarsManager { get; set; }
 
 		public DockedPosition DockedPosition
 		{
@@ -24,5 +24,7 @@ namespace Infragistics.Win.UltraWinToolbars
 				this.Dock = value == DockedPosition.Bottom ? DockStyle.Bottom : value == DockedPosition.Left ? DockStyle.Left : value == DockedPosition.Right ? DockStyle.Right : DockStyle.Top;
 			}
 		}
+
+		public UltraToolbarsManager ToolbarsManager { get; set; }
 	}
 }

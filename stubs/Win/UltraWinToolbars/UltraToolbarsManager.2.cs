@@ -1,6 +1,8 @@
-// Stands in for the WinForms control suite's toolbars manager: the settings a designer sets, the tool click event, and a designer's tool instances joined to the manager's tools.
+// Stands in for the WinForms control suite's toolbars manager: its look settings, the events of its tools, and toolbars and menus whose tools are instances of its own.
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
@@ -10,6 +12,27 @@ namespace Infragistics.Win.UltraWinToolbars
 		private readonly MenuSettings menuSettings = new MenuSettings();
 		private readonly ToolbarSettings toolbarSettings = new ToolbarSettings();
 		private readonly List<ToolBase> hooked = new List<ToolBase>();
+		private Control hookedContainer;
+
+		/// <summary>
+		/// Raised when a tool is clicked (while the event is enabled).
+		/// </summary>
+		public event ToolClickEventHandler ToolClick;
+
+		/// <summary>
+		/// Raised before a tool's drop-down opens.
+		/// </summary>
+		public event BeforeToolDropdownEventHandler BeforeToolDropdown;
+
+		/// <summary>
+		/// Raised before the list of toolbars to show or hide is shown.
+		/// </summary>
+		public event BeforeToolbarListDropdownEventHandler BeforeToolbarListDropdown;
+
+		/// <summary>
+		/// Raised before the customize dialog is shown.
+		/// </summary>
+		public event BeforeDisplayCustomizeDialogEventHandler BeforeDisplayCustomizeDialog;
 
 		public Appearance Appearance { get; set; }
 
@@ -19,9 +42,13 @@ namespace Infragistics.Win.UltraWinToolbars
 
 		public Type DockWithinContainerBaseType { get; set; }
 
+		public bool LockToolbars { get; set; }
+
 		public int ShowFullMenusDelay { get; set; }
 
 		public DefaultableBoolean ShowMenuShadows { get; set; }
+
+		public bool ShowQuickCustomizeButton { get; set; } = true;
 
 		public ToolbarStyle Style { get; set; }
 
@@ -31,6 +58,9 @@ namespace Infragistics.Win.UltraWinToolbars
 
 		public MenuSettings MenuSettings { get { return this.menuSettings; } }
 
+		/// <summary>
+		/// The settings of toolbars that do not set their own.
+		/// </summary>
 		public ToolbarSettings ToolbarSettings { get { return this.toolbarSettings; } }
 
 		/// <summary>
@@ -39,14 +69,9 @@ namespace Infragistics.Win.UltraWinToolbars
 		public ToolbarsEventManager EventManager { get { return this.eventManager; } }
 
 		/// <summary>
-		/// Raised when a tool is clicked (while the event is enabled).
-		/// </summary>
-		public event ToolClickEventHandler ToolClick;
-
-		/// <summary>
-		/// Takes the tools added since the last call into the layout: menus and toolbars hold the
-		/// manager's tools (a designer gives them instances of the same keys), each tool's click
-		/// raises ToolClick, and the toolbars show again.
+		/// Takes the tools added since the last call into the layout: the tools on toolbars and
+		/// menus (a designer gives them instances of the same keys) stand for the manager's tools,
+		/// each tool's click raises ToolClick, and the toolbars show again.
 		/// </summary>
 		public void RefreshMerge()
 		{
@@ -70,15 +95,20 @@ namespace Infragistics.Win.UltraWinToolbars
 					tool.ToolClick += (s, e) => this.OnToolClick(new ToolClickEventArgs(clicked));
 				}
 			}
+			if (this.DockWithinContainer != null && this.hookedContainer != this.DockWithinContainer)
+			{
+				this.hookedContainer = this.DockWithinContainer;
+				this.hookedContainer.ControlAdded += this.OnControlShown;
+			}
 			if (!this.IsUpdating)
 				this.OnEndUpdate();
 		}
 
 		private void JoinInstances(ToolsCollection tools)
 		{
-			for (int i = 0; i < tools.Count; i++)
-				if (this.Tools.Exists(tools[i].Key) && this.Tools[tools[i].Key] != tools[i])
-					tools[i] = this.Tools[tools[i].Key];
+			foreach (ToolBase tool in tools)
+				if (this.Tools.Exists(tool.Key))
+					tool.Root = this.Tools[tool.Key];
 		}
 
 		public override void EndInit()
@@ -94,6 +124,35 @@ namespace Infragistics.Win.UltraWinToolbars
 		{
 			if (this.ToolClick != null && this.eventManager.IsEnabled(ToolbarEventIds.ToolClick))
 				this.ToolClick(this, e);
+		}
+
+		/// <summary>
+		/// A toolbar's strip shown: its items show their tools' images, their drop-downs raise
+		/// BeforeToolDropdown, and a separator starts each group.
+		/// </summary>
+		private void OnControlShown(object sender, ControlEventArgs e)
+		{
+			ToolStrip strip = e.Control as ToolStrip;
+			if (strip == null || !this.ShownControls.Contains(strip) || !this.Toolbars.Exists(strip.Name))
+				return;
+			ToolsCollection tools = this.Toolbars[strip.Name].Tools;
+			for (int i = tools.Count - 1; i >= 0 && i < strip.Items.Count; i--)
+			{
+				ToolBase tool = tools[i];
+				ToolStripItem item = strip.Items[i];
+				Appearance appearance = tool.SharedProps.AppearancesSmall.Appearance;
+				if (appearance != null && appearance.Image is Image)
+					item.Image = (Image)appearance.Image;
+				ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
+				if (dropDown != null)
+					dropDown.DropDownOpening += delegate
+					{
+						if (this.BeforeToolDropdown != null)
+							this.BeforeToolDropdown(this, new BeforeToolDropdownEventArgs(tool));
+					};
+				if (tool.InstanceProps.IsFirstInGroup && i > 0)
+					strip.Items.Insert(i, new ToolStripSeparator());
+			}
 		}
 	}
 }

@@ -91,7 +91,7 @@ namespace Infragistics.Win.UltraWinToolbars
 				strip.Text = toolbar.Text;
 				strip.Dock = toolbar.DockedPosition == DockedPosition.Bottom ? DockStyle.Bottom : toolbar.DockedPosition == DockedPosition.Left ? DockStyle.Left : toolbar.DockedPosition == DockedPosition.Right ? DockStyle.Right : DockStyle.Top;
 				foreach (ToolBase tool in toolbar.Tools)
-					strip.Items.Add(tool.CreateItem(this));
+					strip.Items.Add(tool.CreateInstanceItem(this));
 				this.Show(strip);
 			}
 			this.dockWithinContainer.ResumeLayout(true);

@@ -1,10 +1,11 @@
-// Stands in for the classic web controls' tab display mode.
+// Stands in for the tab control's display mode values: how the tab headers share their row.
 namespace Infragistics.WebUI.UltraWebTab
 {
 	public enum DisplayMode
 	{
-		Default,
-		Scrollable,
+		SingleRow,
 		MultiRow,
+		Scrollable,
+		Default
 	}
 }

@@ -1,4 +1,4 @@
-// Stands in for the classic web tab control's orientation.
+// Stands in for the tab control's orientation values: the side the tab headers are on, then the end they start from.
 namespace Infragistics.WebUI.UltraWebTab
 {
 	public enum TabOrientation
@@ -10,6 +10,6 @@ namespace Infragistics.WebUI.UltraWebTab
 		LeftTop,
 		LeftBottom,
 		RightTop,
-		RightBottom,
+		RightBottom
 	}
 }
