@@ -493,7 +493,12 @@ namespace Infragistics.Web.UI.EditorControls
 	public enum RatingFillDirection
 	{
 		LeftToRight = 0,
-		RightToLeft = 1
+		RightToLeft = 1,
+
+		/// <summary>
+		/// A vertical rating filled from the top.
+		/// </summary>
+		Down = 2
 	}
 
 	/// <summary>

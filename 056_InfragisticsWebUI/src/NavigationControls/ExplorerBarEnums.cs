@@ -7,7 +7,13 @@ namespace Infragistics.Web.UI.NavigationControls
 	{
 		AnyExpandable = 0,
 		SingleExpanded = 1,
-		AllExpanded = 2
+		AllExpanded = 2,
+
+		/// <summary>
+		/// The style program's name of one group expanded at a time (expanding one collapses the
+		/// others).
+		/// </summary>
+		ExpandOneAutoCollapse = SingleExpanded
 	}
 
 	/// <summary>
@@ -26,7 +32,12 @@ namespace Infragistics.Web.UI.NavigationControls
 	public enum GroupExpandAction
 	{
 		HeaderClick = 0,
-		ButtonClick = 1
+		ButtonClick = 1,
+
+		/// <summary>
+		/// The style program's name of a click on the group's header.
+		/// </summary>
+		Click = HeaderClick
 	}
 
 	/// <summary>

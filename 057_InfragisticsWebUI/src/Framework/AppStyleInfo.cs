@@ -41,5 +41,29 @@ namespace Infragistics.Web.UI.Framework.AppStyling
 		{
 			get { return _roles; }
 		}
+
+		/// <summary>
+		/// The name the style program keeps the control's styling under (its control name).
+		/// </summary>
+		public string StyleInfoName
+		{
+			get { return _controlName; }
+		}
+
+		/// <summary>
+		/// The css class prefix, as the style program reads it.
+		/// </summary>
+		public string CssPrefix
+		{
+			get { return _cssClassPrefix; }
+		}
+
+		/// <summary>
+		/// The roles, as the style program reads them.
+		/// </summary>
+		public RoleInfo[] RoleInfo()
+		{
+			return _roles;
+		}
 	}
 }

@@ -66,6 +66,16 @@ namespace Infragistics.Web.UI.Framework
 		}
 
 		/// <summary>
+		/// The client function run when the control's client object is made.
+		/// </summary>
+		[DefaultValue("")]
+		public string Initialize
+		{
+			get { return this.GetProperty(0); }
+			set { this.SetProperty(0, value); }
+		}
+
+		/// <summary>
 		/// True when no handler is set.
 		/// </summary>
 		[Browsable(false)]

@@ -35,6 +35,27 @@ namespace Infragistics.Web.UI.Framework
 		#region Properties
 
 		/// <summary>
+		/// The style set the control takes its look from: its role classes carry the set's name
+		/// (none for the default set) and its style sheet is the set's; empty for the control's own.
+		/// </summary>
+		[DefaultValue("")]
+		public string StyleSetName
+		{
+			get { return this.RunBot.GetValue("StyleSetName", string.Empty); }
+			set { this.RunBot.SetValue("StyleSetName", value); }
+		}
+
+		/// <summary>
+		/// The folder of the style sets (without the set's name).
+		/// </summary>
+		[DefaultValue("")]
+		public string StyleSetPath
+		{
+			get { return this.RunBot.GetValue("StyleSetPath", string.Empty); }
+			set { this.RunBot.SetValue("StyleSetPath", value); }
+		}
+
+		/// <summary>
 		/// The renderer of the control, made once.
 		/// </summary>
 		[Browsable(false)]

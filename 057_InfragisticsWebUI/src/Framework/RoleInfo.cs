@@ -44,5 +44,39 @@ namespace Infragistics.Web.UI.Framework.AppStyling
 		{
 			get { return _options; }
 		}
+
+		/// <summary>
+		/// The role's name, as the style program reads it.
+		/// </summary>
+		public string RoleName
+		{
+			get { return _name; }
+		}
+
+		/// <summary>
+		/// The role's place in the style program's list of the control's roles (its style index:
+		/// lower comes first).
+		/// </summary>
+		public int Priority
+		{
+			get { return _styleIndex; }
+		}
+
+		/// <summary>
+		/// The selector the style program writes the role with instead of its plain class (the
+		/// role's own css class), or null.
+		/// </summary>
+		public string Selector
+		{
+			get { return _cssClass; }
+		}
+
+		/// <summary>
+		/// Whether the style program styles the role: every role of a control is styled.
+		/// </summary>
+		public bool Supported
+		{
+			get { return true; }
+		}
 	}
 }

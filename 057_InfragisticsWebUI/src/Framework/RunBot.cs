@@ -19,7 +19,7 @@ namespace Infragistics.Web.UI.Framework
 	/// script that creates the client object, registers the control's scripts and style sheet, and
 	/// on postback reads the changed client state and raises the server events it queued.
 	/// </summary>
-	public partial class RunBot
+	public partial class RunBot : IProvideAppStyling
 	{
 		#region Constants
 
@@ -117,6 +117,11 @@ namespace Infragistics.Web.UI.Framework
 				}
 				return _appStyleInfo;
 			}
+		}
+
+		AppStyleInfo IProvideAppStyling.AppStyleInfo
+		{
+			get { return this.StyleInfo; }
 		}
 
 		private StateBag Values
@@ -258,6 +263,9 @@ namespace Infragistics.Web.UI.Framework
 			if (info != null && !string.IsNullOrEmpty(info.CssFileName))
 			{
 				string url = page.ClientScript.GetWebResourceUrl(typeof(RunBot), StyleFolder + "." + info.CssFileName);
+				ControlMain main = this.Control as ControlMain;
+				if (main != null && main.StyleSetName.Length > 0)
+					url = main.StyleSetPath.Replace('\\', '/').TrimEnd('/') + "/" + main.StyleSetName + "/" + info.CssFileName;
 				string key = "igcss:" + info.CssFileName;
 				if (page.Header != null)
 				{

@@ -15,7 +15,7 @@ namespace Infragistics.Web.UI.Framework
 		}
 
 		/// <summary>
-		/// The css class of a role: the control's prefix and the role name, the role's own class and,
+		/// The css class of a role: the control's prefix, its style set's name and the role name, the role's own class and,
 		/// for a role styled by the control, the control's css class.
 		/// </summary>
 		public string GetStyleClassString(int role)
@@ -25,7 +25,9 @@ namespace Infragistics.Web.UI.Framework
 			if (info != null && role >= 0 && role < info.Roles.Length)
 			{
 				RoleInfo roleInfo = info.Roles[role];
-				cssClass = GetCssClassAttribute(info.CssClassPrefix + roleInfo.Name, roleInfo.CssClass);
+				ControlMain control = _runBot.Control as ControlMain;
+				string styleSet = control == null || control.StyleSetName == "Default" ? string.Empty : control.StyleSetName;
+				cssClass = GetCssClassAttribute(info.CssClassPrefix + styleSet + roleInfo.Name, roleInfo.CssClass);
 				if (roleInfo.StyleIndex == 0 && _runBot.Control != null)
 					cssClass = GetCssClassAttribute(cssClass, _runBot.Control.CssClass);
 			}

@@ -94,6 +94,10 @@ namespace Infragistics.Web.AppStyling
 				{
 					_cacheLoaded = true;
 					cacheType = ctlType.Assembly.GetType( "System.Web.UI.AssemblyCache" );
+					// Mono's System.Web.Extensions keeps no such cache: its script manager finds the
+					// plug-in assemblies itself.
+					if ( cacheType == null )
+						continue;
 					// Reads a private static Hashtable by reflection; if the field name or type
 					// differs in the loaded framework, this yields null and the next access
 					// throws.
