@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Resources;
 using System.ComponentModel;
 using Microsoft.Win32;
+using SR = Infragistics.Shared.SR;
 
 namespace Infragistics.Web.AppStyling
 {
@@ -253,8 +254,7 @@ namespace Infragistics.Web.AppStyling
 			string path = this.StylePathResolved;
 			if (path == null)
 				return;
-			path = path.ToLower();
-			if (path.StartsWith("http://") || path.StartsWith("ftp://"))
+			if (path.ToLower().StartsWith("http://") || path.ToLower().StartsWith("ftp://"))
 			{
 				//
 				// Don't support remote style sets, because we can not change the 
@@ -269,7 +269,7 @@ namespace Infragistics.Web.AppStyling
 					string dirName = dir;
 					if (dirName.Length <= 0)
 						continue;
-					int pos = dirName.LastIndexOf("\\");
+					int pos = dirName.LastIndexOfAny(new char[] { '\\', '/' });
 					if (pos > 0)
 					{
 						dirName = dirName.Substring(pos + 1);
@@ -1097,7 +1097,7 @@ namespace Infragistics.Web.AppStyling
 							int pos = -1;
 							// Strips the file name, so "C:\Sites\App\web.config" gives ProjectPath
 							// "C:\Sites\App".
-							if( ( pos = projectPath.LastIndexOf( '\\' ) ) > 0 )
+							if( ( pos = projectPath.LastIndexOfAny( new char[] { '\\', '/' } ) ) > 0 )
 								projectPath = projectPath.Substring( 0, pos );
 							proj.ProjectName = project.Name;
 							proj.ProjectPath = projectPath;
