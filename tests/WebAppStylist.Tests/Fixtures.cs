@@ -9,8 +9,40 @@ using Infragistics.WebUI.Shared.AppStyling;
 // The tests point the program's storage folder (an environment variable) at their own folders.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
+namespace System.Runtime.CompilerServices
+{
+	[AttributeUsage(AttributeTargets.Method)]
+	sealed class ModuleInitializerAttribute : Attribute
+	{
+	}
+}
+
 namespace WebAppStylist.Tests
 {
+	/// <summary>
+	/// The program keeps its options in Mono's registry, under $HOME/.mono/registry, which Mono
+	/// finds once: before any test runs, HOME is a folder of the run's own (emptied at each start).
+	/// </summary>
+	static class Home
+	{
+		internal static readonly string Folder = Path.Combine(Path.GetTempPath(), "webappstylist-tests");
+
+		[System.Runtime.CompilerServices.ModuleInitializer]
+		internal static void Redirect()
+		{
+			string oldHome = Environment.GetEnvironmentVariable("HOME");
+			if (Directory.Exists(Folder))
+				Directory.Delete(Folder, true);
+			Directory.CreateDirectory(Folder);
+			Environment.SetEnvironmentVariable("HOME", Folder);
+			AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+			{
+				Environment.SetEnvironmentVariable("HOME", oldHome);
+				try { Directory.Delete(Folder, true); } catch (IOException) { }
+			};
+		}
+	}
+
 	/// <summary>
 	/// A temporary folder that also holds the program's storage folder (the user's application
 	/// data, through XDG_CONFIG_HOME) while a test runs.

@@ -24,6 +24,19 @@ namespace Infragistics.Win.UltraWinToolbars
 		}
 
 		/// <summary>
+		/// Joins a toolbar made on its own to the manager whose Toolbars hold it.
+		/// </summary>
+		internal void JoinManager(UltraToolbarsManager manager)
+		{
+			if (this.manager != null)
+				return;
+			this.manager = manager;
+			ToolsCollection placed = this.tools;
+			this.tools = new ToolsCollection(manager);
+			this.tools.AddRange(placed);
+		}
+
+		/// <summary>
 		/// The tools placed on this toolbar.
 		/// </summary>
 		public ToolsCollection NonInheritedTools

@@ -3,10 +3,10 @@ namespace Infragistics.Win.UltraWinToolbars
 {
 	public partial class UltraToolbar
 	{
-		private readonly ToolsCollection tools;
+		private ToolsCollection tools;
 		private bool visible = true;
 		private DockedPosition dockedPosition;
-		private readonly UltraToolbarsManager manager;
+		private UltraToolbarsManager manager;
 
 		internal UltraToolbar(UltraToolbarsManager manager, string key)
 		{

@@ -69,14 +69,18 @@ namespace Infragistics.Win.UltraWinToolbars
 		public ToolbarsEventManager EventManager { get { return this.eventManager; } }
 
 		/// <summary>
-		/// Takes the tools added since the last call into the layout: the tools on toolbars and
-		/// menus (a designer gives them instances of the same keys) stand for the manager's tools,
+		/// Takes the toolbars and tools added since the last call into the layout: the toolbars join
+		/// the manager, the tools on toolbars and menus (a designer gives them instances of the
+		/// same keys) stand for the manager's tools,
 		/// each tool's click raises ToolClick, and the toolbars show again.
 		/// </summary>
 		public void RefreshMerge()
 		{
 			foreach (UltraToolbar toolbar in this.Toolbars)
+			{
+				toolbar.JoinManager(this);
 				this.JoinInstances(toolbar.Tools);
+			}
 			foreach (ToolBase tool in this.Tools)
 			{
 				PopupMenuTool menu = tool as PopupMenuTool;

@@ -1219,8 +1219,10 @@ namespace Infragistics.Web.AppStyling
 
         private void WebCanvasBase_ParentChanged(object sender, System.EventArgs e)
         {
-            // Each parent change adds handlers again without removing the earlier ones; this
-            // assumes the parent form is non-null.
+            // Each parent change adds handlers again without removing the earlier ones; a canvas
+            // taken off its parent (as the main window closes) has no parent form.
+            if (this.ParentForm == null)
+                return;
             this.ParentForm.Deactivate += new EventHandler(ParentForm_Deactivate);
             this.ParentForm.Activated += new EventHandler(ParentForm_Activated);
         }
