@@ -16,6 +16,7 @@ namespace Infragistics.WebUI.Design
 		#region Members
 
 		private DesignerActionListCollection actionLists;
+		private DesignerVerb quickDesignVerb;
 
 		#endregion Members
 
@@ -34,9 +35,35 @@ namespace Infragistics.WebUI.Design
 			}
 		}
 
+		/// <summary>
+		/// The verb opening Quick Design; a designer without Quick Design hides it.
+		/// </summary>
+		protected DesignerVerb QuickDesignVerb
+		{
+			get
+			{
+				if (this.quickDesignVerb == null)
+					this.quickDesignVerb = new DesignerVerb(SR.GetString("SmartTag_QuickDesign"), new EventHandler(this.OnQuickDesignClick));
+				return this.quickDesignVerb;
+			}
+		}
+
 		#endregion Properties
 
 		#region Methods
+
+		/// <summary>
+		/// Tells the designer host the control changed, so properties referring to controls
+		/// declared before it are written to the page too.
+		/// </summary>
+		public static void ForceSerialization(System.Web.UI.Control control)
+		{
+			if (control == null || control.Site == null)
+				return;
+			IComponentChangeService changes = control.Site.GetService(typeof(IComponentChangeService)) as IComponentChangeService;
+			if (changes != null)
+				changes.OnComponentChanged(control, null, null, null);
+		}
 
 		/// <summary>
 		/// Quick Design: the dialog of the control's properties.

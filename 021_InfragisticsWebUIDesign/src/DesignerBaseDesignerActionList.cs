@@ -27,6 +27,11 @@ namespace Infragistics.WebUI.Design
 			this.onQuickDesign = onQuickDesign;
 		}
 
+		public DesignerBaseDesignerActionList(IComponent component)
+			: this(component, null)
+		{
+		}
+
 		#region Properties
 
 		/// <summary>
@@ -45,6 +50,14 @@ namespace Infragistics.WebUI.Design
 		/// Whether Load Preset is offered (unless a derived list turns it off).
 		/// </summary>
 		protected virtual bool EnableLoadPresets
+		{
+			get { return true; }
+		}
+
+		/// <summary>
+		/// Whether Quick Design is offered (unless a derived list turns it off).
+		/// </summary>
+		protected virtual bool EnableQuickDesign
 		{
 			get { return true; }
 		}
@@ -91,7 +104,7 @@ namespace Infragistics.WebUI.Design
 		{
 			List<string> filtered = new List<string>(this.FilterActionItemNames ?? new string[0]);
 			DesignerActionItemCollection items = new DesignerActionItemCollection();
-			if (this.onQuickDesign != null && !filtered.Contains("QuickDesign"))
+			if (this.onQuickDesign != null && this.EnableQuickDesign && !filtered.Contains("QuickDesign"))
 				items.Add(new DesignerActionMethodItem(this, "QuickDesign", SR.GetString("SmartTag_QuickDesign"), SR.GetString("SmartTag_Design"), SR.GetString("SmartTag_QuickDesignDescription"), true));
 			if (this.EnableLoadPresets && !filtered.Contains("LoadPreset"))
 				items.Add(new DesignerActionPropertyItem("LoadPreset", SR.GetString("SmartTag_LoadPreset"), SR.GetString("SmartTag_Design"), SR.GetString("SmartTag_LoadPresetDescription")));

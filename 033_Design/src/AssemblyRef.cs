@@ -1,5 +1,6 @@
 using System;
 
+namespace Infragistics.WebUI.UltraWebGrid.ExcelExport.Design {
 internal class AssemblyRef
 {
     /// <summary>
@@ -10,4 +11,5 @@ internal class AssemblyRef
     /// Must stay equal to the image name passed to the placeholder renderer in the designer.
     /// </summary>
     public const String ExcelExporterImage = "Infragistics.WebUI.UltraWebGrid.ExcelExport.UltraWebGridExcelExporter.jpg";
+}
 }

@@ -1,4 +1,5 @@
 #region AssemblyRef
+namespace Infragistics.WebUI.UltraWebGrid.DocumentExport.Design {
 internal class AssemblyRef
 {
 	/// <summary>
@@ -8,4 +9,5 @@ internal class AssemblyRef
 	public const string	BaseResourceName = "Infragistics.WebUI.UltraWebGrid.DocumentExport.Design.Strings";
 	public const string DocumentExporterImage = "Infragistics.WebUI.UltraWebGrid.DocumentExport.UltraWebGridDocumentExporter.jpg";
 } // AssemblyRef 
+}
 #endregion //AssemblyRef

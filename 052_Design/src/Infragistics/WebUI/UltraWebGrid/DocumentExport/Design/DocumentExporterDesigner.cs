@@ -159,7 +159,7 @@ namespace Infragistics.WebUI.UltraWebGrid.DocumentExport.Design
 				get
 				{
 					if (this.DocumentExporter == null)
-						return FileFormat.PDF;
+						return FileFormat.Pdf;
 
 					return this.DocumentExporter.Format;
 				}
@@ -195,7 +195,7 @@ namespace Infragistics.WebUI.UltraWebGrid.DocumentExport.Design
 				get
 				{
 					if (this.DocumentExporter == null)
-						return ExportMode.DownloadInDocumentRoot;
+						return ExportMode.Download;
 
 					return this.DocumentExporter.ExportMode;
 				}
