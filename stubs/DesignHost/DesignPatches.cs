@@ -25,7 +25,7 @@ namespace DesignHost
 	/// persist to and parse from markup, data-bound designers bind sample or data source data, and
 	/// transacted changes run in a designer transaction.
 	/// </summary>
-	public static class DesignPatches
+	public static partial class DesignPatches
 	{
 		static bool applied;
 		static readonly ConditionalWeakTable<object, Dictionary<string, object>> bags = new ConditionalWeakTable<object, Dictionary<string, object>>();
@@ -166,6 +166,7 @@ namespace DesignHost
 				{ Method(cd, "get_IsDirty"), "Get" },
 				{ Method(cd, "set_IsDirty", typeof(bool)), "Set" },
 				{ Method(cd, "get_RootDesigner"), "RootDesigner" },
+				{ Method(cd, "get_Tag"), "Tag" },
 				{ Method(cd, "UpdateDesignTimeHtml"), "UpdateDesignTimeHtml" },
 				{ Method(cd, "InvokeTransactedChange", typeof(IComponent), callback, typeof(object), typeof(string)), "InvokeTransactedChange" },
 				{ Method(cd, "InvokeTransactedChange", typeof(IComponent), callback, typeof(object), typeof(string), typeof(MemberDescriptor)), "InvokeTransactedChange" },

@@ -17,6 +17,7 @@ namespace DesignHost
 	public class PageRootDesigner : WebFormsRootDesigner, IDesignerFilter, IRootDesigner
 	{
 		IComponent component;
+		readonly ReferenceManager references = new ReferenceManager();
 
 		/// <summary>The client scripts added to the document, in order.</summary>
 		public readonly List<ClientScriptItem> ClientScripts = new List<ClientScriptItem>();
@@ -62,7 +63,7 @@ namespace DesignHost
 
 		public override WebFormsReferenceManager ReferenceManager
 		{
-			get { return null; }
+			get { return references; }
 		}
 
 		public override void AddClientScriptToDocument(ClientScriptItem scriptItem)

@@ -448,7 +448,8 @@ namespace Infragistics.WebUI.WebCombo.Design
 					{
 						// Restore the runtime datasource
 						combo.DataSource = runtimeDatasource;
-						combo.DummyData = runtimeSetDummyData;
+						// A bind of sample data leaves the flag set, so the caller removes the sample rows.
+						combo.DummyData = runtimeSetDummyData || bSetDummyData;
 						if ( combo.DesignDataSourceID == noDataSourceID )
 							combo.DataSourceID = String.Empty;
 						else
