@@ -106,9 +106,9 @@ namespace Infragistics.WebUI.Design
 			base.OnFormClosing(e);
 		}
 
-		private void OnAfterSelect(object sender, TreeViewEventArgs e)
+		private void OnAfterSelect(object sender, SelectEventArgs e)
 		{
-			UltraTreeNode node = e.Node as UltraTreeNode;
+			UltraTreeNode node = e.NewSelections.Count > 0 ? e.NewSelections[0] : null;
 			if (node != null)
 				this.SetTabPageFromTreeNode(node);
 		}
@@ -125,7 +125,7 @@ namespace Infragistics.WebUI.Design
 			this.tree.Location = new Point(8, 8);
 			this.tree.Name = "tree";
 			this.tree.Size = new Size(160, 392);
-			this.tree.AfterSelect += new TreeViewEventHandler(this.OnAfterSelect);
+			this.tree.AfterSelect += new AfterNodeSelectEventHandler(this.OnAfterSelect);
 			this.tabMain.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.tabMain.Location = new Point(176, 8);
 			this.tabMain.Name = "tabMain";

@@ -3,6 +3,12 @@ namespace Infragistics.Win.UltraWinToolbars
 {
 	public class AppearancesHolder
 	{
-		public Appearance Appearance { get; set; }
+		private Appearance appearance;
+
+		public Appearance Appearance
+		{
+			get { return this.appearance ?? (this.appearance = new Appearance()); }
+			set { this.appearance = value; }
+		}
 	}
 }

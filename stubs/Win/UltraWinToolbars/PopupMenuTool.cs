@@ -24,6 +24,8 @@ namespace Infragistics.Win.UltraWinToolbars
 			foreach (string key in this.toolKeys)
 				if (manager.Tools.Exists(key))
 					b.DropDownItems.Add(manager.Tools[key].CreateItem(manager));
+			foreach (ToolBase tool in this.Tools)
+				b.DropDownItems.Add(tool.CreateItem(manager));
 			return b;
 		}
 	}

@@ -20,7 +20,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		/// <summary>
 		/// Raised when the tool is clicked.
 		/// </summary>
-		public event System.EventHandler ToolClick;
+		public event ToolClickEventHandler ToolClick;
 
 		/// <summary>
 		/// The tool strip item that shows the tool.
@@ -35,7 +35,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		protected void OnToolClick()
 		{
 			if (this.ToolClick != null)
-				this.ToolClick(this, System.EventArgs.Empty);
+				this.ToolClick(this, new ToolClickEventArgs(this));
 		}
 	}
 }

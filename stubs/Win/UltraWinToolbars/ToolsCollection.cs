@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
-	public class ToolsCollection : List<ToolBase>
+	public partial class ToolsCollection : List<ToolBase>
 	{
 		private readonly UltraToolbarsManager manager;
 

@@ -51,6 +51,11 @@ namespace Infragistics.Win.UltraWinToolbars
 		/// </summary>
 		public override void EndInit()
 		{
+			foreach (ToolBase tool in this.Tools)
+				tool.ToolbarsManager = this;
+			foreach (UltraToolbar toolbar in this.Toolbars)
+				foreach (ToolBase tool in toolbar.Tools)
+					tool.ToolbarsManager = this;
 			foreach (UltraToolbar toolbar in this.Toolbars)
 				foreach (ToolBase tool in toolbar.Tools)
 					if (this.Tools.Exists(tool.Key) && this.Tools[tool.Key] != tool)

@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace Infragistics.Win.UltraWinTree
 {
-	public class Override
+	public partial class Override
 	{
 		private Appearance nodeAppearance;
 

@@ -10,7 +10,7 @@ using Infragistics.Win.FormattedLinkLabel;
 
 namespace Infragistics.Win.UltraWinTree
 {
-	public class UltraTree : TreeView, ISupportInitialize
+	public partial class UltraTree : TreeView, ISupportInitialize
 	{
 		private readonly TreeNodesCollection nodes;
 		private readonly ColumnSettings columnSettings = new ColumnSettings();

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTree
 {
-	public class UltraTreeNode : TreeNode
+	public partial class UltraTreeNode : TreeNode
 	{
 		private readonly TreeNodesCollection nodes;
 		private readonly Override nodeOverride = new Override();
