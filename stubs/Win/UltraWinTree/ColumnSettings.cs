@@ -23,6 +23,7 @@ namespace Infragistics.Win.UltraWinTree
 		public UltraTreeColumnSet RootColumnSet
 		{
 			get { return this.rootColumnSet; }
+			set { this.rootColumnSet = value ?? new UltraTreeColumnSet(""); }
 		}
 
 		/// <summary>

@@ -1,4 +1,4 @@
-// Stands in for the WinForms control suite's tree: its selected nodes and selection event, and its border style.
+// Stands in for the WinForms control suite's tree: its selected nodes and selection event, its border style, the node at a point and its settings key.
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTree
@@ -18,6 +18,19 @@ namespace Infragistics.Win.UltraWinTree
 		public SelectedNodesCollection SelectedNodes
 		{
 			get { return new SelectedNodesCollection(this, this.SelectedNode as UltraTreeNode); }
+		}
+
+		/// <summary>
+		/// The key the tree's settings are saved under.
+		/// </summary>
+		public string SettingsKey { get; set; }
+
+		/// <summary>
+		/// The node at the point of the tree's client area, or null.
+		/// </summary>
+		public UltraTreeNode GetNodeFromPoint(System.Drawing.Point point)
+		{
+			return this.GetNodeAt(point) as UltraTreeNode;
 		}
 
 		public new UIElementBorderStyle BorderStyle

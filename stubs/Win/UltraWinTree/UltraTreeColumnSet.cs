@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Infragistics.Win.UltraWinTree
 {
-	public class UltraTreeColumnSet
+	public partial class UltraTreeColumnSet
 	{
 		private readonly ColumnsCollection columns = new ColumnsCollection();
 

@@ -39,6 +39,16 @@ namespace Infragistics.Win.UltraWinTree
 			}
 		}
 
+		public new UltraTreeNode PrevVisibleNode
+		{
+			get { return base.PrevVisibleNode as UltraTreeNode; }
+		}
+
+		public new UltraTreeNode NextVisibleNode
+		{
+			get { return base.NextVisibleNode as UltraTreeNode; }
+		}
+
 		/// <summary>
 		/// Scrolls the tree to show the node.
 		/// </summary>

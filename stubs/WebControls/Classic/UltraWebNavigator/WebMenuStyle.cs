@@ -1,0 +1,10 @@
+// Stands in for the classic web controls' menu layout.
+namespace Infragistics.WebUI.UltraWebNavigator
+{
+	public enum WebMenuStyle
+	{
+		Default,
+		Vertical,
+		Horizontal,
+	}
+}
