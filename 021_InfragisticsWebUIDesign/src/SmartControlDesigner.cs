@@ -9,6 +9,16 @@ namespace Infragistics.WebUI.Design
 	/// </summary>
 	public class SmartControlDesigner : DesignerBase
 	{
+		private DesignerHelper helper;
+
+		/// <summary>
+		/// The designer's helper to the development environment.
+		/// </summary>
+		protected DesignerHelper Helper
+		{
+			get { return this.helper ?? (this.helper = new DesignerHelper(this)); }
+		}
+
 		/// <summary>
 		/// The form Quick Design opens.
 		/// </summary>

@@ -16,6 +16,24 @@ namespace Infragistics.WebUI.Design
 		/// </summary>
 		private static readonly Guid DesignTimeEnvironmentCLSID = new Guid(0x04A72314, 0x32E9, 0x48E2, 0x9B, 0x87, 0xA6, 0x36, 0x03, 0x45, 0x4F, 0x3E);
 
+		private readonly ControlDesigner designer;
+
+		/// <summary>
+		/// A helper of the designer.
+		/// </summary>
+		public DesignerHelper(ControlDesigner designer)
+		{
+			this.designer = designer;
+		}
+
+		/// <summary>
+		/// The designer helped.
+		/// </summary>
+		public ControlDesigner Designer
+		{
+			get { return this.designer; }
+		}
+
 		/// <summary>
 		/// The full path of the document (page or user control) being designed: the environment's
 		/// active document where it has an automation object, else the root designer's document

@@ -263,6 +263,21 @@ namespace Infragistics.UltraGauge.Design
 
 		#region WebGaugeDesignerActionList
 
+		private DesignerActionListCollection actionLists;
+
+		/// <summary>
+		/// The gauge's smart tag: Quick Design and the Gauge Wizard.
+		/// </summary>
+		public override DesignerActionListCollection ActionLists
+		{
+			get
+			{
+				if (this.actionLists == null)
+					this.actionLists = new DesignerActionListCollection(new DesignerActionList[] { new WebGaugeDesignerActionList(this.Component, new EventHandler(this.OnQuickDesignClick)) });
+				return this.actionLists;
+			}
+		}
+
 		internal class WebGaugeDesignerActionList : DesignerBaseDesignerActionList
 		{
 			public WebGaugeDesignerActionList(IComponent component, EventHandler onQuickDesignClick)

@@ -51,7 +51,21 @@ namespace Infragistics.Win.UltraWinTabControl
 
 		public Appearance Appearance { get; set; }
 
-		public bool Visible { get; set; } = true;
+		private bool visible = true;
+
+		/// <summary>
+		/// Whether the tab shows: a hidden tab's page leaves its tab control.
+		/// </summary>
+		public bool Visible
+		{
+			get { return this.visible; }
+			set
+			{
+				this.visible = value;
+				if (this.Owner != null)
+					this.Owner.ShowTabIfVisible(this);
+			}
+		}
 
 		public int Index { get; internal set; }
 

@@ -48,6 +48,7 @@ namespace Infragistics.Win.UltraWinTabControl
 		protected override void InsertItem(int index, UltraTab item)
 		{
 			base.InsertItem(index, item);
+			item.Owner = this.owner;
 			for (int i = 0; i < this.Count; i++)
 				this[i].Index = i;
 			this.owner.ShowTab(item);

@@ -1,9 +1,9 @@
 namespace Infragistics.UltraGauge.Resources
 {
 	/// <summary>
-	/// Gauge core type the gauge interfaces name; no member of it is used yet.
+	/// The gauges of a gauge control, drawn in order.
 	/// </summary>
-	public class GaugeCollection
+	public class GaugeCollection : System.Collections.ObjectModel.Collection<Gauge>
 	{
 	}
 }
