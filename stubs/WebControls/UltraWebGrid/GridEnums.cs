@@ -15,7 +15,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 
 	public enum BorderCollapse { NotSet, Collapse, Separate }
 
-	public enum BrowserLevel { Auto, UpLevel, DownLevel, Xml }
+	public enum BrowserLevel { Auto, UpLevel, Downlevel, Xml, XmlHttp }
 
 	public enum CellButtonDisplay { OnMouseEnter, Always }
 
@@ -23,7 +23,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 
 	public enum FilterUIType { Default, HeaderIcons, FilterRow }
 
-	public enum FixedHeaderIndicator { Default, None, Button }
+	public enum FixedHeaderIndicator { Default, None, Button, NotSet, Yes, No }
 
 	/// <summary>
 	/// Whether child bands stand indented under their parent rows.

@@ -8,7 +8,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 	/// The columns and styles of the rows of one table. Settings left unset fall back on the
 	/// layout's defaults.
 	/// </summary>
-	public class UltraGridBand
+	public partial class UltraGridBand
 	{
 		private readonly ColumnsCollection columns;
 		private readonly TableItemStyle headerStyle = new TableItemStyle();

@@ -7,7 +7,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 	/// <summary>
 	/// A column: the field it shows (its Key), its header and footer, width, format and styles.
 	/// </summary>
-	public class UltraGridColumn
+	public partial class UltraGridColumn
 	{
 		private readonly ColumnHeader header = new ColumnHeader();
 		private readonly ColumnFooter footer = new ColumnFooter();
@@ -111,7 +111,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 		/// <summary>
 		/// The header caption, else the key.
 		/// </summary>
-		internal string HeaderText
+		public string HeaderText
 		{
 			get { return !string.IsNullOrEmpty(this.header.Caption) ? this.header.Caption : this.Key ?? string.Empty; }
 		}

@@ -7,7 +7,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 	/// <summary>
 	/// The grid's bands and the settings every band and column falls back on.
 	/// </summary>
-	public class UltraGridLayout
+	public partial class UltraGridLayout
 	{
 		private readonly UltraWebGrid grid;
 		private readonly BandsCollection bands;

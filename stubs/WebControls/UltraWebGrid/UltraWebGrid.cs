@@ -22,7 +22,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 	/// </summary>
 	[ToolboxData("<{0}:UltraWebGrid runat=server></{0}:UltraWebGrid>")]
 	[ParseChildren(true), PersistChildren(false)]
-	public class UltraWebGrid : WebControl, INamingContainer, IProvideAppStyling, IResolveStyles
+	public partial class UltraWebGrid : WebControl, INamingContainer, IProvideAppStyling, IResolveStyles
 	{
 		private readonly UltraGridLayout layout;
 		private readonly RowsCollection rows;

@@ -5,7 +5,7 @@ using System.Drawing;
 namespace Infragistics.Win
 {
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public class FontData
+	public partial class FontData
 	{
 		public string Name { get; set; }
 

@@ -1,4 +1,4 @@
-// Stands in for the WinForms control suite's tree: its selected nodes and selection event, its border style, the node at a point and its settings key.
+// Stands in for the WinForms control suite's tree: its selected nodes and selection event, node checks, level settings, its border style, the node at a point and its settings key.
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTree
@@ -11,6 +11,27 @@ namespace Infragistics.Win.UltraWinTree
 		/// Raised when the selection changed, with the nodes selected now.
 		/// </summary>
 		public new event AfterNodeSelectEventHandler AfterSelect;
+
+		private readonly OverridesCollection nodeLevelOverrides = new OverridesCollection();
+
+		/// <summary>
+		/// Raised when a node's check changed.
+		/// </summary>
+		public new event AfterNodeChangedEventHandler AfterCheck;
+
+		/// <summary>
+		/// The settings of the nodes of each level (the first for the root nodes).
+		/// </summary>
+		public OverridesCollection NodeLevelOverrides
+		{
+			get { return this.nodeLevelOverrides; }
+		}
+
+		internal void OnAfterCheck(UltraTreeNode node)
+		{
+			if (this.AfterCheck != null)
+				this.AfterCheck(this, new NodeEventArgs(node));
+		}
 
 		/// <summary>
 		/// The nodes selected.

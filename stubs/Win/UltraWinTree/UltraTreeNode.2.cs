@@ -50,6 +50,34 @@ namespace Infragistics.Win.UltraWinTree
 		}
 
 		/// <summary>
+		/// Whether the node can be selected and checked.
+		/// </summary>
+		public bool Enabled { get; set; } = true;
+
+		/// <summary>
+		/// The node's check; setting it raises the tree's AfterCheck for the node, and checking an
+		/// option button node unchecks the option buttons beside it.
+		/// </summary>
+		public System.Windows.Forms.CheckState CheckedState
+		{
+			get { return this.checkedState; }
+			set
+			{
+				if (this.checkedState == value)
+					return;
+				this.checkedState = value;
+				if (value == System.Windows.Forms.CheckState.Checked && this.Override.NodeStyle == NodeStyle.OptionButton && this.ParentNodesCollection != null)
+					foreach (UltraTreeNode sibling in this.ParentNodesCollection)
+						if (sibling != this && sibling.Override.NodeStyle == NodeStyle.OptionButton)
+							sibling.checkedState = System.Windows.Forms.CheckState.Unchecked;
+				UltraTree tree = this.TreeView as UltraTree;
+				if (tree != null)
+					tree.OnAfterCheck(this);
+			}
+		}
+		private System.Windows.Forms.CheckState checkedState;
+
+		/// <summary>
 		/// Scrolls the tree to show the node.
 		/// </summary>
 		public void BringIntoView()
