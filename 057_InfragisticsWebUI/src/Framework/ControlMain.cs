@@ -17,7 +17,7 @@ namespace Infragistics.Web.UI.Framework
 	/// </summary>
 	[ParseChildren(true)]
 	[PersistChildren(false)]
-	public abstract partial class ControlMain : WebControl, IControlMain, IPostBackDataHandler, INamingContainer
+	public abstract partial class ControlMain : BaseDataBoundControl, IControlMain, IPostBackDataHandler, INamingContainer
 	{
 		#region Members
 
@@ -217,6 +217,25 @@ namespace Infragistics.Web.UI.Framework
 		}
 
 		#endregion // Page life cycle
+
+		#region Data binding
+
+		/// <summary>
+		/// A control that binds no data source binds its children, as any control does.
+		/// </summary>
+		protected override void PerformSelect()
+		{
+			this.DataBind(true);
+		}
+
+		/// <summary>
+		/// Takes any data source; a data-bound control checks what it binds.
+		/// </summary>
+		protected override void ValidateDataSource(object dataSource)
+		{
+		}
+
+		#endregion // Data binding
 
 		#region IPostBackDataHandler
 

@@ -24,7 +24,6 @@ namespace Infragistics.Web.UI.Framework
 		private object _dataSource;
 		private DataBindingCollection _dataBindings;
 		private DataBindingManager _dataBindingManager;
-		private bool _requiresDataBinding;
 
 		#endregion // Members
 
@@ -36,7 +35,7 @@ namespace Infragistics.Web.UI.Framework
 		[Browsable(false)]
 		[Bindable(true)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public virtual object DataSource
+		public override object DataSource
 		{
 			get { return _dataSource; }
 			set
@@ -51,7 +50,7 @@ namespace Infragistics.Web.UI.Framework
 		/// </summary>
 		[DefaultValue("")]
 		[IDReferenceProperty(typeof(DataSourceControl))]
-		public virtual string DataSourceID
+		public override string DataSourceID
 		{
 			get { return this.RunBot.GetValue(DataSourceIDID, string.Empty); }
 			set
@@ -165,15 +164,6 @@ namespace Infragistics.Web.UI.Framework
 		#endregion // Data source
 
 		#region Binding
-
-		/// <summary>
-		/// Whether the items are to be bound before the control renders.
-		/// </summary>
-		protected bool RequiresDataBinding
-		{
-			get { return _requiresDataBinding; }
-			set { _requiresDataBinding = value; }
-		}
 
 		/// <summary>
 		/// Whether the items were bound from the data source (on this request or one before).
