@@ -25,10 +25,8 @@ using System.Web.UI.WebControls;
 using Infragistics.Web.UI;
 
 using Infragistics.Web.UI.Framework;
-
-
-
-
+using IUltraLicensedComponent = Infragistics.WebUI.Shared.IUltraLicensedComponent;
+using AboutDialog = Infragistics.WebUI.Shared.AboutDialog;
 
 namespace Infragistics.Web.UI.jQuery.Design
 {

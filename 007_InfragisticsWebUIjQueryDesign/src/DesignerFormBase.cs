@@ -7,6 +7,8 @@ using Infragistics.Web.UI.jQuery.Design.Resources;
 using Infragistics.Web.UI.Framework;
 using System.ComponentModel.Design;
 using System.Web.UI.Design;
+using IUltraLicensedComponent = Infragistics.WebUI.Shared.IUltraLicensedComponent;
+using UltraLicense = Infragistics.Shared.UltraLicense;
 
 namespace Infragistics.Web.UI.jQuery.Design
 {

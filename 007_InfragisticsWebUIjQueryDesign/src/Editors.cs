@@ -29,6 +29,11 @@ namespace Infragistics.Web.UI.jQuery.Design
     /// </summary>
     public class LinkedSourceItemCollectionEditor : CollectionEditor
     {
+        public LinkedSourceItemCollectionEditor()
+            : base(typeof(VideoPlayerLinkedSourceCollection))
+        {
+        }
+
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
             // Tries to obtain the service.
@@ -92,6 +97,11 @@ namespace Infragistics.Web.UI.jQuery.Design
     /// </summary>
     public class ExtensionItemCollectionEditor : CollectionEditor
     {
+        public ExtensionItemCollectionEditor()
+            : base(typeof(FileUploadExtensionCollection))
+        {
+        }
+
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
             // Tries to obtain the service.
@@ -157,6 +167,11 @@ namespace Infragistics.Web.UI.jQuery.Design
     /// </summary>
     public class ExtensionIconsItemCollectionEditor : CollectionEditor
     {
+        public ExtensionIconsItemCollectionEditor()
+            : base(typeof(FileUploadExtensionIconCollection))
+        {
+        }
+
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
             // Tries to obtain the service.

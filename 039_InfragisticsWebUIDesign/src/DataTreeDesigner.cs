@@ -14,6 +14,8 @@ using Infragistics.Web.UI;
 using Infragistics.Web.UI.NavigationControls;
 using Infragistics.Web.UI.Design;
 using System.Windows.Forms;
+using ItemTemplate = Infragistics.Web.UI.Framework.ItemTemplate;
+using ItemTemplateCollection = Infragistics.Web.UI.Framework.ItemTemplateCollection;
 
 namespace Infragistics.Web.UI.Design
 {

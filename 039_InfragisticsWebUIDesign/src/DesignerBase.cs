@@ -15,6 +15,8 @@ using Infragistics.Web.UI.Framework;
 using Infragistics.Web.UI.Framework.Design;
 using Infragistics.Web.UI.NavigationControls;
 using Infragistics.Web.UI.Framework.Data;
+using IUltraLicensedComponent = Infragistics.WebUI.Shared.IUltraLicensedComponent;
+using AboutDialog = Infragistics.WebUI.Shared.AboutDialog;
 
 namespace Infragistics.Web.UI.Design
 {

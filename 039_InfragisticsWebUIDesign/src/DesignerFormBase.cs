@@ -9,6 +9,7 @@ using System.Reflection;
 using Infragistics.Shared;
 using Infragistics.Web.UI.Framework;
 using System.Diagnostics.CodeAnalysis;
+using IUltraLicensedComponent = Infragistics.WebUI.Shared.IUltraLicensedComponent;
 
 namespace Infragistics.Web.UI.Design
 {

@@ -11,6 +11,8 @@ using Infragistics.Web.UI.Design;
 using Infragistics.Web.UI.Design.Resources;
 using Infragistics.Web.UI.ListControls;
 using Infragistics.Web.UI.Framework.Data;
+using ItemTemplate = Infragistics.Web.UI.Framework.ItemTemplate;
+using ItemTemplateCollection = Infragistics.Web.UI.Framework.ItemTemplateCollection;
 
 namespace Infragistics.Web.UI.Design
 {

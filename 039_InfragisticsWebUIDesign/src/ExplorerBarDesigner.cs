@@ -25,8 +25,10 @@ using System.Web.UI.WebControls.Expressions;
 using System.Web.UI.Design.WebControls;
 using Infragistics.Web.UI.Design.Resources;
 using Infragistics.IG_Shared;
-
-
+using DataBinding = Infragistics.Web.UI.Framework.Data.DataBinding;
+using DataBindingCollection = Infragistics.Web.UI.Framework.Data.DataBindingCollection;
+using ItemTemplate = Infragistics.Web.UI.Framework.ItemTemplate;
+using ItemTemplateCollection = Infragistics.Web.UI.Framework.ItemTemplateCollection;
 
 namespace Infragistics.Web.UI.Design
 {
@@ -307,7 +309,7 @@ namespace Infragistics.Web.UI.Design
             ExplorerBarItemBase nodeItem = item as ExplorerBarItemBase;
             // A data tree node is created first, and the new item wraps it; the item is then added
             // to Items as well.
-            DataTreeNode newNode = nodeItem.Nodes.Add(SR.GetString("ChildNode"));
+            DataTreeNode newNode = new DataTreeNode(SR.GetString("ChildNode"));
 
             ExplorerBarItem treeItem = new ExplorerBarItem(newNode);
             treeItem.Text = SR.GetString("WebExplorerBarItem");

@@ -5,7 +5,8 @@ using Infragistics.Web.UI.Design;
 using Infragistics.Web.UI;
 using System.Web.UI;
 using Infragistics.Web.UI.NavigationControls;
-
+using ItemTemplate = Infragistics.Web.UI.Framework.ItemTemplate;
+using ItemTemplateCollection = Infragistics.Web.UI.Framework.ItemTemplateCollection;
 
 namespace Infragistics.Web.UI.Design
 {

@@ -19,6 +19,8 @@ using Infragistics.Web.UI.Framework.Data;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using Infragistics.Web.UI.ListControls;
+using IUltraLicensedComponent = Infragistics.WebUI.Shared.IUltraLicensedComponent;
+using AboutDialog = Infragistics.WebUI.Shared.AboutDialog;
 
 namespace Infragistics.Web.UI.Design
 {

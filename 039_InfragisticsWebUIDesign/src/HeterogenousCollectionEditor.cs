@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Web.UI.GridControls;
+using BandLevelSupportAttribute = Infragistics.Web.UI.Framework.BandLevelSupportAttribute;
 
 namespace Infragistics.Web.UI.Design
 {
@@ -526,8 +527,8 @@ namespace Infragistics.Web.UI.Design
 		private string GetTypeName(Type type)
 		{
 			string displayName = null;
-			Infragistics.Web.UI.Framework.LocalizedDisplayNameAttribute displayNameAtt = 
-				TypeDescriptor.GetAttributes(type)[typeof(Infragistics.Web.UI.Framework.LocalizedDisplayNameAttribute)] as Infragistics.Web.UI.Framework.LocalizedDisplayNameAttribute;
+			Infragistics.Web.UI.LocalizedDisplayNameAttribute displayNameAtt = 
+				TypeDescriptor.GetAttributes(type)[typeof(Infragistics.Web.UI.LocalizedDisplayNameAttribute)] as Infragistics.Web.UI.LocalizedDisplayNameAttribute;
 			if (displayNameAtt != null)
 			{
 				displayName = displayNameAtt.DisplayName;

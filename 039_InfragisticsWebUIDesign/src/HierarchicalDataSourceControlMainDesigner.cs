@@ -12,6 +12,8 @@ using System.Web.UI.Design;
 using Infragistics.Web.UI.DataSourceControls;
 using System.Diagnostics.CodeAnalysis;
 using Infragistics.Web.UI.LayoutControls;
+using IUltraLicensedComponent = Infragistics.WebUI.Shared.IUltraLicensedComponent;
+using AboutDialog = Infragistics.WebUI.Shared.AboutDialog;
 
 namespace Infragistics.Web.UI.Design
 {

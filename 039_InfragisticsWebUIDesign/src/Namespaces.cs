@@ -6,6 +6,8 @@ namespace Infragistics.Design.Designers { }
 namespace Infragistics.Design.Html { }
 namespace Infragistics.IG_Shared { }
 namespace Infragistics.Web.Design { }
+namespace Infragistics.Web.UI.DataControls { }
+namespace Infragistics.Web.UI.jQuery.Design.DataBinding { }
 namespace Infragistics.Web.UI.Design.GridControls.Dialogs { }
 namespace Infragistics.Web.UI.DesignWin.Support { }
 namespace Infragistics.Web.UI.LayoutControls.Design { }

@@ -20,8 +20,9 @@ using DataSourceDesignerObject = Infragistics.Web.UI.Design.DataSourceDesignerOb
 using DataSourceDesignerObjectView = Infragistics.Web.UI.Design.DataSourceDesignerObjectView;
 using Infragistics.Web.UI.Framework.Data;
 using System.Reflection;
-
-
+using ItemTemplate = Infragistics.Web.UI.Framework.ItemTemplate;
+using ItemTemplateCollection = Infragistics.Web.UI.Framework.ItemTemplateCollection;
+using IDataBoundControl = Infragistics.Web.UI.Framework.Data.IDataBoundControl;
 
 namespace Infragistics.Web.UI.Design
 {

@@ -18,6 +18,7 @@ using Infragistics.Web.UI.Framework;
 using Infragistics.Web.UI.GridControls;
 using Infragistics.Web.UI.Framework.Data;
 using Infragistics.Web.UI.Framework.Design;
+using IDataBoundControl = Infragistics.Web.UI.Framework.Data.IDataBoundControl;
 
 namespace Infragistics.Web.UI.Design
 {

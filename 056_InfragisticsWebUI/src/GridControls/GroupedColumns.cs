@@ -10,7 +10,7 @@ namespace Infragistics.Web.UI.GridControls
 	/// </summary>
 	public class GroupedColumns : ObjectCollection
 	{
-		private readonly GroupingSettings _settings;
+		private GroupingSettings _settings;
 
 		public GroupedColumns(GroupingSettings settings)
 		{
@@ -23,6 +23,15 @@ namespace Infragistics.Web.UI.GridControls
 		public GroupingSettings GroupingSettings
 		{
 			get { return _settings; }
+		}
+
+		/// <summary>
+		/// The settings the columns belong to (a designer points columns made apart at them).
+		/// </summary>
+		public GroupingSettings Owner
+		{
+			get { return _settings; }
+			set { _settings = value; }
 		}
 
 		public new GroupedColumn this[int index]
@@ -82,6 +91,24 @@ namespace Infragistics.Web.UI.GridControls
 		public GroupedColumn(string columnKey)
 		{
 			this.ColumnKey = columnKey;
+		}
+
+		/// <summary>
+		/// The grouped columns the column is in.
+		/// </summary>
+		[Browsable(false)]
+		public GroupedColumns Owner
+		{
+			get { return this.OwnerCollection as GroupedColumns; }
+		}
+
+		/// <summary>
+		/// The grid or band whose rows the column groups.
+		/// </summary>
+		[Browsable(false)]
+		public IBand Band
+		{
+			get { return this.Owner == null || this.Owner.Owner == null ? null : this.Owner.Owner.Band; }
 		}
 
 		[DefaultValue("")]

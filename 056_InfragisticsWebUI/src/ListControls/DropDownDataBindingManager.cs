@@ -6,6 +6,7 @@ using Infragistics.Web.UI;
 using Infragistics.Web.UI.Framework;
 using Infragistics.Web.UI.Framework.Data;
 using System.Collections.Generic;
+using DataBinding = Infragistics.Web.UI.Framework.Data.DataBinding;
 
 namespace Infragistics.Web.UI.ListControls
 {

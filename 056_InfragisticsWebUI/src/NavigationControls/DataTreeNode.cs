@@ -68,6 +68,15 @@ namespace Infragistics.Web.UI.NavigationControls
 		/// <summary>
 		/// The node this one is under; null for a root node.
 		/// </summary>
+		/// <summary>
+		/// The nodes the node is in.
+		/// </summary>
+		[Browsable(false)]
+		public DataTreeNodeCollection Owner
+		{
+			get { return this.OwnerCollection as DataTreeNodeCollection; }
+		}
+
 		[Browsable(false)]
 		public DataTreeNode ParentNode
 		{

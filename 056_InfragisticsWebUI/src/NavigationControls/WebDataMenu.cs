@@ -9,7 +9,7 @@ namespace Infragistics.Web.UI.NavigationControls
 	/// The owner of the data menu's client events, with what they ask of it: whether a server
 	/// ItemClick handler is attached, and which events post back.
 	/// </summary>
-	public class WebDataMenu : ControlMain
+	public partial class WebDataMenu : NavControl
 	{
 		private static readonly object ItemClickEvent = new object();
 		private DataMenuAutoPostBackFlags _autoPostBackFlags;
@@ -57,7 +57,7 @@ namespace Infragistics.Web.UI.NavigationControls
 
 		protected override RendererBase CreateRenderer()
 		{
-			return new ElementRenderer();
+			return new DataMenuRenderer();
 		}
 	}
 

@@ -26,5 +26,13 @@ namespace Infragistics.Web.UI.Framework
 		{
 			get { return _supported; }
 		}
+
+		/// <summary>
+		/// Gets whether the behavior can be set per band (the designers' name for Supported).
+		/// </summary>
+		public bool HasBandLevelSupport
+		{
+			get { return _supported; }
+		}
 	}
 }

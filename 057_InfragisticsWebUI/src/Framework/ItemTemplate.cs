@@ -5,11 +5,11 @@ using System.Web.UI;
 namespace Infragistics.Web.UI.Framework
 {
 	/// <summary>
-	/// A template items name by its TemplateID.
+	/// A template items name by its TemplateID; a control, so that designers name it by its ID.
 	/// </summary>
 	[ParseChildren(true)]
 	[PersistChildren(false)]
-	public class ItemTemplate
+	public class ItemTemplate : Control
 	{
 		private string _templateID = string.Empty;
 		private ITemplate _template;
@@ -32,23 +32,29 @@ namespace Infragistics.Web.UI.Framework
 	}
 
 	/// <summary>
-	/// The templates of a control, found by their TemplateID.
+	/// The templates of a control, found by their TemplateID: a control collection, so that designers
+	/// add and remove them as controls.
 	/// </summary>
-	public class ItemTemplateCollection : CollectionBase
+	public class ItemTemplateCollection : ControlCollection
 	{
+		public ItemTemplateCollection()
+			: base(new Control())
+		{
+		}
+
 		public void Add(ItemTemplate template)
 		{
-			this.List.Add(template);
+			base.Add(template);
 		}
 
 		public void Remove(ItemTemplate template)
 		{
-			this.List.Remove(template);
+			base.Remove(template);
 		}
 
-		public ItemTemplate this[int index]
+		public new ItemTemplate this[int index]
 		{
-			get { return (ItemTemplate)this.List[index]; }
+			get { return (ItemTemplate)base[index]; }
 		}
 	}
 }

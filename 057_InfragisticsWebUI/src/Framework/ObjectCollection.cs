@@ -16,8 +16,18 @@ namespace Infragistics.Web.UI.Framework
 
 		private bool _isTrackingViewState;
 		private bool _isDirty;
+		private ControlMain _controlMain;
 
 		#endregion // Members
+
+		/// <summary>
+		/// The control whose items the collection holds (a designer points a nested collection at it).
+		/// </summary>
+		public virtual ControlMain ControlMain
+		{
+			get { return _controlMain; }
+			set { _controlMain = value; }
+		}
 
 		#region Adding and removing
 

@@ -1279,6 +1279,11 @@ namespace Infragistics.Web.UI.GridControls
         /// </summary>
         /// <param name="item">Item to add to collection.</param>
         /// <returns></returns>
+		public void Remove(RowEditingClientBinding item)
+		{
+			this.InternalRemove(item);
+		}
+
 		public virtual int Add(RowEditingClientBinding item)
 		{
 			// Adds the item first so newIndex is its real position. It then starts view state

@@ -27,6 +27,15 @@ namespace Infragistics.Web.UI.GridControls
 		}
 
 		/// <summary>
+		/// The settings the setting is in.
+		/// </summary>
+		[Browsable(false)]
+		public ColumnSettingCollection OwnerCollection
+		{
+			get { return _owner as ColumnSettingCollection; }
+		}
+
+		/// <summary>
 		/// The key of the column the setting is for.
 		/// </summary>
 		[DefaultValue("")]

@@ -20,7 +20,35 @@ namespace Infragistics.Web.UI.GridControls
 		public WebDataGrid Grid
 		{
 			get { return _grid; }
-			internal set { _grid = value; }
+			set { _grid = value; }
+		}
+
+		/// <summary>
+		/// The band of a hierarchical grid the settings are for.
+		/// </summary>
+		public IBand Band { get; set; }
+
+		public void Add(ColumnSetting setting)
+		{
+			this.InternalAdd(setting);
+		}
+
+		public void Remove(ColumnSetting setting)
+		{
+			this.InternalRemove(setting);
+		}
+
+		/// <summary>
+		/// Whether a setting for the column is in the collection.
+		/// </summary>
+		public bool Contains(string columnKey)
+		{
+			return this[columnKey] != null;
+		}
+
+		protected internal override ICollectionObject CreateCollectionObject(string objectType)
+		{
+			return new ColumnSetting(_grid);
 		}
 
 		/// <summary>

@@ -13,6 +13,11 @@ namespace Infragistics.Web.UI.GridControls
 			this.List.Add(provider);
 		}
 
+		public void Remove(ExternalEditorProvider provider)
+		{
+			this.List.Remove(provider);
+		}
+
 		protected override void OnInsertComplete(int index, object value)
 		{
 			ExternalEditorProvider provider = (ExternalEditorProvider)value;

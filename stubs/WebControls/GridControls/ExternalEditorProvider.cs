@@ -12,21 +12,10 @@ namespace Infragistics.Web.UI.GridControls
 	/// grid, and sends them to the client with the client class that edits the cells.
 	/// </summary>
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public abstract class ExternalEditorProvider : ObjectBase
+	public abstract class ExternalEditorProvider : EditorProviderBase
 	{
-		private const string IDID = "ID";
 		private readonly Dictionary<string, object> _editorProps = new Dictionary<string, object>();
 		private bool _initialized;
-
-		/// <summary>
-		/// The provider's ID, which the grid's columns name it by.
-		/// </summary>
-		[DefaultValue("")]
-		public string ID
-		{
-			get { return this.GetValue(IDID, string.Empty); }
-			set { this.SetValue(IDID, value); }
-		}
 
 		/// <summary>
 		/// The assembly of the editor control.

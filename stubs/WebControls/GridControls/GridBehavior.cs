@@ -12,6 +12,17 @@ namespace Infragistics.Web.UI.GridControls
 	{
 		private WebDataGrid _grid;
 		private ClientEventsBase _clientEvents;
+		private GridBehaviorCollection _ownerCollection;
+
+		/// <summary>
+		/// The behaviors the behavior is in.
+		/// </summary>
+		[Browsable(false)]
+		public GridBehaviorCollection OwnerCollection
+		{
+			get { return _ownerCollection; }
+			internal set { _ownerCollection = value; }
+		}
 
 		/// <summary>
 		/// The name the behavior is found under in the grid's behaviors, and its client address.

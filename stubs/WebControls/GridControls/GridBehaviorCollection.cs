@@ -1,17 +1,52 @@
-// Stands in for the grid's behavior collection: the behaviors of one grid, found by name or by the interface they implement.
+// Stands in for the grid's behavior collection: the behaviors of one grid (or band, or behavior holding nested ones), found by name, type or the interface they implement.
+using System;
 using System.Collections;
 using System.Web.UI;
+using Infragistics.Web.UI.Framework;
 
 namespace Infragistics.Web.UI.GridControls
 {
-	public class GridBehaviorCollection : CollectionBase, IStateManager
+	[ElementType(typeof(GridBehavior))]
+	public class GridBehaviorCollection : ObjectCollection, IStateManager
 	{
 		private readonly WebDataGrid _grid;
+		private readonly object _owner;
 		private bool _isTrackingViewState;
 
 		public GridBehaviorCollection(WebDataGrid grid)
 		{
 			_grid = grid;
+			_owner = grid;
+		}
+
+		/// <summary>
+		/// Behaviors held by a band or by a behavior: they join no grid of their own.
+		/// </summary>
+		public GridBehaviorCollection(object owner)
+		{
+			_grid = owner as WebDataGrid;
+			_owner = owner;
+		}
+
+		/// <summary>
+		/// What holds the behaviors: the grid, a band or a behavior.
+		/// </summary>
+		public object Owner
+		{
+			get { return _owner; }
+		}
+
+		/// <summary>
+		/// The behavior of that type; null when there is none.
+		/// </summary>
+		public GridBehavior GetBehaviorByType(Type behaviorType)
+		{
+			foreach (GridBehavior behavior in this.InnerList)
+			{
+				if (behavior.GetType() == behaviorType)
+					return behavior;
+			}
+			return null;
 		}
 
 		/// <summary>
@@ -28,7 +63,8 @@ namespace Infragistics.Web.UI.GridControls
 		protected override void OnInsertComplete(int index, object value)
 		{
 			GridBehavior behavior = (GridBehavior)value;
-			behavior.Load(_grid);
+			behavior.OwnerCollection = this;
+			behavior.Load(_grid ?? this.ControlMain as WebDataGrid);
 			if (_isTrackingViewState)
 				((IStateManager)behavior).TrackViewState();
 		}
@@ -36,6 +72,7 @@ namespace Infragistics.Web.UI.GridControls
 		public void Remove(GridBehavior behavior)
 		{
 			this.InnerList.Remove(behavior);
+			behavior.OwnerCollection = null;
 			behavior.Unload();
 		}
 
@@ -52,7 +89,7 @@ namespace Infragistics.Web.UI.GridControls
 			}
 		}
 
-		public GridBehavior this[int index]
+		public new GridBehavior this[int index]
 		{
 			get { return (GridBehavior)this.InnerList[index]; }
 		}

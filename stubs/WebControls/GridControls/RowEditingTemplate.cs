@@ -50,6 +50,45 @@ namespace Infragistics.Web.UI.GridControls
 		}
 
 		/// <summary>
+		/// The ID of the template's control that ends editing and keeps the row's changes.
+		/// </summary>
+		[DefaultValue("")]
+		public string OKButton
+		{
+			get { return this.GetValue("OKButton", string.Empty); }
+			set { this.SetValue("OKButton", value); }
+		}
+
+		/// <summary>
+		/// The ID of the template's control that ends editing and drops the row's changes.
+		/// </summary>
+		[DefaultValue("")]
+		public string CancelButton
+		{
+			get { return this.GetValue("CancelButton", string.Empty); }
+			set { this.SetValue("CancelButton", value); }
+		}
+
+		/// <summary>
+		/// The control the template's controls are made in.
+		/// </summary>
+		[Browsable(false)]
+		public Control TemplateContainer
+		{
+			get
+			{
+				if (_container == null && _template != null)
+				{
+					_container = new PlaceHolder();
+					_template.InstantiateIn(_container);
+					if (this.Grid != null)
+						this.Grid.Controls.Add(_container);
+				}
+				return _container ?? new PlaceHolder();
+			}
+		}
+
+		/// <summary>
 		/// The control of the template with this ID; null when there is none.
 		/// </summary>
 		public Control FindControlInTemplate(string id)

@@ -13,6 +13,20 @@ namespace Infragistics.Web.UI.GridControls
 			get { return "Selection"; }
 		}
 
+		[DefaultValue(CellClickAction.Cell)]
+		public CellClickAction CellClickAction
+		{
+			get { return this.GetValue("CellClickAction", CellClickAction.Cell); }
+			set { this.SetValue("CellClickAction", value); }
+		}
+
+		[DefaultValue(SelectType.Single)]
+		public SelectType RowSelectType
+		{
+			get { return this.GetValue("RowSelectType", SelectType.Single); }
+			set { this.SetValue("RowSelectType", value); }
+		}
+
 		public SelectionAutoPostBackFlags AutoPostBackFlags
 		{
 			get

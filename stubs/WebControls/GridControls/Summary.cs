@@ -1,25 +1,35 @@
 // Stands in for one summary of a grid column: its kind and custom name.
+using System.ComponentModel;
+
 namespace Infragistics.Web.UI.GridControls
 {
 	public class Summary
 	{
-		private readonly SummaryType _summaryType;
-		private readonly string _customSummaryName;
+		public Summary()
+		{
+		}
 
 		public Summary(SummaryType summaryType, string customSummaryName)
 		{
-			_summaryType = summaryType;
-			_customSummaryName = customSummaryName;
+			this.SummaryType = summaryType;
+			this.CustomSummaryName = customSummaryName;
 		}
 
-		public SummaryType SummaryType
-		{
-			get { return _summaryType; }
-		}
+		public SummaryType SummaryType { get; set; }
 
-		public string CustomSummaryName
+		[DefaultValue(null)]
+		public string CustomSummaryName { get; set; }
+
+		public override string ToString()
 		{
-			get { return _customSummaryName; }
+			return this.SummaryType.ToString();
 		}
+	}
+
+	/// <summary>
+	/// The summaries of a column.
+	/// </summary>
+	public class SummaryCollection : System.Collections.Generic.List<Summary>
+	{
 	}
 }

@@ -8,6 +8,16 @@ namespace Infragistics.Web.UI.GridControls
 	public class SummaryRow : GridBehavior
 	{
 		private SummaryRowSettings _columnSettings;
+		private ColumnSummaryInfoCollection _columnSummaries;
+
+		/// <summary>
+		/// The summaries shown per column.
+		/// </summary>
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		public ColumnSummaryInfoCollection ColumnSummaries
+		{
+			get { return _columnSummaries ?? (_columnSummaries = new ColumnSummaryInfoCollection { Grid = this.Grid }); }
+		}
 
 		public override string Name
 		{

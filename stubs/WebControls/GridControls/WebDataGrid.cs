@@ -1,10 +1,12 @@
-// Stands in for the web data grid: a control holding its behaviors and editor providers, whose state and client events go to the client with the grid's and come back from it.
+// Stands in for the web data grid: a control holding its columns, behaviors and editor providers, whose state and client events go to the client with the grid's and come back from it; it renders the records it binds as a table of its columns.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Web.UI;
+using System.Web.UI.WebControls;
 using Infragistics.Web.UI.Framework;
+using Infragistics.Web.UI.Framework.Data;
 
 namespace Infragistics.Web.UI.GridControls
 {
@@ -13,8 +15,13 @@ namespace Infragistics.Web.UI.GridControls
 	/// their scripts and sends their state with its own client state.
 	/// </summary>
 	[ParseChildren(true)]
-	public class WebDataGrid : ControlMain
+	[Designer("Infragistics.Web.UI.Design.WebDataGridDesigner, " + AssemblyRef.DESIGN)]
+	[TypeDescriptionProvider("Infragistics.Web.UI.Design.GridTypeDescriptionProvider, " + AssemblyRef.DESIGN)]
+	public class WebDataGrid : FlatDataBoundControl
 	{
+		private GridFieldCollection _columns;
+		private GridFieldCollection _fields;
+		private ItemTemplateCollection _templates;
 		private GridBehaviorCollection _behaviors;
 		private GridAutoPostBackFlags _autoPostBackFlags;
 		private EditorProviderCollection _editorProviders;
@@ -71,9 +78,176 @@ namespace Infragistics.Web.UI.GridControls
 			get
 			{
 				if (_behaviors == null)
-					_behaviors = new GridBehaviorCollection(this);
+					_behaviors = this.CreateBehaviors();
 				return _behaviors;
 			}
+		}
+
+		protected virtual GridBehaviorCollection CreateBehaviors()
+		{
+			return new GridBehaviorCollection(this);
+		}
+
+		/// <summary>
+		/// The columns the grid's markup declares.
+		/// </summary>
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		public GridFieldCollection Columns
+		{
+			get { return _columns ?? (_columns = new GridFieldCollection()); }
+		}
+
+		/// <summary>
+		/// The columns shown: the declared columns, then one per field of the bound records that no
+		/// column shows when the grid generates its columns.
+		/// </summary>
+		[Browsable(false)]
+		public GridFieldCollection Fields
+		{
+			get { return _fields ?? (_fields = new GridFieldCollection()); }
+		}
+
+		/// <summary>
+		/// Whether a column is made for each field of the bound records.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool AutoGenerateColumns
+		{
+			get { return this.RunBot.GetValue("AutoGenerateColumns", true); }
+			set { this.RunBot.SetValue("AutoGenerateColumns", value); }
+		}
+
+		[DefaultValue(typeof(Unit), "")]
+		public Unit DefaultColumnWidth
+		{
+			get { return this.RunBot.GetValue("DefaultColumnWidth", Unit.Empty); }
+			set { this.RunBot.SetValue("DefaultColumnWidth", value); }
+		}
+
+		[Browsable(false)]
+		public bool HasEditorProviders
+		{
+			get { return _editorProviders != null && _editorProviders.Count > 0; }
+		}
+
+		/// <summary>
+		/// The templates the grid's cells name by their TemplateID.
+		/// </summary>
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		public ItemTemplateCollection Templates
+		{
+			get { return _templates ?? (_templates = new ItemTemplateCollection()); }
+		}
+
+		/// <summary>
+		/// Shown in place of the rows when there are none.
+		/// </summary>
+		[Browsable(false)]
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		[TemplateContainer(typeof(TemplateContainer))]
+		public ITemplate EmptyRowsTemplate { get; set; }
+
+		/// <summary>
+		/// Shown in place of the grid when its data cannot be shown.
+		/// </summary>
+		[Browsable(false)]
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		[TemplateContainer(typeof(TemplateContainer))]
+		public ITemplate ErrorTemplate { get; set; }
+
+		/// <summary>
+		/// Adds a declared column under the key and header text given.
+		/// </summary>
+		public void AddColumn(GridField field, string key, string headerText)
+		{
+			field.Key = key;
+			field.HeaderCaption.Text = headerText;
+			this.Columns.Add(field);
+		}
+
+		/// <summary>
+		/// Adds a column shown under the key and header text given.
+		/// </summary>
+		public void AddField(GridField field, string key, string headerText)
+		{
+			field.Key = key;
+			field.HeaderCaption.Text = headerText;
+			this.Fields.Add(field);
+		}
+
+		public void ClearFields()
+		{
+			this.Fields.Clear();
+		}
+
+		/// <summary>
+		/// Removes the declared columns and the columns shown.
+		/// </summary>
+		public virtual void ClearLayout()
+		{
+			this.Columns.Clear();
+			this.ClearFields();
+		}
+
+		/// <summary>
+		/// Shows the declared columns, then (generating columns) a column for each other field.
+		/// </summary>
+		protected override void PerformDataBinding(IEnumerable data)
+		{
+			base.PerformDataBinding(data);
+			this.ClearFields();
+			foreach (GridField column in this.Columns)
+				this.Fields.Add(column);
+			if (!this.AutoGenerateColumns)
+				return;
+			foreach (DataField field in this.Schema)
+			{
+				if (this.Columns[field.Name] != null)
+					continue;
+				BoundDataField generated = field.Type == typeof(bool) || field.Type == typeof(bool?) ? new BoundCheckBoxField() : new AutoGeneratedDataField();
+				generated.DataSourceField = field;
+				this.AddField(generated, this.Fields.ResolveUniqueKey(field.Name), field.Caption);
+			}
+		}
+
+		/// <summary>
+		/// The columns rendered: the columns shown, else (before binding) the declared columns.
+		/// </summary>
+		internal GridFieldCollection RenderedFields
+		{
+			get { return this.Fields.Count > 0 ? this.Fields : this.Columns; }
+		}
+
+		/// <summary>
+		/// Renders the grid's columns and records as a table.
+		/// </summary>
+		internal static void RenderTable(HtmlTextWriter writer, GridFieldCollection fields, DataRecordCollection records)
+		{
+			writer.RenderBeginTag(HtmlTextWriterTag.Table);
+			writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+			foreach (GridField field in fields)
+			{
+				if (field.Hidden)
+					continue;
+				writer.RenderBeginTag(HtmlTextWriterTag.Th);
+				writer.WriteEncodedText(field.HeaderText);
+				writer.RenderEndTag();
+			}
+			writer.RenderEndTag();
+			foreach (DataRecord record in records)
+			{
+				writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+				foreach (GridField field in fields)
+				{
+					if (field.Hidden)
+						continue;
+					writer.RenderBeginTag(HtmlTextWriterTag.Td);
+					writer.WriteEncodedText(field.GetCellText(record));
+					writer.RenderEndTag();
+				}
+				writer.RenderEndTag();
+			}
+			writer.RenderEndTag();
 		}
 
 		/// <summary>
@@ -135,6 +309,15 @@ namespace Infragistics.Web.UI.GridControls
 			base.TrackViewState();
 			((IStateManager)this.Behaviors).TrackViewState();
 			((IStateManager)this.EditorProviders).TrackViewState();
+		}
+
+		/// <summary>
+		/// Renders the table of the grid's columns and records (none before it has any).
+		/// </summary>
+		protected internal virtual void RenderGrid(HtmlTextWriter writer)
+		{
+			if (this.RenderedFields.Count > 0)
+				RenderTable(writer, this.RenderedFields, this.Records);
 		}
 
 		protected override RunBot CreateRunBot()
@@ -207,6 +390,8 @@ namespace Infragistics.Web.UI.GridControls
 				writer.AddAttribute(HtmlTextWriterAttribute.Id, this.Control.ClientID);
 				this.AddStyleAttributeToRender(writer);
 				writer.RenderBeginTag(HtmlTextWriterTag.Div);
+				WebDataGrid grid = (WebDataGrid)this.Control;
+				grid.RenderGrid(writer);
 				foreach (Control child in this.Control.Controls)
 					child.RenderControl(writer);
 				writer.RenderEndTag();

@@ -1,8 +1,10 @@
-// Stands in for the hierarchical grid: a grid of bands whose group-by settings go with its client state, and the group-by changes it announces.
+// Stands in for the hierarchical grid: a grid of bands whose group-by settings go with its client state, the group-by changes it announces, and the hierarchical records it binds (root rows in its grid view, child rows in row islands).
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Web.UI;
+using Infragistics.Web.UI.Framework.Data;
 
 namespace Infragistics.Web.UI.GridControls
 {
@@ -11,6 +13,7 @@ namespace Infragistics.Web.UI.GridControls
 	/// is announced first (GroupedColumnsChanging, which can cancel it), then made, then announced
 	/// done (GroupedColumnsChanged); its view is rebound.
 	/// </summary>
+	[Designer("Infragistics.Web.UI.Design.WebHierarchicalDataGridDesigner, " + AssemblyRef.DESIGN)]
 	public class WebHierarchicalDataGrid : WebDataGrid, IBand
 	{
 		private GroupingSettings _groupingSettings;
@@ -47,6 +50,157 @@ namespace Infragistics.Web.UI.GridControls
 		public string BandIndexAddress
 		{
 			get { return "0"; }
+		}
+
+		/// <summary>
+		/// The grid's own behaviors.
+		/// </summary>
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		public new Behaviors Behaviors
+		{
+			get { return (Behaviors)base.Behaviors; }
+		}
+
+		protected override GridBehaviorCollection CreateBehaviors()
+		{
+			return new Behaviors(this);
+		}
+
+		/// <summary>
+		/// The name the root band is found under.
+		/// </summary>
+		[DefaultValue("")]
+		public string Key
+		{
+			get { return this.RunBot.GetValue("Key", string.Empty); }
+			set { this.RunBot.SetValue("Key", value); }
+		}
+
+		[DefaultValue(false)]
+		public bool IsSelfReference
+		{
+			get { return this.RunBot.GetValue("IsSelfReference", false); }
+			set { this.RunBot.SetValue("IsSelfReference", value); }
+		}
+
+		/// <summary>
+		/// Whether a band is made for each level of the bound data.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool AutoGenerateBands
+		{
+			get { return this.RunBot.GetValue("AutoGenerateBands", true); }
+			set { this.RunBot.SetValue("AutoGenerateBands", value); }
+		}
+
+		/// <summary>
+		/// How many levels of the data are bound.
+		/// </summary>
+		[DefaultValue(10)]
+		public int MaxDataBindDepth
+		{
+			get { return this.RunBot.GetValue("MaxDataBindDepth", 10); }
+			set { this.RunBot.SetValue("MaxDataBindDepth", value); }
+		}
+
+		BandCollection IBand.OwnerCollection
+		{
+			get { return null; }
+		}
+
+		public override void ClearLayout()
+		{
+			base.ClearLayout();
+			this.Bands.Clear();
+		}
+
+		/// <summary>
+		/// The schema provider of a data source that gives one; null otherwise.
+		/// </summary>
+		public IHierarchicalSchemaProvider GetHierarchicalSchemaProvider(object dataSource)
+		{
+			return dataSource as IHierarchicalSchemaProvider;
+		}
+
+		/// <summary>
+		/// Raised as a row island is about to bind its rows.
+		/// </summary>
+		public event RowIslandEventHandler RowIslandDataBinding;
+
+		/// <summary>
+		/// Binds hierarchical data: the root records into the grid view, each record's children into a
+		/// row island of the band of their data member; flat data binds the grid view alone.
+		/// </summary>
+		protected override void PerformDataBinding(IEnumerable data)
+		{
+			IHierarchicalEnumerable hierarchical = data as IHierarchicalEnumerable;
+			this.GridView.Band = this;
+			if (hierarchical == null)
+			{
+				base.PerformDataBinding(data);
+				this.GridView.BindRecords(data, this.Columns, this.AutoGenerateColumns);
+				return;
+			}
+			this.BindLevel(this.GridView, hierarchical, 0);
+		}
+
+		private void BindLevel(ContainerGrid grid, IHierarchicalEnumerable data, int depth)
+		{
+			List<object> items = new List<object>();
+			foreach (object item in data)
+				items.Add(data.GetHierarchyData(item));
+			List<object> records = new List<object>();
+			foreach (IHierarchyData node in items)
+				records.Add(node.Item is DataRecord ? node.Item : node);
+			grid.BindRecords(records, grid.Band.Columns, grid.Band.AutoGenerateColumns);
+			if (depth + 1 >= this.MaxDataBindDepth)
+				return;
+			for (int i = 0; i < items.Count; i++)
+			{
+				IHierarchyData node = (IHierarchyData)items[i];
+				if (!node.HasChildren)
+					continue;
+				IHierarchicalEnumerable children = node.GetChildren();
+				ContainerGrid island = new ContainerGrid();
+				island.DataMember = node.Type;
+				island.Band = this.ResolveChildBand(grid.Band, node.Type);
+				island.DataSource = children;
+				if (this.RowIslandDataBinding != null)
+					this.RowIslandDataBinding(this, new RowIslandEventArgs(island));
+				grid.Rows[i].RowIslands.Add(island);
+				IHierarchicalEnumerable islandData = island.DataSource as IHierarchicalEnumerable ?? children;
+				this.BindLevel(island, islandData, depth + 1);
+			}
+		}
+
+		/// <summary>
+		/// The child band whose data member (else key) is the member given, else the first; a band
+		/// is made for the member when the grid generates its bands.
+		/// </summary>
+		private IBand ResolveChildBand(IBand parent, string dataMember)
+		{
+			foreach (Band band in parent.Bands)
+				if (band.DataMember == dataMember || band.Key == dataMember)
+					return band;
+			if (!this.AutoGenerateBands && parent.Bands.Count > 0)
+				return parent.Bands[0];
+			Band generated = new Band();
+			generated.Key = dataMember;
+			generated.DataMember = dataMember;
+			if (this.AutoGenerateBands)
+				parent.Bands.Add(generated);
+			return generated;
+		}
+
+		/// <summary>
+		/// Renders the grid view's rows, each expanded row followed by its row islands.
+		/// </summary>
+		protected internal override void RenderGrid(HtmlTextWriter writer)
+		{
+			if (this.GridView.Rows.Count == 0)
+				base.RenderGrid(writer);
+			else
+				this.GridView.RenderRows(writer);
 		}
 
 		/// <summary>
@@ -127,6 +281,76 @@ namespace Infragistics.Web.UI.GridControls
 	{
 		private bool _requireRecordsClear;
 		private bool _requiresDataBinding;
+		private readonly List<ContainerGridRecord> _rows = new List<ContainerGridRecord>();
+
+		/// <summary>
+		/// The band whose rows the grid shows.
+		/// </summary>
+		[Browsable(false)]
+		public IBand Band { get; set; }
+
+		/// <summary>
+		/// The rows bound.
+		/// </summary>
+		[Browsable(false)]
+		public List<ContainerGridRecord> Rows
+		{
+			get { return _rows; }
+		}
+
+		/// <summary>
+		/// Binds the records: a row each, shown in the band's columns (and, generating, in a column
+		/// per other field).
+		/// </summary>
+		internal void BindRecords(IEnumerable data, GridFieldCollection columns, bool autoGenerate)
+		{
+			this.AutoGenerateColumns = autoGenerate;
+			this.Columns.Clear();
+			foreach (GridField column in columns)
+				this.Columns.Add((GridField)column.Clone());
+			base.PerformDataBinding(data);
+			_rows.Clear();
+			foreach (DataRecord record in this.Records)
+				_rows.Add(new ContainerGridRecord(record));
+		}
+
+		/// <summary>
+		/// Renders the rows; after an expanded row, its islands' rows in a cell spanning the row.
+		/// </summary>
+		internal void RenderRows(HtmlTextWriter writer)
+		{
+			writer.AddAttribute("data-band", this.Band == null ? string.Empty : this.Band.Key);
+			writer.RenderBeginTag(HtmlTextWriterTag.Table);
+			writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+			foreach (GridField field in this.RenderedFields)
+			{
+				writer.RenderBeginTag(HtmlTextWriterTag.Th);
+				writer.WriteEncodedText(field.HeaderText);
+				writer.RenderEndTag();
+			}
+			writer.RenderEndTag();
+			foreach (ContainerGridRecord row in _rows)
+			{
+				writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+				foreach (GridField field in this.RenderedFields)
+				{
+					writer.RenderBeginTag(HtmlTextWriterTag.Td);
+					writer.WriteEncodedText(field.GetCellText(row.Record));
+					writer.RenderEndTag();
+				}
+				writer.RenderEndTag();
+				if (!row.Expanded || !row.HasRowIslands)
+					continue;
+				writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+				writer.AddAttribute(HtmlTextWriterAttribute.Colspan, this.RenderedFields.Count.ToString());
+				writer.RenderBeginTag(HtmlTextWriterTag.Td);
+				foreach (ContainerGrid island in row.RowIslands)
+					island.RenderRows(writer);
+				writer.RenderEndTag();
+				writer.RenderEndTag();
+			}
+			writer.RenderEndTag();
+		}
 
 		/// <summary>
 		/// Whether the records are cleared before the rows are bound again.
@@ -158,6 +382,60 @@ namespace Infragistics.Web.UI.GridControls
 			_requiresDataBinding = false;
 		}
 	}
+
+	/// <summary>
+	/// A row of a container grid: its record, and the row islands of its child records.
+	/// </summary>
+	public class ContainerGridRecord
+	{
+		private readonly DataRecord _record;
+		private readonly List<ContainerGrid> _rowIslands = new List<ContainerGrid>();
+
+		public ContainerGridRecord(DataRecord record)
+		{
+			_record = record;
+		}
+
+		public DataRecord Record
+		{
+			get { return _record; }
+		}
+
+		/// <summary>
+		/// Whether the row shows its row islands.
+		/// </summary>
+		public bool Expanded { get; set; }
+
+		public bool HasRowIslands
+		{
+			get { return _rowIslands.Count > 0; }
+		}
+
+		public List<ContainerGrid> RowIslands
+		{
+			get { return _rowIslands; }
+		}
+	}
+
+	public class RowIslandEventArgs : EventArgs
+	{
+		private readonly ContainerGrid _rowIsland;
+
+		public RowIslandEventArgs(ContainerGrid rowIsland)
+		{
+			_rowIsland = rowIsland;
+		}
+
+		/// <summary>
+		/// The row island about to bind its rows.
+		/// </summary>
+		public ContainerGrid RowIsland
+		{
+			get { return _rowIsland; }
+		}
+	}
+
+	public delegate void RowIslandEventHandler(object sender, RowIslandEventArgs e);
 
 	/// <summary>
 	/// The answer of a group-by callback: the action done and the band address.

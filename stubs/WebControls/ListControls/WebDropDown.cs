@@ -1,13 +1,108 @@
-// Stands in for the drop-down control: whether a value change posts back, and the postback settings of its client events.
+// Stands in for the drop-down control: its items (declared or bound through its binding manager) and templates, whether a value change posts back, and the postback settings of its client events.
+using System.Collections;
 using System.ComponentModel;
 using System.Web.UI;
+using System.Web.UI.WebControls;
 using Infragistics.Web.UI.Framework;
+using Infragistics.Web.UI.Framework.Data;
+using DataBinding = Infragistics.Web.UI.Framework.Data.DataBinding;
 
 namespace Infragistics.Web.UI.ListControls
 {
-	public class WebDropDown : ControlMain
+	[Designer("Infragistics.Web.UI.Design.DropDownDesigner, " + AssemblyRef.DESIGN)]
+	public class WebDropDown : ListControl
 	{
 		private DropDownAutoPostBackFlags _autoPostBackFlags;
+		private DropDownItemCollection _items;
+		private DropDownItemBinding _itemBinding;
+		private ItemTemplateCollection _templates;
+		private DropDownDataBindingManager _dataBindingManager;
+
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		public DropDownItemCollection Items
+		{
+			get { return _items ?? (_items = new DropDownItemCollection()); }
+		}
+
+		/// <summary>
+		/// The fields the bound items' text and value come from.
+		/// </summary>
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		public DropDownItemBinding DropDownItemBinding
+		{
+			get { return _itemBinding ?? (_itemBinding = new DropDownItemBinding(this)); }
+		}
+
+		public override DataBinding ItemBinding
+		{
+			get { return this.DropDownItemBinding; }
+		}
+
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		public ItemTemplateCollection Templates
+		{
+			get { return _templates ?? (_templates = new ItemTemplateCollection()); }
+		}
+
+		/// <summary>
+		/// The manager making the items from the records.
+		/// </summary>
+		[Browsable(false)]
+		public DropDownDataBindingManager DataBindingManager
+		{
+			get { return _dataBindingManager ?? (_dataBindingManager = new DropDownDataBindingManager(this)); }
+		}
+
+		/// <summary>
+		/// The template of each item; an item of its own template shows that.
+		/// </summary>
+		[Browsable(false)]
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		[TemplateContainer(typeof(TemplateContainer))]
+		public ITemplate ItemTemplate { get; set; }
+
+		[Browsable(false)]
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		[TemplateContainer(typeof(TemplateContainer))]
+		public ITemplate DataLoadingTemplate { get; set; }
+
+		[Browsable(false)]
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		[TemplateContainer(typeof(TemplateContainer))]
+		public ITemplate HeaderTemplate { get; set; }
+
+		[Browsable(false)]
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		[TemplateContainer(typeof(TemplateContainer))]
+		public ITemplate FooterTemplate { get; set; }
+
+		/// <summary>
+		/// Raised as each item is bound.
+		/// </summary>
+		public event DropDownItemBoundEventHandler ItemBound;
+
+		internal DropDownItem CallCreateItem()
+		{
+			return new DropDownItem();
+		}
+
+		internal void CallOnItemBound(DropDownItemBoundEventArgs e)
+		{
+			if (this.ItemBound != null)
+				this.ItemBound(this, e);
+		}
+
+		/// <summary>
+		/// Makes an item of each record (the record's own item).
+		/// </summary>
+		protected override void PerformDataBinding(IEnumerable data)
+		{
+			base.PerformDataBinding(data);
+			ArrayList items = new ArrayList();
+			foreach (DataRecord record in this.Records)
+				items.Add(record.DataItem);
+			this.DataBindingManager.DataBind(items);
+		}
 
 		/// <summary>
 		/// Whether a value change always posts back.
@@ -48,7 +143,30 @@ namespace Infragistics.Web.UI.ListControls
 
 		protected override RendererBase CreateRenderer()
 		{
-			return new ElementRenderer();
+			return new DropDownRenderer();
+		}
+
+		/// <summary>
+		/// Renders the drop-down's element holding its items' texts.
+		/// </summary>
+		private class DropDownRenderer : RendererBase
+		{
+			protected internal override void RenderContents(HtmlTextWriter writer)
+			{
+				WebDropDown dropDown = (WebDropDown)this.Control;
+				writer.AddAttribute(HtmlTextWriterAttribute.Id, dropDown.ClientID);
+				this.AddStyleAttributeToRender(writer);
+				writer.RenderBeginTag(HtmlTextWriterTag.Div);
+				writer.RenderBeginTag(HtmlTextWriterTag.Ul);
+				foreach (DropDownItem item in dropDown.Items)
+				{
+					writer.RenderBeginTag(HtmlTextWriterTag.Li);
+					writer.WriteEncodedText(item.Text);
+					writer.RenderEndTag();
+				}
+				writer.RenderEndTag();
+				writer.RenderEndTag();
+			}
 		}
 	}
 }

@@ -5,7 +5,7 @@ using System.Xml;
 
 namespace Infragistics.Win.AppStyling
 {
-	public static class StyleManager
+	public static partial class StyleManager
 	{
 		/// <summary>
 		/// Raised after a library is loaded or styling is reset.

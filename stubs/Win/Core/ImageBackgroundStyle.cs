@@ -6,6 +6,7 @@ namespace Infragistics.Win
 		Default,
 		Centered,
 		Stretched,
-		Tiled
+		Tiled,
+		CenteredOnHorizontalGradient
 	}
 }

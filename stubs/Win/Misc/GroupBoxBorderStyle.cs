@@ -13,6 +13,7 @@ namespace Infragistics.Win.Misc
 		Rounded4Thick,
 		HeaderDoubleSolid,
 		HeaderSolid,
-		Office2007ControlBorder
+		Office2007ControlBorder,
+		Reversed
 	}
 }

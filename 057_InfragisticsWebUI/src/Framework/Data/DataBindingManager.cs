@@ -13,6 +13,16 @@ namespace Infragistics.Web.UI.Framework.Data
 	{
 		private readonly WebControl _control;
 
+		private DataBindingCollection _dataBindings;
+
+		/// <summary>
+		/// The bindings the manager binds with (the designers add and remove them).
+		/// </summary>
+		public DataBindingCollection DataBindings
+		{
+			get { return _dataBindings ?? (_dataBindings = new DataBindingCollection()); }
+		}
+
 		protected DataBindingManager(WebControl control)
 		{
 			_control = control;

@@ -1,0 +1,4 @@
+// Stands in for the runtime assembly's grant to its design-time assembly: the designers (WebUI.Design, signed with the same key) reach the controls' internal members.
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("WebUI.Design, PublicKey=00240000048000009400000006020000002400005253413100040000010001008f492ce97c060559f9e72c09243c7ec3ffe8bd987e3ad9798273de54d7dff6103542fa1179e370396a16586d730e82de75f03afc65b13a585286bc87f83ce4232c52b606873f6a0cb95db0cc446d77b7c981902a263c3fbe3941309aafe5ffd38ab53e00fc32d0012df7b374ab7666271929ce571c1b5f5e0c8c0d5a0d373382")]

@@ -1,0 +1,11 @@
+// Stands in for the grid's row deleting behavior, which depends on the selection behavior.
+namespace Infragistics.Web.UI.GridControls
+{
+	public class RowDeleting : GridBehavior
+	{
+		public override string Name
+		{
+			get { return "RowDeleting"; }
+		}
+	}
+}
