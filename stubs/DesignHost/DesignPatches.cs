@@ -69,6 +69,9 @@ namespace DesignHost
 					harmony.Patch(method, new HarmonyMethod(typeof(DesignPatches).GetMethod(body, BindingFlags.Static | BindingFlags.NonPublic)));
 				}
 			}
+			// Members of other framework types (System.Web's Control) given bodies of their own.
+			foreach (KeyValuePair<MethodBase, string> pair in bodies.Where(b => !types.Contains(b.Key.DeclaringType)))
+				harmony.Patch(pair.Key, new HarmonyMethod(typeof(DesignPatches).GetMethod(pair.Value, BindingFlags.Static | BindingFlags.NonPublic)));
 		}
 
 		#region Choosing bodies
@@ -142,6 +145,7 @@ namespace DesignHost
 				{ Method(bdb, "Initialize", typeof(IComponent)), "Initialize" },
 				{ Method(html, "get_DataBindings"), "BagObject" },
 				{ Method(html, "get_Expressions"), "BagObject" },
+				{ typeof(Control).GetInterfaceMap(typeof(IControlDesignerAccessor)).TargetMethods.First(m => m.Name.EndsWith("get_UserData")), "BagObject" },
 				{ Method(cd, "GetDesignTimeHtml"), "GetDesignTimeHtml" },
 				{ Method(bdb, "GetDesignTimeHtml"), "GetDataBoundDesignTimeHtml" },
 				{ Method(cd, "GetDesignTimeHtml", typeof(DesignerRegionCollection)), "GetDesignTimeHtmlOfRegions" },
@@ -218,6 +222,13 @@ namespace DesignHost
 				{ Method(typeof(ControlParser), "ParseControl", host, typeof(string)), "ParseControl" },
 				{ Method(typeof(ControlParser), "ParseControl", host, typeof(string), typeof(string)), "ParseControl" },
 				{ Method(typeof(UrlEditor), "EditValue", typeof(ITypeDescriptorContext), typeof(IServiceProvider), typeof(object)), "EditUrl" },
+				{ Method(typeof(DesignTimeData), "CreateDummyDataTable"), "DummyDataTable" },
+				{ Method(typeof(DesignTimeData), "GetDesignTimeDataSource", typeof(DataTable), typeof(int)), "DummyRows" },
+				{ Method(hdb, "GetSampleDataSource"), "SampleHierarchy" },
+				{ Method(typeof(DataSourceDesigner), "GetView", typeof(string)), "DataSourceView" },
+				{ Method(typeof(DataSourceDesigner), "GetViewNames"), "DataSourceViewNames" },
+				{ Method(typeof(DesignerDataSourceView), "get_Schema"), "DataSourceViewSchema" },
+				{ Method(typeof(DesignerDataSourceView), "GetDesignTimeData", typeof(int), typeof(bool).MakeByRefType()), "DataSourceViewData" },
 			};
 			foreach (Type type in types.Where(Forwards))
 				foreach (ConstructorInfo ctor in type.GetConstructors())
@@ -664,6 +675,86 @@ namespace DesignHost
 				dataBoundControl.DataSource = source;
 				dataBoundControl.DataSourceID = id;
 			}
+			return false;
+		}
+
+		/// <summary>Sample columns, as the designer's sample data has them: Column0 to Column2, of text.</summary>
+		static bool DummyDataTable(ref object __result)
+		{
+			DataTable table = new DataTable();
+			for (int i = 0; i < 3; i++)
+				table.Columns.Add("Column" + i, typeof(string));
+			__result = table;
+			return false;
+		}
+
+		/// <summary>The table with the rows asked for, each of "abc".</summary>
+		static bool DummyRows(object[] __args, ref object __result)
+		{
+			DataTable table = (DataTable)__args[0];
+			for (int i = table.Rows.Count; i < (int)__args[1]; i++)
+				table.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => (object)"abc").ToArray());
+			__result = table.DefaultView;
+			return false;
+		}
+
+		/// <summary>Sample hierarchy: a root with two parents, each with two leaves.</summary>
+		static bool SampleHierarchy(ref object __result)
+		{
+			__result = SampleNode.Level("Root", 0);
+			return false;
+		}
+
+		/// <summary>A data source control's view: its designer's, named.</summary>
+		static bool DataSourceView(object __instance, object[] __args, ref object __result)
+		{
+			__result = new HostDataSourceView((IDataSourceDesigner)__instance, (string)__args[0] ?? "");
+			return false;
+		}
+
+		/// <summary>A data source designer's view (the framework's is abstract).</summary>
+		class HostDataSourceView : DesignerDataSourceView
+		{
+			public HostDataSourceView(IDataSourceDesigner owner, string viewName)
+				: base(owner, viewName)
+			{
+			}
+		}
+
+		static bool DataSourceViewNames(object __instance, ref object __result)
+		{
+			IDataSource source = Component(__instance) as IDataSource;
+			__result = source == null ? new string[0] : source.GetViewNames().Cast<object>().Select(Convert.ToString).ToArray();
+			return false;
+		}
+
+		/// <summary>The records the data source control's view selects.</summary>
+		static IEnumerable SelectView(DesignerDataSourceView view)
+		{
+			IDataSource source = Component(view.DataSourceDesigner) as IDataSource;
+			if (source == null)
+				return null;
+			IEnumerable data = null;
+			source.GetView(view.Name).Select(DataSourceSelectArguments.Empty, selected => data = selected);
+			return data;
+		}
+
+		/// <summary>The schema of the view's records: the typed list's fields, else the first record's.</summary>
+		static bool DataSourceViewSchema(DesignerDataSourceView __instance, ref object __result)
+		{
+			IEnumerable data = SelectView(__instance);
+			PropertyDescriptorCollection properties = data is ITypedList ? ((ITypedList)data).GetItemProperties(null) : null;
+			object first = data == null ? null : data.Cast<object>().FirstOrDefault();
+			if (properties == null && first != null)
+				properties = TypeDescriptor.GetProperties(first);
+			__result = properties == null ? null : new ViewSchema(__instance.Name, properties);
+			return false;
+		}
+
+		static bool DataSourceViewData(DesignerDataSourceView __instance, object[] __args, ref object __result)
+		{
+			__args[1] = false;
+			__result = SelectView(__instance);
 			return false;
 		}
 

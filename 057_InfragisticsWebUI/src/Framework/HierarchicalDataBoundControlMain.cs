@@ -120,8 +120,9 @@ namespace Infragistics.Web.UI.Framework
 		/// </summary>
 		protected object GetDataSource()
 		{
-			if (_dataSource != null)
-				return _dataSource;
+			object dataSource = this.DataSource;
+			if (dataSource != null)
+				return dataSource;
 			string id = this.DataSourceID;
 			if (string.IsNullOrEmpty(id))
 				return null;

@@ -32,7 +32,7 @@ namespace Infragistics.Web.UI.Framework.Data
 			get { return this.RunBot.GetValue("DataSourceID", string.Empty); }
 			set
 			{
-				this.RunBot.SetValue("DataSourceID", value);
+				this.RunBot.SetValue("DataSourceID", string.IsNullOrEmpty(value) ? null : value);
 				this.RequiresDataBinding = true;
 			}
 		}

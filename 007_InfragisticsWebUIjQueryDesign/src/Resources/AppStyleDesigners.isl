@@ -1,0 +1,6 @@
+<?xml version="1.0" encoding="utf-8"?>
+<styleLibrary>
+  <styleSets>
+    <styleSet name="Default" />
+  </styleSets>
+</styleLibrary>
