@@ -46,11 +46,20 @@ namespace DesignHost
 		/// <summary>Applies the patches once.</summary>
 		public static void Apply()
 		{
-			if (applied)
-				return;
-			applied = true;
+			// Sessions made on several threads at once wait until the patches are all in place.
+			lock (types)
+			{
+				if (!applied)
+					ApplyOnce();
+				applied = true;
+			}
+		}
+
+		static void ApplyOnce()
+		{
 			Harmony harmony = new Harmony("DesignHost");
 			Dictionary<MethodBase, string> bodies = Bodies();
+			List<KeyValuePair<MethodBase, string>> patches = new List<KeyValuePair<MethodBase, string>>();
 			foreach (Type type in types)
 			{
 				foreach (MethodBase method in type.GetMethods(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Cast<MethodBase>()
@@ -66,12 +75,15 @@ namespace DesignHost
 					MethodInfo info = method as MethodInfo;
 					if ((info == null || info.ReturnType == typeof(void)) && (body == "Skip" || body == "Forward"))
 						body += "Void";
-					harmony.Patch(method, new HarmonyMethod(typeof(DesignPatches).GetMethod(body, BindingFlags.Static | BindingFlags.NonPublic)));
+					patches.Add(new KeyValuePair<MethodBase, string>(method, body));
 				}
 			}
 			// Members of other framework types (System.Web's Control) given bodies of their own.
-			foreach (KeyValuePair<MethodBase, string> pair in bodies.Where(b => !types.Contains(b.Key.DeclaringType)))
-				harmony.Patch(pair.Key, new HarmonyMethod(typeof(DesignPatches).GetMethod(pair.Value, BindingFlags.Static | BindingFlags.NonPublic)));
+			patches.AddRange(bodies.Where(b => !types.Contains(b.Key.DeclaringType)));
+			// Constructors and the collections' members first: a body compiled as it is patched may
+			// take in (inline) what it calls, which must then be patched already.
+			foreach (KeyValuePair<MethodBase, string> patch in patches.OrderBy(p => p.Key is ConstructorInfo ? 0 : Forwards(p.Key.DeclaringType) ? 1 : 2))
+				harmony.Patch(patch.Key, new HarmonyMethod(typeof(DesignPatches).GetMethod(patch.Value, BindingFlags.Static | BindingFlags.NonPublic)));
 		}
 
 		#region Choosing bodies
@@ -222,6 +234,7 @@ namespace DesignHost
 				{ Method(typeof(ControlParser), "ParseControl", host, typeof(string)), "ParseControl" },
 				{ Method(typeof(ControlParser), "ParseControl", host, typeof(string), typeof(string)), "ParseControl" },
 				{ Method(typeof(UrlEditor), "EditValue", typeof(ITypeDescriptorContext), typeof(IServiceProvider), typeof(object)), "EditUrl" },
+				{ Method(typeof(UrlBuilder), "BuildUrl", typeof(IServiceProvider), typeof(System.Windows.Forms.Control), typeof(string), typeof(string), typeof(string), typeof(UrlBuilderOptions)), "BuildUrl" },
 				{ Method(typeof(DesignTimeData), "CreateDummyDataTable"), "DummyDataTable" },
 				{ Method(typeof(DesignTimeData), "GetDesignTimeDataSource", typeof(DataTable), typeof(int)), "DummyRows" },
 				{ Method(hdb, "GetSampleDataSource"), "SampleHierarchy" },
@@ -919,6 +932,17 @@ namespace DesignHost
 			__result = service != null && service.Url != null ? service.Url : value;
 			if (service != null)
 				service.Shown.Add("UrlBuilder");
+			return false;
+		}
+
+		/// <summary>The URL picker chooses the URL the editor service was told to choose (else keeps the URL given).</summary>
+		static bool BuildUrl(object[] __args, ref object __result)
+		{
+			IServiceProvider provider = (IServiceProvider)__args[0];
+			RecordingEditorService service = provider == null ? null : provider.GetService(typeof(System.Windows.Forms.Design.IWindowsFormsEditorService)) as RecordingEditorService;
+			__result = service != null && service.Url != null ? service.Url : __args[2];
+			if (service != null)
+				service.Shown.Add("UrlBuilder: " + __args[3]);
 			return false;
 		}
 

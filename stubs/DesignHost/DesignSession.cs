@@ -103,6 +103,12 @@ namespace DesignHost
 			return new EditorContext(this, instance, property == null ? null : TypeDescriptor.GetProperties(instance)[property]);
 		}
 
+		/// <summary>The property grid's row of the instance's property, handed a type editor as its context and provider.</summary>
+		public PropertyGridRow Row(object instance, string property)
+		{
+			return PropertyGridRow.For(Context(instance, property));
+		}
+
 		/// <summary>How many times the designer asked for its design-time HTML to be updated.</summary>
 		public static int Updates(System.Web.UI.Design.ControlDesigner designer)
 		{

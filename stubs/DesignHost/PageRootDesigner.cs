@@ -75,6 +75,10 @@ namespace DesignHost
 			if (string.IsNullOrEmpty(newControl.ID))
 				newControl.ID = newControl.GetType().Name + (AddedControls.Count + 1);
 			AddedControls.Add(newControl);
+			// The control joins the document beside the reference control (at the page's end without one).
+			Control page = (Control)component;
+			int at = referenceControl == null || referenceControl.Parent != page ? page.Controls.Count : page.Controls.IndexOf(referenceControl) + (location == ControlLocation.After ? 1 : 0);
+			page.Controls.AddAt(at, newControl);
 			return newControl.ID;
 		}
 
@@ -97,6 +101,7 @@ namespace DesignHost
 		public override void RemoveControlFromDocument(Control control)
 		{
 			AddedControls.Remove(control);
+			((Control)component).Controls.Remove(control);
 		}
 
 		public override string GenerateEmptyDesignTimeHtml(Control control)

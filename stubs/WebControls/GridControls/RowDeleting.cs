@@ -1,6 +1,7 @@
-// Stands in for the grid's row deleting behavior, which depends on the selection behavior.
+// Stands in for the grid's row deleting behavior, held by the editing behavior, which depends on the selection behavior.
 namespace Infragistics.Web.UI.GridControls
 {
+	[ParentObjectType(typeof(EditingCore))]
 	public class RowDeleting : GridBehavior
 	{
 		public override string Name

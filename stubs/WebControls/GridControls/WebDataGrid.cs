@@ -251,6 +251,18 @@ namespace Infragistics.Web.UI.GridControls
 		}
 
 		/// <summary>
+		/// Raised after the paging behavior showed another page.
+		/// </summary>
+		[GridBehavior(typeof(Paging))]
+		public event EventHandler<PagingEventArgs> PageIndexChanged;
+
+		protected internal virtual void OnPageIndexChanged(PagingEventArgs e)
+		{
+			if (this.PageIndexChanged != null)
+				this.PageIndexChanged(this, e);
+		}
+
+		/// <summary>
 		/// Whether the grid posts its changes back asynchronously.
 		/// </summary>
 		[DefaultValue(true)]

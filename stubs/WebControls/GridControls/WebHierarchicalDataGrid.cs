@@ -174,8 +174,8 @@ namespace Infragistics.Web.UI.GridControls
 		}
 
 		/// <summary>
-		/// The child band whose data member (else key) is the member given, else the first; a band
-		/// is made for the member when the grid generates its bands.
+		/// The child band whose data member (else key) is the member given; else, generating bands,
+		/// a band made for the member (shown, not added to the grid's bands), else the first.
 		/// </summary>
 		private IBand ResolveChildBand(IBand parent, string dataMember)
 		{
@@ -187,8 +187,6 @@ namespace Infragistics.Web.UI.GridControls
 			Band generated = new Band();
 			generated.Key = dataMember;
 			generated.DataMember = dataMember;
-			if (this.AutoGenerateBands)
-				parent.Bands.Add(generated);
 			return generated;
 		}
 

@@ -12,6 +12,14 @@ namespace Infragistics.Web.UI.Design.GridDesigners.BehaviorDesigners
     {
         private BehaviorContainerCustomTypeDescriptor _descriptor = null;
 
+        /// <summary>
+        /// The behaviors' own descriptions come from the provider of the behavior type.
+        /// </summary>
+        public GridBehaviorsTypeDescriptionProvider()
+            : base(TypeDescriptor.GetProvider(typeof(GridBehavior)))
+        {
+        }
+
         public override System.ComponentModel.ICustomTypeDescriptor GetTypeDescriptor(Type objectType, object instance)
         {
             if (instance == null)
