@@ -376,6 +376,7 @@ namespace Infragistics.Web.UI.DisplayControls
 				if (this._sources == null)
 				{
 					this._sources = new VideoPlayerSourceCollection();
+					this._sources.Control = this;
 
 					if (this.IsTrackingViewState)
 						((IStateManager)this._sources).TrackViewState();
@@ -419,6 +420,7 @@ namespace Infragistics.Web.UI.DisplayControls
 				if (this._bookmarks == null)
 				{
 					this._bookmarks = new VideoPlayerBookmarkCollection();
+					this._bookmarks.Control = this;
 
 					if (this.IsTrackingViewState)
 						((IStateManager)this._bookmarks).TrackViewState();
@@ -443,6 +445,7 @@ namespace Infragistics.Web.UI.DisplayControls
 				if (this._banners == null)
 				{
 					this._banners = new VideoPlayerBannerCollection();
+					this._banners.Control = this;
 
 					if (this.IsTrackingViewState)
 						((IStateManager)this._banners).TrackViewState();
@@ -495,6 +498,7 @@ namespace Infragistics.Web.UI.DisplayControls
 				if (this._relatedVideos == null)
 				{
 					this._relatedVideos = new VideoPlayerRelatedVideoCollection();
+					this._relatedVideos.Control = this;
 
 					if (this.IsTrackingViewState)
 						((IStateManager)this._relatedVideos).TrackViewState();
