@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Data;
+using System.Drawing.Design;
 using System.Linq;
 using System.Reflection;
 using System.Web.UI;
@@ -256,6 +257,22 @@ namespace WebUI.Design.Tests
 		}
 
 		[Fact]
+		public void DataViewIdsAreMadeUniqueAndASecondRelationOfTheSameViewsIsRefused()
+		{
+			using (DesignSession session = new DesignSession(Designers))
+			{
+				HierarchicalDataSourceDesigner designer = (HierarchicalDataSourceDesigner)session.Designer(session.Add<WebHierarchicalDataSource>("hierarchy"));
+				Assert.Equal(new[] { "orders_Table", "orders_Table_1", "orders_Table_2" }, new[] { designer.AddDataView("orders", "Table"), designer.AddDataView("orders", "Table"), designer.AddDataView("orders", "Table") });
+				Assert.Throws<Exception>(() => designer.AddDataRelation(new[] { "OrderId" }, new[] { "OrderId" }, "orders_Table_1", false));
+				designer.SetParentDataViewID("orders_Table");
+				designer.AddDataRelation(new[] { "OrderId" }, new[] { "OrderId" }, "orders_Table_1", false);
+				Exception refused = Assert.Throws<Exception>(() => designer.AddDataRelation(new[] { "Id" }, new[] { "Id" }, "orders_Table_1", false));
+				Assert.Contains("orders_Table_1", refused.Message);
+				Assert.Equal(new[] { "orders_Table", "orders_Table_2" }, designer.HierarchicalDataSource.GetRootDataViewIDs());
+			}
+		}
+
+		[Fact]
 		public void ExporterSmartTagShowsTheAboutBoxOfAnUnlicensedExporter()
 		{
 			using (DesignSession session = new DesignSession(Designers))
@@ -330,6 +347,54 @@ namespace WebUI.Design.Tests
 				Assert.Equal(true, new ColumnFilterItemCollectionTypeEditor().EditValue(session.Context(filtering, "ColumnFilters"), null, filtering.ColumnFilters));
 				Assert.Equal("Column0", ((ColumnFilter)Assert.Single(filtering.ColumnFilters.Cast<ColumnFilter>())).ColumnKey);
 				Assert.Equal(new[] { "commit: HierarchicalCollectionEditor" }, session.Transactions);
+			}
+		}
+
+		/// <summary>A row editing template holding a text box.</summary>
+		class TextBoxTemplate : ITemplate
+		{
+			public void InstantiateIn(System.Web.UI.Control container)
+			{
+				container.Controls.Add(new System.Web.UI.WebControls.TextBox { ID = "tbName" });
+			}
+		}
+
+		[Fact]
+		public void ClientBindingsEditorBindsAColumnToATemplateControlWithItsScripts()
+		{
+			using (DesignSession session = new DesignSession(Designers))
+			{
+				WebDataGrid grid = session.Add<WebDataGrid>("grid");
+				grid.AddColumn(new BoundDataField(), "Name", "Name");
+				RowEditingTemplate editing = new RowEditingTemplate { Template = new TextBoxTemplate() };
+				grid.Behaviors.Add(editing);
+				UITypeEditor editor = (UITypeEditor)Activator.CreateInstance(Designers.GetType("Infragistics.Web.UI.Design.ClientBindingsUITypeEditor"));
+				Timer timer = new Timer { Interval = 200 };
+				timer.Tick += delegate
+				{
+					foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+					{
+						ListView columns = Dialog.Find<ListView>(form, "listOfControls");
+						columns.Items[0].Selected = true;
+						typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(columns, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+						Dialog.Pick(form, "cmbControlIds", "tbName");
+						Dialog.Click(form, "Ok");
+					}
+				};
+				timer.Start();
+				try
+				{
+					PropertyGridRow row = session.Row(editing, "ClientBindings");
+					editor.EditValue(row, row, editing.ClientBindings);
+				}
+				finally
+				{
+					timer.Dispose();
+				}
+
+				RowEditingClientBinding binding = Assert.Single(editing.ClientBindings.Cast<RowEditingClientBinding>());
+				Assert.Equal(new[] { "Name", "tbName", "$get({ClientID}).value" }, new[] { binding.ColumnKey, binding.ControlID, binding.GetValueJavaScript });
+				Assert.Equal(new[] { "commit: Modify ClientBindings" }, session.Transactions);
 			}
 		}
 
