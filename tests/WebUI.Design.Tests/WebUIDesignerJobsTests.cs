@@ -261,14 +261,15 @@ namespace WebUI.Design.Tests
 		{
 			using (DesignSession session = new DesignSession(Designers))
 			{
-				HierarchicalDataSourceDesigner designer = (HierarchicalDataSourceDesigner)session.Designer(session.Add<WebHierarchicalDataSource>("hierarchy"));
+				WebHierarchicalDataSource source = session.Add<WebHierarchicalDataSource>("hierarchy");
+				Infragistics.Web.UI.Design.HierarchicalDataSourceDesigner designer = (Infragistics.Web.UI.Design.HierarchicalDataSourceDesigner)session.Designer(source);
 				Assert.Equal(new[] { "orders_Table", "orders_Table_1", "orders_Table_2" }, new[] { designer.AddDataView("orders", "Table"), designer.AddDataView("orders", "Table"), designer.AddDataView("orders", "Table") });
-				Assert.Throws<Exception>(() => designer.AddDataRelation(new[] { "OrderId" }, new[] { "OrderId" }, "orders_Table_1", false));
+				Assert.Throws<Exception>(() => { designer.AddDataRelation(new[] { "OrderId" }, new[] { "OrderId" }, "orders_Table_1", false); });
 				designer.SetParentDataViewID("orders_Table");
 				designer.AddDataRelation(new[] { "OrderId" }, new[] { "OrderId" }, "orders_Table_1", false);
-				Exception refused = Assert.Throws<Exception>(() => designer.AddDataRelation(new[] { "Id" }, new[] { "Id" }, "orders_Table_1", false));
+				Exception refused = Assert.Throws<Exception>(() => { designer.AddDataRelation(new[] { "Id" }, new[] { "Id" }, "orders_Table_1", false); });
 				Assert.Contains("orders_Table_1", refused.Message);
-				Assert.Equal(new[] { "orders_Table", "orders_Table_2" }, designer.HierarchicalDataSource.GetRootDataViewIDs());
+				Assert.Equal(new[] { "orders_Table", "orders_Table_2" }, source.GetRootDataViewIDs());
 			}
 		}
 
