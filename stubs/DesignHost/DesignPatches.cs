@@ -40,7 +40,7 @@ namespace DesignHost
 			typeof(EditableDesignerRegion), typeof(TemplatedEditableDesignerRegion), typeof(DesignerRegionCollection),
 			typeof(DesignerRegionMouseEventArgs), typeof(TemplateDefinition), typeof(TemplateGroup), typeof(TemplateGroupCollection),
 			typeof(DesignerDataSourceView), typeof(DesignerHierarchicalDataSourceView), typeof(ControlPersister), typeof(ControlParser),
-			typeof(DesignerAutoFormatCollection), typeof(UrlEditor),
+			typeof(DesignerAutoFormatCollection), typeof(UrlEditor), typeof(DesignerActionMethodItem),
 		};
 
 		/// <summary>Applies the patches once.</summary>
@@ -228,6 +228,8 @@ namespace DesignHost
 				{ Method(typeof(DesignerHierarchicalDataSourceView), ".ctor", typeof(IHierarchicalDataSourceDesigner), typeof(string)), "NewHierarchicalDataSourceView" },
 				{ Method(typeof(ControlPersister), "PersistControl", typeof(Control)), "PersistControl" },
 				{ Method(typeof(ControlPersister), "PersistControl", typeof(Control), host), "PersistControl" },
+				{ Method(typeof(ControlPersister), "PersistControl", typeof(TextWriter), typeof(Control)), "PersistControlToWriter" },
+				{ Method(typeof(ControlPersister), "PersistControl", typeof(TextWriter), typeof(Control), host), "PersistControlToWriter" },
 				{ Method(typeof(ControlPersister), "PersistTemplate", typeof(ITemplate), host), "PersistTemplate" },
 				{ Method(typeof(ControlParser), "ParseTemplate", host, typeof(string)), "ParseTemplate" },
 				{ Method(typeof(ControlParser), "ParseTemplate", host, typeof(string), typeof(string)), "ParseTemplate" },
@@ -242,6 +244,7 @@ namespace DesignHost
 				{ Method(typeof(DataSourceDesigner), "GetViewNames"), "DataSourceViewNames" },
 				{ Method(typeof(DesignerDataSourceView), "get_Schema"), "DataSourceViewSchema" },
 				{ Method(typeof(DesignerDataSourceView), "GetDesignTimeData", typeof(int), typeof(bool).MakeByRefType()), "DataSourceViewData" },
+				{ Method(typeof(DesignerActionMethodItem), "Invoke"), "InvokeActionMethod" },
 			};
 			foreach (Type type in types.Where(Forwards))
 				foreach (ConstructorInfo ctor in type.GetConstructors())
@@ -905,6 +908,12 @@ namespace DesignHost
 			return false;
 		}
 
+		static bool PersistControlToWriter(object[] __args)
+		{
+			((TextWriter)__args[0]).Write(ControlPersisterFor.Control((Control)__args[1]));
+			return false;
+		}
+
 		static bool PersistTemplate(object[] __args, ref object __result)
 		{
 			__result = ControlPersisterFor.Template((ITemplate)__args[0]);
@@ -920,6 +929,14 @@ namespace DesignHost
 		static bool ParseControl(object[] __args, ref object __result)
 		{
 			__result = new LiteralControl((string)__args[1]);
+			return false;
+		}
+
+		/// <summary>A smart tag's method item calls the method of its name on its action list.</summary>
+		static bool InvokeActionMethod(DesignerActionMethodItem __instance)
+		{
+			object list = typeof(DesignerActionMethodItem).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).First(f => f.FieldType == typeof(DesignerActionList)).GetValue(__instance);
+			list.GetType().GetMethod(__instance.MemberName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(list, null);
 			return false;
 		}
 
