@@ -93,6 +93,9 @@ namespace Infragistics.WebUI.UltraWebNavigator
 		[DefaultValue("")]
 		public string JavaScriptFilename { get; set; } = string.Empty;
 
+		[DefaultValue("")]
+		public string JavaScriptFileNameCommon { get; set; } = string.Empty;
+
 		#endregion Properties
 
 		#region Methods

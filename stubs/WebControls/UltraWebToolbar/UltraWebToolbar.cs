@@ -26,6 +26,12 @@ namespace Infragistics.WebUI.UltraWebToolbar
 			get { return this.items; }
 		}
 
+		[DefaultValue("")]
+		public string JavaScriptFileName { get; set; } = string.Empty;
+
+		[DefaultValue("")]
+		public string JavaScriptFileNameCommon { get; set; } = string.Empty;
+
 		protected override void RenderContents(HtmlTextWriter writer)
 		{
 			writer.RenderBeginTag(HtmlTextWriterTag.Tr);
