@@ -25,7 +25,7 @@ namespace DesignHost
 	/// persist to and parse from markup, data-bound designers bind sample or data source data, and
 	/// transacted changes run in a designer transaction.
 	/// </summary>
-	public static class DesignPatches
+	public static partial class DesignPatches
 	{
 		static bool applied;
 		static readonly ConditionalWeakTable<object, Dictionary<string, object>> bags = new ConditionalWeakTable<object, Dictionary<string, object>>();
@@ -46,11 +46,20 @@ namespace DesignHost
 		/// <summary>Applies the patches once.</summary>
 		public static void Apply()
 		{
-			if (applied)
-				return;
-			applied = true;
+			// Sessions made on several threads at once wait until the patches are all in place.
+			lock (types)
+			{
+				if (!applied)
+					ApplyOnce();
+				applied = true;
+			}
+		}
+
+		static void ApplyOnce()
+		{
 			Harmony harmony = new Harmony("DesignHost");
 			Dictionary<MethodBase, string> bodies = Bodies();
+			List<KeyValuePair<MethodBase, string>> patches = new List<KeyValuePair<MethodBase, string>>();
 			foreach (Type type in types)
 			{
 				foreach (MethodBase method in type.GetMethods(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Cast<MethodBase>()
@@ -66,9 +75,15 @@ namespace DesignHost
 					MethodInfo info = method as MethodInfo;
 					if ((info == null || info.ReturnType == typeof(void)) && (body == "Skip" || body == "Forward"))
 						body += "Void";
-					harmony.Patch(method, new HarmonyMethod(typeof(DesignPatches).GetMethod(body, BindingFlags.Static | BindingFlags.NonPublic)));
+					patches.Add(new KeyValuePair<MethodBase, string>(method, body));
 				}
 			}
+			// Members of other framework types (System.Web's Control) given bodies of their own.
+			patches.AddRange(bodies.Where(b => !types.Contains(b.Key.DeclaringType)));
+			// Constructors and the collections' members first: a body compiled as it is patched may
+			// take in (inline) what it calls, which must then be patched already.
+			foreach (KeyValuePair<MethodBase, string> patch in patches.OrderBy(p => p.Key is ConstructorInfo ? 0 : Forwards(p.Key.DeclaringType) ? 1 : 2))
+				harmony.Patch(patch.Key, new HarmonyMethod(typeof(DesignPatches).GetMethod(patch.Value, BindingFlags.Static | BindingFlags.NonPublic)));
 		}
 
 		#region Choosing bodies
@@ -142,6 +157,7 @@ namespace DesignHost
 				{ Method(bdb, "Initialize", typeof(IComponent)), "Initialize" },
 				{ Method(html, "get_DataBindings"), "BagObject" },
 				{ Method(html, "get_Expressions"), "BagObject" },
+				{ typeof(Control).GetInterfaceMap(typeof(IControlDesignerAccessor)).TargetMethods.First(m => m.Name.EndsWith("get_UserData")), "BagObject" },
 				{ Method(cd, "GetDesignTimeHtml"), "GetDesignTimeHtml" },
 				{ Method(bdb, "GetDesignTimeHtml"), "GetDataBoundDesignTimeHtml" },
 				{ Method(cd, "GetDesignTimeHtml", typeof(DesignerRegionCollection)), "GetDesignTimeHtmlOfRegions" },
@@ -166,6 +182,7 @@ namespace DesignHost
 				{ Method(cd, "get_IsDirty"), "Get" },
 				{ Method(cd, "set_IsDirty", typeof(bool)), "Set" },
 				{ Method(cd, "get_RootDesigner"), "RootDesigner" },
+				{ Method(cd, "get_Tag"), "Tag" },
 				{ Method(cd, "UpdateDesignTimeHtml"), "UpdateDesignTimeHtml" },
 				{ Method(cd, "InvokeTransactedChange", typeof(IComponent), callback, typeof(object), typeof(string)), "InvokeTransactedChange" },
 				{ Method(cd, "InvokeTransactedChange", typeof(IComponent), callback, typeof(object), typeof(string), typeof(MemberDescriptor)), "InvokeTransactedChange" },
@@ -220,6 +237,14 @@ namespace DesignHost
 				{ Method(typeof(ControlParser), "ParseControl", host, typeof(string)), "ParseControl" },
 				{ Method(typeof(ControlParser), "ParseControl", host, typeof(string), typeof(string)), "ParseControl" },
 				{ Method(typeof(UrlEditor), "EditValue", typeof(ITypeDescriptorContext), typeof(IServiceProvider), typeof(object)), "EditUrl" },
+				{ Method(typeof(UrlBuilder), "BuildUrl", typeof(IServiceProvider), typeof(System.Windows.Forms.Control), typeof(string), typeof(string), typeof(string), typeof(UrlBuilderOptions)), "BuildUrl" },
+				{ Method(typeof(DesignTimeData), "CreateDummyDataTable"), "DummyDataTable" },
+				{ Method(typeof(DesignTimeData), "GetDesignTimeDataSource", typeof(DataTable), typeof(int)), "DummyRows" },
+				{ Method(hdb, "GetSampleDataSource"), "SampleHierarchy" },
+				{ Method(typeof(DataSourceDesigner), "GetView", typeof(string)), "DataSourceView" },
+				{ Method(typeof(DataSourceDesigner), "GetViewNames"), "DataSourceViewNames" },
+				{ Method(typeof(DesignerDataSourceView), "get_Schema"), "DataSourceViewSchema" },
+				{ Method(typeof(DesignerDataSourceView), "GetDesignTimeData", typeof(int), typeof(bool).MakeByRefType()), "DataSourceViewData" },
 				{ Method(typeof(DesignerActionMethodItem), "Invoke"), "InvokeActionMethod" },
 			};
 			foreach (Type type in types.Where(Forwards))
@@ -670,6 +695,86 @@ namespace DesignHost
 			return false;
 		}
 
+		/// <summary>Sample columns, as the designer's sample data has them: Column0 to Column2, of text.</summary>
+		static bool DummyDataTable(ref object __result)
+		{
+			DataTable table = new DataTable();
+			for (int i = 0; i < 3; i++)
+				table.Columns.Add("Column" + i, typeof(string));
+			__result = table;
+			return false;
+		}
+
+		/// <summary>The table with the rows asked for, each of "abc".</summary>
+		static bool DummyRows(object[] __args, ref object __result)
+		{
+			DataTable table = (DataTable)__args[0];
+			for (int i = table.Rows.Count; i < (int)__args[1]; i++)
+				table.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => (object)"abc").ToArray());
+			__result = table.DefaultView;
+			return false;
+		}
+
+		/// <summary>Sample hierarchy: a root with two parents, each with two leaves.</summary>
+		static bool SampleHierarchy(ref object __result)
+		{
+			__result = SampleNode.Level("Root", 0);
+			return false;
+		}
+
+		/// <summary>A data source control's view: its designer's, named.</summary>
+		static bool DataSourceView(object __instance, object[] __args, ref object __result)
+		{
+			__result = new HostDataSourceView((IDataSourceDesigner)__instance, (string)__args[0] ?? "");
+			return false;
+		}
+
+		/// <summary>A data source designer's view (the framework's is abstract).</summary>
+		class HostDataSourceView : DesignerDataSourceView
+		{
+			public HostDataSourceView(IDataSourceDesigner owner, string viewName)
+				: base(owner, viewName)
+			{
+			}
+		}
+
+		static bool DataSourceViewNames(object __instance, ref object __result)
+		{
+			IDataSource source = Component(__instance) as IDataSource;
+			__result = source == null ? new string[0] : source.GetViewNames().Cast<object>().Select(Convert.ToString).ToArray();
+			return false;
+		}
+
+		/// <summary>The records the data source control's view selects.</summary>
+		static IEnumerable SelectView(DesignerDataSourceView view)
+		{
+			IDataSource source = Component(view.DataSourceDesigner) as IDataSource;
+			if (source == null)
+				return null;
+			IEnumerable data = null;
+			source.GetView(view.Name).Select(DataSourceSelectArguments.Empty, selected => data = selected);
+			return data;
+		}
+
+		/// <summary>The schema of the view's records: the typed list's fields, else the first record's.</summary>
+		static bool DataSourceViewSchema(DesignerDataSourceView __instance, ref object __result)
+		{
+			IEnumerable data = SelectView(__instance);
+			PropertyDescriptorCollection properties = data is ITypedList ? ((ITypedList)data).GetItemProperties(null) : null;
+			object first = data == null ? null : data.Cast<object>().FirstOrDefault();
+			if (properties == null && first != null)
+				properties = TypeDescriptor.GetProperties(first);
+			__result = properties == null ? null : new ViewSchema(__instance.Name, properties);
+			return false;
+		}
+
+		static bool DataSourceViewData(DesignerDataSourceView __instance, object[] __args, ref object __result)
+		{
+			__args[1] = false;
+			__result = SelectView(__instance);
+			return false;
+		}
+
 		#endregion
 
 		#region Regions, templates and their groups
@@ -845,6 +950,17 @@ namespace DesignHost
 			__result = service != null && service.Url != null ? service.Url : value;
 			if (service != null)
 				service.Shown.Add("UrlBuilder");
+			return false;
+		}
+
+		/// <summary>The URL picker chooses the URL the editor service was told to choose (else keeps the URL given).</summary>
+		static bool BuildUrl(object[] __args, ref object __result)
+		{
+			IServiceProvider provider = (IServiceProvider)__args[0];
+			RecordingEditorService service = provider == null ? null : provider.GetService(typeof(System.Windows.Forms.Design.IWindowsFormsEditorService)) as RecordingEditorService;
+			__result = service != null && service.Url != null ? service.Url : __args[2];
+			if (service != null)
+				service.Shown.Add("UrlBuilder: " + __args[3]);
 			return false;
 		}
 

@@ -17,6 +17,7 @@ namespace DesignHost
 	public class PageRootDesigner : WebFormsRootDesigner, IDesignerFilter, IRootDesigner
 	{
 		IComponent component;
+		readonly ReferenceManager references = new ReferenceManager();
 
 		/// <summary>The client scripts added to the document, in order.</summary>
 		public readonly List<ClientScriptItem> ClientScripts = new List<ClientScriptItem>();
@@ -62,7 +63,7 @@ namespace DesignHost
 
 		public override WebFormsReferenceManager ReferenceManager
 		{
-			get { return null; }
+			get { return references; }
 		}
 
 		public override void AddClientScriptToDocument(ClientScriptItem scriptItem)
@@ -75,6 +76,10 @@ namespace DesignHost
 			if (string.IsNullOrEmpty(newControl.ID))
 				newControl.ID = newControl.GetType().Name + (AddedControls.Count + 1);
 			AddedControls.Add(newControl);
+			// The control joins the document beside the reference control (at the page's end without one).
+			Control page = (Control)component;
+			int at = referenceControl == null || referenceControl.Parent != page ? page.Controls.Count : page.Controls.IndexOf(referenceControl) + (location == ControlLocation.After ? 1 : 0);
+			page.Controls.AddAt(at, newControl);
 			return newControl.ID;
 		}
 
@@ -97,6 +102,7 @@ namespace DesignHost
 		public override void RemoveControlFromDocument(Control control)
 		{
 			AddedControls.Remove(control);
+			((Control)component).Controls.Remove(control);
 		}
 
 		public override string GenerateEmptyDesignTimeHtml(Control control)

@@ -46,7 +46,7 @@ namespace WebAppStylist.Tests
 		[InlineData(typeof(EditorsWebCanvas), "ig_editor.css", "igte_BlueEditDisabled")]
 		[InlineData(typeof(TabWebCanvas), "ig_tab.css", "igtab_BlueDisabledTab")]
 		[InlineData(typeof(MiscWebCanvas), "ig_webpanel.css", "igwpnl_BlueHeaderExpanded")]
-		[InlineData(typeof(GridWebCanvas), "ig_webcombo.css", "igcmbo_BlueRowSelected")]
+		[InlineData(typeof(GridWebCanvas), "ig_webcombo.css", "igcmbo_BlueEdit")]
 		public void CanvasRendersItsControlsWithTheStyleSetsSheetAndRoleClasses(Type canvasType, string sheet, string roleClass)
 		{
 			using (TempStorage storage = new TempStorage())

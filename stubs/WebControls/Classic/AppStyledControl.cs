@@ -1,9 +1,7 @@
 // Stands in for the classic web controls' common base: app-styling settings, the style set's style sheet link, role classes and element rendering.
-using System.Web;
+using System.ComponentModel;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Infragistics.WebUI.Shared;
-using Infragistics.WebUI.Shared.AppStyling;
 
 namespace Infragistics.WebUI.Shared
 {
@@ -13,73 +11,63 @@ namespace Infragistics.WebUI.Shared
 	/// </summary>
 	public abstract class AppStyledControl : WebControl, IProvideAppStyling
 	{
-		private readonly string styleInfoName;
-		private string styleSetName = string.Empty;
-		private string styleSetPath = string.Empty;
-		private string imageDirectory = string.Empty;
-		private string styleSheetFileName;
-		private string stylePrefix;
+		private readonly AppStyleSettings appStyle;
 
 		protected AppStyledControl(string styleInfoName, HtmlTextWriterTag tag)
 			: base(tag)
 		{
-			this.styleInfoName = styleInfoName;
+			this.appStyle = new AppStyleSettings(styleInfoName);
 		}
 
 		#region Properties
 
-		public string JavaScriptFileName { get; set; }
+		[DefaultValue("")]
+		public string JavaScriptFileName { get; set; } = string.Empty;
 
-		public string JavaScriptFileNameCommon { get; set; }
+		[DefaultValue("")]
+		public string JavaScriptFileNameCommon { get; set; } = string.Empty;
 
 		public DefaultableBoolean EnableAppStyling { get; set; }
 
 		public string StyleSetName
 		{
-			get { return this.styleSetName; }
-			set { this.styleSetName = value ?? string.Empty; }
+			get { return this.appStyle.StyleSetName; }
+			set { this.appStyle.StyleSetName = value; }
 		}
 
 		public string StyleSetPath
 		{
-			get { return this.styleSetPath; }
-			set { this.styleSetPath = value ?? string.Empty; }
+			get { return this.appStyle.StyleSetPath; }
+			set { this.appStyle.StyleSetPath = value; }
 		}
 
 		public string ImageDirectory
 		{
-			get { return this.imageDirectory; }
-			set { this.imageDirectory = value ?? string.Empty; }
+			get { return this.appStyle.ImageDirectory; }
+			set { this.appStyle.ImageDirectory = value; }
 		}
 
-		/// <summary>
-		/// The style set's style sheet of the control's kind.
-		/// </summary>
 		public string StyleSheetFileName
 		{
-			get { return this.styleSheetFileName ?? StyleInfoCatalog.GetAppStyleInfo(this.styleInfoName).CssFileName; }
-			set { this.styleSheetFileName = value; }
+			get { return this.appStyle.StyleSheetFileName; }
+			set { this.appStyle.StyleSheetFileName = value; }
 		}
 
 		public string StylePrefix
 		{
-			get { return this.stylePrefix ?? StyleInfoCatalog.GetAppStyleInfo(this.styleInfoName).CssPrefix; }
-			set { this.stylePrefix = value; }
+			get { return this.appStyle.StylePrefix; }
+			set { this.appStyle.StylePrefix = value; }
 		}
 
-		public ParsedStyleCollection ParsedStyles { get; set; }
+		public ParsedStyleCollection ParsedStyles
+		{
+			get { return this.appStyle.ParsedStyles; }
+			set { this.appStyle.ParsedStyles = value; }
+		}
 
-		/// <summary>
-		/// The style set's folder: its path and name ("Default" where no name is given).
-		/// </summary>
 		public string StyleSetPathResolved
 		{
-			get
-			{
-				string name = this.styleSetName.Length == 0 ? "Default" : this.styleSetName;
-				string path = this.styleSetPath.Replace('\\', '/');
-				return path.Length == 0 ? name + "/" : path.TrimEnd('/') + "/" + name + "/";
-			}
+			get { return this.appStyle.StyleSetPathResolved; }
 		}
 
 		#endregion Properties
@@ -93,14 +81,9 @@ namespace Infragistics.WebUI.Shared
 			this.StyleSetPath = styleSetPath;
 		}
 
-		/// <summary>
-		/// An image of the style set (or of the image directory, where one is given).
-		/// </summary>
 		public string ResolveImageUrl(string url)
 		{
-			if (string.IsNullOrEmpty(url) || url.IndexOf('/') >= 0 || url.IndexOf(':') >= 0)
-				return url;
-			return (this.imageDirectory.Length > 0 ? this.imageDirectory : this.StyleSetPathResolved + "images/") + url;
+			return this.appStyle.ResolveImageUrl(url);
 		}
 
 		public void InitializeStyles()
@@ -112,41 +95,26 @@ namespace Infragistics.WebUI.Shared
 		#region Rendering
 
 		/// <summary>
-		/// The class of a role: the prefix, the style set name (none for the default set) and the
-		/// role; empty when app styling is off (left to its default: as the site's settings say).
+		/// The class of a role (empty with app styling off).
 		/// </summary>
 		public string RoleClass(string role)
 		{
-			if (this.EnableAppStyling == DefaultableBoolean.False || (this.EnableAppStyling == DefaultableBoolean.Default && (HttpContext.Current == null || !AppStylingManager.Settings.EnableAppStyling)))
-				return string.Empty;
-			return this.StylePrefix + (this.styleSetName == "Default" ? string.Empty : this.styleSetName) + role;
+			return this.appStyle.RoleClass(this.EnableAppStyling, role);
 		}
 
 		/// <summary>
-		/// The control's element: its attributes, the role class of the control and, with app styling
-		/// on, the style set's style sheet link before it.
+		/// The style set's style sheet link before the control's element.
 		/// </summary>
 		protected override void Render(HtmlTextWriter writer)
 		{
-			if (this.EnableAppStyling == DefaultableBoolean.True)
-			{
-				string key = "IG_APP_LINK:" + this.StyleSetPathResolved + this.StyleSheetFileName;
-				if (HttpContext.Current == null || HttpContext.Current.Items[key] == null)
-				{
-					if (HttpContext.Current != null)
-						HttpContext.Current.Items[key] = true;
-					writer.Write("<link rel=\"stylesheet\" type=\"text/css\" href=\"" + HttpUtility.HtmlAttributeEncode(this.StyleSetPathResolved + this.StyleSheetFileName) + "\" />");
-				}
-			}
+			this.appStyle.RenderStyleSheetLink(this.EnableAppStyling, writer);
 			base.Render(writer);
 		}
 
 		protected override void AddAttributesToRender(HtmlTextWriter writer)
 		{
 			string css = this.CssClass;
-			string role = this.RoleClass(this.ControlRole);
-			if (role.Length > 0)
-				this.CssClass = css.Length > 0 ? role + " " + css : role;
+			this.CssClass = this.appStyle.WithRoleClass(this.EnableAppStyling, this.ControlRole, css);
 			base.AddAttributesToRender(writer);
 			this.CssClass = css;
 		}

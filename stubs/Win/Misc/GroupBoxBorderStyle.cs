@@ -17,6 +17,7 @@ namespace Infragistics.Win.Misc
 		Flat,
 		FlatSolid,
 		RoundedSoft,
-		RoundedSolid
+		RoundedSolid,
+		Reversed
 	}
 }

@@ -32,7 +32,7 @@ namespace Infragistics.Win.UltraWinToolbars
 				if (shared != null && shared != this)
 					return shared.Tools;
 				if (this.tools == null)
-					this.tools = new ToolsCollection(this.manager);
+					this.tools = new ToolsCollection(this.manager ?? this.ToolbarsManager);
 				return this.tools;
 			}
 		}

@@ -1,4 +1,4 @@
-// Stands in for the WinForms control suite's shared tool properties: enabled, visible, shortcut, the image, category and customizer texts (the same on every instance of a tool).
+// Stands in for the WinForms control suite's shared tool properties: visible, shortcut, the image, category and customizer texts (the same on every instance of a tool).
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
@@ -6,8 +6,6 @@ namespace Infragistics.Win.UltraWinToolbars
 	public partial class SharedProps : ToolPropsBase
 	{
 		private readonly AppearancesHolder appearancesSmall = new AppearancesHolder();
-
-		public bool Enabled { get; set; } = true;
 
 		public bool Visible { get; set; } = true;
 

@@ -23,7 +23,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		/// <summary>
 		/// Raised when the tool is clicked.
 		/// </summary>
-		public event System.EventHandler ToolClick;
+		public event ToolClickEventHandler ToolClick;
 
 		/// <summary>
 		/// The tool strip item that shows the tool.
@@ -38,7 +38,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		protected void OnToolClick()
 		{
 			if (this.ToolClick != null)
-				this.ToolClick(this, System.EventArgs.Empty);
+				this.ToolClick(this, new ToolClickEventArgs(this));
 		}
 	}
 }

@@ -76,6 +76,11 @@ namespace Infragistics.Win.UltraWinToolbars
 		/// </summary>
 		public void RefreshMerge()
 		{
+			foreach (ToolBase tool in this.Tools)
+				tool.ToolbarsManager = this;
+			foreach (UltraToolbar toolbar in this.Toolbars)
+				foreach (ToolBase tool in toolbar.Tools)
+					tool.ToolbarsManager = this;
 			foreach (UltraToolbar toolbar in this.Toolbars)
 			{
 				toolbar.JoinManager(this);
