@@ -11,6 +11,7 @@ namespace Infragistics.WebUI.WebNavBar
 		Black,
 		Blue_Embedded,
 		Silver_Embedded,
-		Black_Embedded
+		Black_Embedded,
+		Default
 	}
 }

@@ -10,7 +10,7 @@ namespace Infragistics.WebUI.WebNavBar
 	/// view state bag.
 	/// </summary>
 	[Designer(AssemblyRef.Designer)]
-	public class WebNavBar : WebControl
+	public partial class WebNavBar : WebControl
 	{
 		private ClientSideEvents clientSideEvents;
 

@@ -27,7 +27,7 @@ namespace Infragistics.WebUI.UltraWebTab.Design
 	using System.Windows.Forms.Design;
 	using System.Windows.Forms;
 	using Infragistics.WebUI.WebSchedule.UltraWebTab;
-	using DisplayMode = Infragistics.WebUI.WebSchedule.UltraWebTab.DisplayMode;
+	using DisplayMode = Infragistics.WebUI.UltraWebTab.DisplayMode;
 	
 
 	/// <summary>

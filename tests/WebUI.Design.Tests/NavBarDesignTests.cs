@@ -34,7 +34,7 @@ namespace WebUI.Design.Tests
 					list.SelectedItem = "Silver (Embedded)";
 				};
 				Assert.Equal(NavBarTheme.Silver_Embedded, Edit(session, navBar, "Theme", NavBarTheme.Blue));
-				Assert.Equal(new[] { "Black (Embedded)", "Silver (Embedded)", "Blue (Embedded)", "Black", "Silver", "Blue" }, listed);
+				Assert.Equal(new[] { "Default", "Black (Embedded)", "Silver (Embedded)", "Blue (Embedded)", "Black", "Silver", "Blue" }, listed);
 			}
 		}
 

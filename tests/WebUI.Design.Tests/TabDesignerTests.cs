@@ -6,6 +6,7 @@ using DesignHost;
 using Infragistics.WebUI.Design;
 using Infragistics.WebUI.WebSchedule.UltraWebTab;
 using Xunit;
+using TabOrientation = Infragistics.WebUI.UltraWebTab.TabOrientation;
 using WebTab = Infragistics.WebUI.UltraWebTab.UltraWebTab;
 
 namespace WebUI.Design.Tests

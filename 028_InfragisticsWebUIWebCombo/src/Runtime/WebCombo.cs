@@ -21,7 +21,7 @@ namespace Infragistics.WebUI.WebCombo
 	[ToolboxData("<{0}:WebCombo runat=server></{0}:WebCombo>")]
 	[Designer("Infragistics.WebUI.WebCombo.Design.WebComboDesigner, WebUI.Design")]
 	[ParseChildren(true), PersistChildren(false)]
-	public class WebCombo : DataBoundControl, INamingContainer, ICanDropDown, IProvideDesignTimeHtml, IProvideDefaultStyles, IUltraLicensedComponent
+	public partial class WebCombo : DataBoundControl, INamingContainer, ICanDropDown, IProvideDesignTimeHtml, IProvideDefaultStyles, IUltraLicensedComponent
 	{
 		#region Members
 
@@ -340,6 +340,7 @@ namespace Infragistics.WebUI.WebCombo
 			writer.AddAttribute(HtmlTextWriterAttribute.Value, this.DisplayValue);
 			if (!this.Editable)
 				writer.AddAttribute(HtmlTextWriterAttribute.ReadOnly, "readonly");
+			this.AddRoleClass(writer, "Edit");
 			writer.AddStyleAttribute(HtmlTextWriterStyle.Width, "100%");
 			writer.AddStyleAttribute("border-width", "0px");
 			writer.RenderBeginTag(HtmlTextWriterTag.Input);
@@ -348,6 +349,7 @@ namespace Infragistics.WebUI.WebCombo
 			writer.RenderBeginTag(HtmlTextWriterTag.Td);
 			writer.AddAttribute(HtmlTextWriterAttribute.Type, "button");
 			writer.AddAttribute(HtmlTextWriterAttribute.Value, "\u25BC");
+			this.AddRoleClass(writer, "Button");
 			writer.RenderBeginTag(HtmlTextWriterTag.Input);
 			writer.RenderEndTag();
 			writer.RenderEndTag();
@@ -356,6 +358,7 @@ namespace Infragistics.WebUI.WebCombo
 			if (this.DropDownVisible)
 			{
 				writer.AddAttribute(HtmlTextWriterAttribute.Id, this.ClientIDOrID + "_dropdown");
+				this.AddRoleClass(writer, "DropDown");
 				writer.RenderBeginTag(HtmlTextWriterTag.Div);
 				this.grid.ID = this.ID + "_grid";
 				this.grid.RenderControl(writer);

@@ -21,7 +21,7 @@ namespace Infragistics.WebUI.WebSchedule
 	[Designer("Infragistics.WebUI.WebSchedule.Design.CalendarDesigner, WebUI.Design")]
 	[ParseChildren(true)]
 	[PersistChildren(false)]
-	public class WebCalendar : WebControl, IPostBackEventHandler, ICalendar
+	public partial class WebCalendar : WebControl, IPostBackEventHandler, ICalendar
 	{
 		#region Members
 

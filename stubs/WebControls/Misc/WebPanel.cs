@@ -1,4 +1,4 @@
-// Stands in for the classic expandable panel: a header with its text and an expand button over the contents.
+// Stands in for the classic expandable panel: a header with its text and an expand button over the contents, each carrying its role class when styled.
 using System.ComponentModel;
 using System.Web.UI;
 
@@ -11,6 +11,22 @@ namespace Infragistics.WebUI.Misc
 	[ToolboxData("<{0}:WebPanel runat=server></{0}:WebPanel>")]
 	public class WebPanel : WebPanelBase
 	{
+		private readonly PanelHeader header;
+
+		public WebPanel()
+		{
+			this.header = new PanelHeader(this);
+		}
+
+		/// <summary>
+		/// The panel's header; its text is the panel's Text.
+		/// </summary>
+		[Browsable(false)]
+		public PanelHeader Header
+		{
+			get { return this.header; }
+		}
+
 		[DefaultValue(true)]
 		public bool Expanded
 		{
@@ -27,7 +43,7 @@ namespace Infragistics.WebUI.Misc
 
 		protected override void RenderContents(HtmlTextWriter writer)
 		{
-			writer.RenderBeginTag(HtmlTextWriterTag.Div);
+			this.BeginRole(writer, HtmlTextWriterTag.Div, this.Expanded ? "HeaderExpanded" : "Header");
 			if (this.IsDesign)
 				writer.AddAttribute("_designerRegion", "1");
 			writer.RenderBeginTag(HtmlTextWriterTag.Span);
@@ -36,7 +52,15 @@ namespace Infragistics.WebUI.Misc
 			if (this.IsDesign)
 				writer.AddAttribute("_designerRegion", "2");
 			writer.RenderBeginTag(HtmlTextWriterTag.Span);
-			writer.Write(this.Expanded ? "[-]" : "[+]");
+			if (this.RoleClass("Header").Length > 0)
+			{
+				writer.AddAttribute(HtmlTextWriterAttribute.Src, this.ResolveImageUrl(this.Expanded ? "igpnl_up.gif" : "igpnl_dwn.gif"));
+				writer.AddAttribute(HtmlTextWriterAttribute.Alt, string.Empty);
+				writer.RenderBeginTag(HtmlTextWriterTag.Img);
+				writer.RenderEndTag();
+			}
+			else
+				writer.Write(this.Expanded ? "[-]" : "[+]");
 			writer.RenderEndTag();
 			writer.RenderEndTag();
 			this.RenderContentArea(writer, this.Expanded);

@@ -2,22 +2,24 @@
 using System.ComponentModel;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using Infragistics.WebUI.Shared;
+using Infragistics.WebUI.Shared.AppStyling;
 
 namespace Infragistics.WebUI.Misc
 {
 	/// <summary>
 	/// A panel: its text, and the controls of its template. On a designer the contents are the
-	/// designer region 0.
+	/// designer region 0. Styled from a style set, its parts carry their role classes.
 	/// </summary>
 	[Designer("Infragistics.WebUI.Misc.Design.PanelDesigner, WebUI.Design")]
 	[ParseChildren(true)]
 	[PersistChildren(false)]
-	public abstract class WebPanelBase : WebControl, INamingContainer
+	public abstract class WebPanelBase : AppStyledControl, INamingContainer
 	{
 		private ITemplate template;
 
 		protected WebPanelBase()
-			: base(HtmlTextWriterTag.Div)
+			: base(StyleInfoNames.WebPanel, HtmlTextWriterTag.Div)
 		{
 		}
 
@@ -66,7 +68,7 @@ namespace Infragistics.WebUI.Misc
 				writer.AddAttribute("_designerRegion", "0");
 			if (!shown)
 				writer.AddStyleAttribute(HtmlTextWriterStyle.Display, "none");
-			writer.RenderBeginTag(HtmlTextWriterTag.Div);
+			this.BeginRole(writer, HtmlTextWriterTag.Div, "Content");
 			this.RenderChildren(writer);
 			writer.RenderEndTag();
 		}

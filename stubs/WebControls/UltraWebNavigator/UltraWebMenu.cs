@@ -1,4 +1,4 @@
-// Stands in for the absent web menu control: items (by hand or bound from a hierarchical data source through its bindings), styles and levels, rendered as a bar of top items with their sub-menus.
+// Stands in for the absent web menu control: items (by hand or bound from a hierarchical data source through its bindings), styles and levels, rendered as a bar of top items with their sub-menus (role classes where no class is set).
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
@@ -15,7 +15,7 @@ namespace Infragistics.WebUI.UltraWebNavigator
 	[ToolboxData("<{0}:UltraWebMenu runat=server></{0}:UltraWebMenu>")]
 	[Designer("Infragistics.WebUI.UltraWebMenu.Design.UltraMenuDesigner, WebUI.Design")]
 	[ParseChildren(true), PersistChildren(false)]
-	public class UltraWebMenu : HierarchicalDataBoundControl
+	public partial class UltraWebMenu : HierarchicalDataBoundControl
 	{
 		#region Members
 
@@ -218,7 +218,7 @@ namespace Infragistics.WebUI.UltraWebNavigator
 
 		private void RenderIsland(HtmlTextWriter writer, Item owner)
 		{
-			string island = owner.IslandClass.Length > 0 ? owner.IslandClass : this.levels[owner.Level + 1].LevelIslandClass.Length > 0 ? this.levels[owner.Level + 1].LevelIslandClass : this.DefaultIslandClass;
+			string island = owner.IslandClass.Length > 0 ? owner.IslandClass : this.levels[owner.Level + 1].LevelIslandClass.Length > 0 ? this.levels[owner.Level + 1].LevelIslandClass : this.DefaultIslandClass.Length > 0 ? this.DefaultIslandClass : this.RoleClass("Island");
 			if (island.Length > 0)
 				writer.AddAttribute(HtmlTextWriterAttribute.Class, island);
 			writer.RenderBeginTag(HtmlTextWriterTag.Div);
@@ -228,8 +228,9 @@ namespace Infragistics.WebUI.UltraWebNavigator
 					continue;
 				if (item.Separator)
 				{
-					if (this.SeparatorClass.Length > 0)
-						writer.AddAttribute(HtmlTextWriterAttribute.Class, this.SeparatorClass);
+					string separator = this.SeparatorClass.Length > 0 ? this.SeparatorClass : this.RoleClass("Separator");
+					if (separator.Length > 0)
+						writer.AddAttribute(HtmlTextWriterAttribute.Class, separator);
 					writer.RenderBeginTag(HtmlTextWriterTag.Hr);
 					writer.RenderEndTag();
 					continue;
@@ -246,7 +247,7 @@ namespace Infragistics.WebUI.UltraWebNavigator
 
 		private void AddItemClass(HtmlTextWriter writer, Item item)
 		{
-			string css = item.CssClass.Length > 0 ? item.CssClass : this.levels[item.Level].LevelClass.Length > 0 ? this.levels[item.Level].LevelClass : this.ItemClass;
+			string css = item.CssClass.Length > 0 ? item.CssClass : this.levels[item.Level].LevelClass.Length > 0 ? this.levels[item.Level].LevelClass : this.ItemClass.Length > 0 ? this.ItemClass : this.RoleClass(!item.Enabled ? "ItemDisabled" : item.Level == 0 && item.Items.Count > 0 ? "TopLevelParent" : "Item");
 			if (css.Length > 0)
 				writer.AddAttribute(HtmlTextWriterAttribute.Class, css);
 			if (!item.Enabled)

@@ -1,22 +1,24 @@
-// Stands in for the absent web toolbar control: renders its items in a row.
+// Stands in for the absent web toolbar control: renders its items in a row, each cell carrying the classes of its roles.
 using System.ComponentModel;
 using System.Web.UI;
-using System.Web.UI.WebControls;
+using Infragistics.WebUI.Shared;
+using Infragistics.WebUI.Shared.AppStyling;
 
 namespace Infragistics.WebUI.UltraWebToolbar
 {
 	/// <summary>
 	/// A toolbar: one row of cells, a cell per item (a button group's buttons side by side, a
-	/// separator as a bar, a text box as an input).
+	/// separator as a bar, a text box as an input). Styled from a style set, each cell has the item
+	/// role's class and the class of its kind's role.
 	/// </summary>
 	[ToolboxData("<{0}:UltraWebToolbar runat=server></{0}:UltraWebToolbar>")]
 	[ParseChildren(true), PersistChildren(false)]
-	public class UltraWebToolbar : WebControl
+	public class UltraWebToolbar : AppStyledControl
 	{
 		private readonly Items items = new Items();
 
 		public UltraWebToolbar()
-			: base(HtmlTextWriterTag.Table)
+			: base(StyleInfoNames.UltraWebToolbar, HtmlTextWriterTag.Table)
 		{
 		}
 
@@ -25,12 +27,6 @@ namespace Infragistics.WebUI.UltraWebToolbar
 		{
 			get { return this.items; }
 		}
-
-		[DefaultValue("")]
-		public string JavaScriptFileName { get; set; } = string.Empty;
-
-		[DefaultValue("")]
-		public string JavaScriptFileNameCommon { get; set; } = string.Empty;
 
 		protected override void RenderContents(HtmlTextWriter writer)
 		{
@@ -42,6 +38,9 @@ namespace Infragistics.WebUI.UltraWebToolbar
 					continue;
 				if (!string.IsNullOrEmpty(item.Key))
 					writer.AddAttribute("key", item.Key);
+				string css = (this.RoleClass("Item") + " " + this.RoleClass(item is TBSeparator ? "Separator" : item is TBLabel ? "Label" : item is TBTextBox ? "TextBox" : "Button")).Trim();
+				if (css.Length > 0)
+					writer.AddAttribute(HtmlTextWriterAttribute.Class, css);
 				writer.RenderBeginTag(HtmlTextWriterTag.Td);
 				if (item is TBButtonGroup)
 				{

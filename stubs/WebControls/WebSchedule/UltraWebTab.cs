@@ -2,6 +2,8 @@
 using System.ComponentModel;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using DisplayMode = Infragistics.WebUI.UltraWebTab.DisplayMode;
+using TabOrientation = Infragistics.WebUI.UltraWebTab.TabOrientation;
 
 namespace Infragistics.WebUI.WebSchedule.UltraWebTab
 {
@@ -142,6 +144,7 @@ namespace Infragistics.WebUI.WebSchedule.UltraWebTab
 					continue;
 				if (vertical)
 					writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+				this.RenderingHeader(writer, tab, index, vertical);
 				if (this.IsDesign)
 					writer.AddAttribute("_designerRegion", index.ToString());
 				writer.AddStyleAttribute(HtmlTextWriterStyle.FontWeight, index == this.SelectedTab ? "bold" : "normal");
@@ -155,6 +158,13 @@ namespace Infragistics.WebUI.WebSchedule.UltraWebTab
 			if (!vertical)
 				writer.RenderEndTag();
 			writer.RenderEndTag();
+		}
+
+		/// <summary>
+		/// Before a tab's header cell: what a kind of tab control adds to it.
+		/// </summary>
+		protected virtual void RenderingHeader(HtmlTextWriter writer, Tab tab, int index, bool vertical)
+		{
 		}
 
 		private void RenderPanes(HtmlTextWriter writer)

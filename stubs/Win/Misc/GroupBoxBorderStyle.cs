@@ -14,6 +14,10 @@ namespace Infragistics.Win.Misc
 		HeaderDoubleSolid,
 		HeaderSolid,
 		Office2007ControlBorder,
+		Flat,
+		FlatSolid,
+		RoundedSoft,
+		RoundedSolid,
 		Reversed
 	}
 }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
 {
-	public class UltraDropDownButton : Button, ISupportInitialize
+	public partial class UltraDropDownButton : Button, ISupportInitialize
 	{
 		public UltraPopupControlContainer PopupItemProvider { get; set; }
 

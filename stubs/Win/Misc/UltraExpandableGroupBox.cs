@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
 {
-	public class UltraExpandableGroupBox : UltraGroupBox
+	public partial class UltraExpandableGroupBox : UltraGroupBox
 	{
 		private bool expanded = true;
 		private Size expandedSize;

@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace Infragistics.Win.UltraWinDock
 {
-	public abstract class DockablePaneBase
+	public abstract partial class DockablePaneBase
 	{
 		private string text;
 

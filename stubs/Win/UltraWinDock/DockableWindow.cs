@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinDock
 {
-	public class DockableWindow : DockManagerControl
+	public partial class DockableWindow : DockManagerControl
 	{
 		public DockableWindow()
 		{

@@ -6,6 +6,7 @@ namespace Infragistics.Win.UltraWinDock
 		Default,
 		Outline,
 		Layered,
-		LayeredWindowWithIndicators
+		LayeredWindowWithIndicators,
+		LayeredWindowWhenPossible
 	}
 }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinDock
 {
-	public class UltraDockManager : UltraComponentControlManagerBase
+	public partial class UltraDockManager : UltraComponentControlManagerBase
 	{
 		private readonly DockAreasCollection dockAreas = new DockAreasCollection();
 

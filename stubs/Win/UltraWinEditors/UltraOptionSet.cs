@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-	public class UltraOptionSet : FlowLayoutPanel, ISupportInitialize
+	public partial class UltraOptionSet : FlowLayoutPanel, ISupportInitialize
 	{
 		private readonly ValueListItemsCollection items = new ValueListItemsCollection();
 		private int checkedIndex = -1;

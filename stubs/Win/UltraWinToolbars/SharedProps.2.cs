@@ -1,9 +1,15 @@
-// Stands in for the WinForms control suite's shared tool properties: the image, category and customizer texts, copied to the instances of a tool.
+// Stands in for the WinForms control suite's shared tool properties: visible, shortcut, the image, category and customizer texts (the same on every instance of a tool).
+using System.Windows.Forms;
+
 namespace Infragistics.Win.UltraWinToolbars
 {
 	public partial class SharedProps : ToolPropsBase
 	{
 		private readonly AppearancesHolder appearancesSmall = new AppearancesHolder();
+
+		public bool Visible { get; set; } = true;
+
+		public Shortcut Shortcut { get; set; }
 
 		/// <summary>
 		/// The appearance (with the image) of the tool's small size.
@@ -23,16 +29,6 @@ namespace Infragistics.Win.UltraWinToolbars
 		{
 			get { return this.Caption; }
 			set { this.Caption = value; }
-		}
-
-		internal void CopyFrom(SharedProps source)
-		{
-			this.Caption = source.Caption;
-			this.ToolTipText = source.ToolTipText;
-			this.Category = source.Category;
-			this.CustomizerCaption = source.CustomizerCaption;
-			this.CustomizerDescription = source.CustomizerDescription;
-			this.appearancesSmall.Appearance = source.appearancesSmall.Appearance;
 		}
 	}
 }

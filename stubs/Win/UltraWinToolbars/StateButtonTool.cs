@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
-	public class StateButtonTool : ToolBase
+	public partial class StateButtonTool : ToolBase
 	{
 		public StateButtonTool(string key)
 			: base(key)

@@ -1,4 +1,4 @@
-// Stands in for the WinForms control suite's tool click data: the tool clicked.
+// Stands in for the WinForms control suite's tool click event data.
 using System;
 
 namespace Infragistics.Win.UltraWinToolbars
@@ -10,6 +10,9 @@ namespace Infragistics.Win.UltraWinToolbars
 			this.Tool = tool;
 		}
 
+		/// <summary>
+		/// The tool clicked.
+		/// </summary>
 		public ToolBase Tool { get; private set; }
 	}
 }

@@ -1,4 +1,4 @@
-// Stands in for the WinForms control suite's toolbar settings (of one toolbar, or the defaults of a manager's toolbars): what the user may do with a toolbar.
+// Stands in for the WinForms control suite's toolbar settings (of one toolbar, or the defaults of a manager's toolbars): what the user may do with a toolbar, and its look.
 namespace Infragistics.Win.UltraWinToolbars
 {
 	public class ToolbarSettings
@@ -18,5 +18,11 @@ namespace Infragistics.Win.UltraWinToolbars
 		public DefaultableBoolean AllowHiding { get; set; }
 
 		public DefaultableBoolean FillEntireRow { get; set; }
+
+		public Appearance EditAppearance { get; set; }
+
+		public Appearance HotTrackAppearance { get; set; }
+
+		public Appearance PressedAppearance { get; set; }
 	}
 }

@@ -1,4 +1,4 @@
-// Stands in for the WinForms control suite's ToolbarStyle values: the look of a manager's toolbars.
+// Stands in for the WinForms control suite's toolbar styles.
 namespace Infragistics.Win.UltraWinToolbars
 {
 	public enum ToolbarStyle

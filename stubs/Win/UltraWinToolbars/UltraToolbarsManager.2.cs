@@ -1,4 +1,6 @@
-// Stands in for the WinForms control suite's toolbars manager: its look settings, the events of its tools, and toolbars whose tools are instances of its own.
+// Stands in for the WinForms control suite's toolbars manager: its look settings, the events of its tools, and toolbars and menus whose tools are instances of its own.
+using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -6,11 +8,14 @@ namespace Infragistics.Win.UltraWinToolbars
 {
 	public partial class UltraToolbarsManager
 	{
+		private readonly ToolbarsEventManager eventManager = new ToolbarsEventManager();
+		private readonly MenuSettings menuSettings = new MenuSettings();
 		private readonly ToolbarSettings toolbarSettings = new ToolbarSettings();
-		private Control hooked;
+		private readonly List<ToolBase> hooked = new List<ToolBase>();
+		private Control hookedContainer;
 
 		/// <summary>
-		/// Raised when a tool on a toolbar is clicked.
+		/// Raised when a tool is clicked (while the event is enabled).
 		/// </summary>
 		public event ToolClickEventHandler ToolClick;
 
@@ -29,27 +34,47 @@ namespace Infragistics.Win.UltraWinToolbars
 		/// </summary>
 		public event BeforeDisplayCustomizeDialogEventHandler BeforeDisplayCustomizeDialog;
 
+		public Appearance Appearance { get; set; }
+
+		public Appearance DockAreaAppearance { get; set; }
+
+		public int DesignerFlags { get; set; }
+
+		public Type DockWithinContainerBaseType { get; set; }
+
 		public bool LockToolbars { get; set; }
 
 		public int ShowFullMenusDelay { get; set; }
+
+		public DefaultableBoolean ShowMenuShadows { get; set; }
 
 		public bool ShowQuickCustomizeButton { get; set; } = true;
 
 		public ToolbarStyle Style { get; set; }
 
+		public DefaultableBoolean UseFlatMode { get; set; }
+
+		public DefaultableBoolean UseOsThemes { get; set; }
+
+		public MenuSettings MenuSettings { get { return this.menuSettings; } }
+
 		/// <summary>
 		/// The settings of toolbars that do not set their own.
 		/// </summary>
-		public ToolbarSettings ToolbarSettings
-		{
-			get { return this.toolbarSettings; }
-		}
+		public ToolbarSettings ToolbarSettings { get { return this.toolbarSettings; } }
 
 		/// <summary>
-		/// Ends initialization: the tools on each toolbar take the shared settings of the
-		/// manager's tool with their key, and the toolbars are shown.
+		/// Turns the manager's events on and off.
 		/// </summary>
-		public override void EndInit()
+		public ToolbarsEventManager EventManager { get { return this.eventManager; } }
+
+		/// <summary>
+		/// Takes the toolbars and tools added since the last call into the layout: the toolbars join
+		/// the manager, the tools on toolbars and menus (a designer gives them instances of the
+		/// same keys) stand for the manager's tools,
+		/// each tool's click raises ToolClick, and the toolbars show again.
+		/// </summary>
+		public void RefreshMerge()
 		{
 			foreach (ToolBase tool in this.Tools)
 				tool.ToolbarsManager = this;
@@ -57,20 +82,62 @@ namespace Infragistics.Win.UltraWinToolbars
 				foreach (ToolBase tool in toolbar.Tools)
 					tool.ToolbarsManager = this;
 			foreach (UltraToolbar toolbar in this.Toolbars)
-				foreach (ToolBase tool in toolbar.Tools)
-					if (this.Tools.Exists(tool.Key) && this.Tools[tool.Key] != tool)
-						tool.TakeSharedProps(this.Tools[tool.Key]);
-			if (this.DockWithinContainer != null && this.hooked != this.DockWithinContainer)
 			{
-				this.hooked = this.DockWithinContainer;
-				this.hooked.ControlAdded += this.OnControlShown;
+				toolbar.JoinManager(this);
+				this.JoinInstances(toolbar.Tools);
 			}
-			this.OnLayoutChanged();
+			foreach (ToolBase tool in this.Tools)
+			{
+				PopupMenuTool menu = tool as PopupMenuTool;
+				if (menu != null)
+				{
+					menu.Manager = this;
+					this.JoinInstances(menu.Tools);
+					menu.ToolKeys.Clear();
+					foreach (ToolBase t in menu.Tools)
+						menu.ToolKeys.Add(t.Key);
+				}
+				if (!this.hooked.Contains(tool))
+				{
+					this.hooked.Add(tool);
+					ToolBase clicked = tool;
+					tool.ToolClick += (s, e) => this.OnToolClick(new ToolClickEventArgs(clicked));
+				}
+			}
+			if (this.DockWithinContainer != null && this.hookedContainer != this.DockWithinContainer)
+			{
+				this.hookedContainer = this.DockWithinContainer;
+				this.hookedContainer.ControlAdded += this.OnControlShown;
+			}
+			if (!this.IsUpdating)
+				this.OnEndUpdate();
+		}
+
+		private void JoinInstances(ToolsCollection tools)
+		{
+			foreach (ToolBase tool in tools)
+				if (this.Tools.Exists(tool.Key))
+					tool.Root = this.Tools[tool.Key];
+		}
+
+		public override void EndInit()
+		{
+			base.EndInit();
+			this.RefreshMerge();
 		}
 
 		/// <summary>
-		/// A toolbar's strip shown: its items raise the manager's tool events, show their tools'
-		/// images, and a separator starts each group.
+		/// Raises ToolClick, unless the event is turned off.
+		/// </summary>
+		public void OnToolClick(ToolClickEventArgs e)
+		{
+			if (this.ToolClick != null && this.eventManager.IsEnabled(ToolbarEventIds.ToolClick))
+				this.ToolClick(this, e);
+		}
+
+		/// <summary>
+		/// A toolbar's strip shown: its items show their tools' images, their drop-downs raise
+		/// BeforeToolDropdown, and a separator starts each group.
 		/// </summary>
 		private void OnControlShown(object sender, ControlEventArgs e)
 		{
@@ -85,11 +152,6 @@ namespace Infragistics.Win.UltraWinToolbars
 				Appearance appearance = tool.SharedProps.AppearancesSmall.Appearance;
 				if (appearance != null && appearance.Image is Image)
 					item.Image = (Image)appearance.Image;
-				item.Click += delegate
-				{
-					if (this.ToolClick != null)
-						this.ToolClick(this, new ToolClickEventArgs(tool));
-				};
 				ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
 				if (dropDown != null)
 					dropDown.DropDownOpening += delegate

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Infragistics.Win.AppStyling.Runtime
 {
 	[ProvideProperty("StyleSettings", typeof(Control))]
-	public class InboxControlStyler : Component, IExtenderProvider, ISupportInitialize
+	public partial class InboxControlStyler : Component, IExtenderProvider, ISupportInitialize
 	{
 		private readonly Dictionary<Control, InboxControlStyleSettings> settings = new Dictionary<Control, InboxControlStyleSettings>();
 

@@ -155,6 +155,16 @@ namespace Infragistics.WebUI.WebSpellChecker
 			}
 		}
 
+		/// <summary>
+		/// Whether the dialog shows a button adding the word to the dictionary (None: no button).
+		/// </summary>
+		[DefaultValue(ShowButton.None)]
+		public ShowButton ShowAddButton
+		{
+			get { return this.ViewState["ShowAddButton"] is ShowButton ? (ShowButton)this.ViewState["ShowAddButton"] : ShowButton.None; }
+			set { this.ViewState["ShowAddButton"] = value; }
+		}
+
 		[DefaultValue("")]
 		public string ImageDirectory
 		{
@@ -262,8 +272,10 @@ namespace Infragistics.WebUI.WebSpellChecker
 			HtmlInputText changeTo = new HtmlInputText();
 			changeTo.ID = "changeToText";
 			this.Controls.Add(changeTo);
-			foreach (string button in new string[] { "Ignore", "Change", "Finish" })
+			foreach (string button in new string[] { "Ignore", "Change", this.ShowAddButton == ShowButton.None ? null : "Add", "Finish" })
 			{
+				if (button == null)
+					continue;
 				HtmlInputButton input = new HtmlInputButton();
 				input.ID = button.ToLowerInvariant() + "Button";
 				input.Value = button;
