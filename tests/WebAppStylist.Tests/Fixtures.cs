@@ -25,7 +25,7 @@ namespace WebAppStylist.Tests
 	/// </summary>
 	static class Home
 	{
-		internal static readonly string Folder = Path.Combine(Path.GetTempPath(), "webappstylist-tests");
+		internal static readonly string Folder = Path.Combine(Path.GetTempPath(), "webappstylist-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
 
 		[System.Runtime.CompilerServices.ModuleInitializer]
 		internal static void Redirect()
