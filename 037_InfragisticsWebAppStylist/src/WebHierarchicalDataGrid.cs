@@ -48,7 +48,7 @@ namespace Infragistics.Web.AppStylist
             //create and initialize canvas options
             canvasOptions = new WebHierarchicalDataGridCanvasOptions();
 
-            SetupControl(grid as Control);
+            SetupControl(grid);
         }
 
 

@@ -60,6 +60,14 @@ namespace Infragistics.Web.UI.GridControls
 			this.InternalAdd(column);
 		}
 
+		/// <summary>
+		/// Groups the rows by the column with the key, after the columns already grouped by.
+		/// </summary>
+		public void Add(string columnKey)
+		{
+			this.Add(new GroupedColumn(columnKey));
+		}
+
 		public void Insert(int index, GroupedColumn column)
 		{
 			this.InternalInsert(index, column);

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Web.UI.WebControls;
 
 namespace Infragistics.Web.UI.GridControls
@@ -19,6 +20,26 @@ namespace Infragistics.Web.UI.GridControls
 			: base(owner, trackViewState)
 		{
 			this.AddNames(_namesEditable);
+		}
+
+		/// <summary>
+		/// The script run as a cell is about to enter edit mode.
+		/// </summary>
+		[DefaultValue("")]
+		public string EnteringEditMode
+		{
+			get { return this.GetProperty(BehaviorClientEventsBase.NumberOfProperties); }
+			set { this.SetProperty(BehaviorClientEventsBase.NumberOfProperties, value); }
+		}
+
+		/// <summary>
+		/// The script run after a cell left edit mode.
+		/// </summary>
+		[DefaultValue("")]
+		public string ExitedEditMode
+		{
+			get { return this.GetProperty(BehaviorClientEventsBase.NumberOfProperties + 3); }
+			set { this.SetProperty(BehaviorClientEventsBase.NumberOfProperties + 3, value); }
 		}
 	}
 }

@@ -17,6 +17,14 @@ namespace Infragistics.Web.UI.GridControls
 		{
 		}
 
+		/// <summary>
+		/// The filter of the grid's column with the key.
+		/// </summary>
+		public ColumnFilter(WebDataGrid grid, string columnKey)
+		{
+			this.ColumnKey = columnKey;
+		}
+
 		[DefaultValue("")]
 		public string ColumnKey
 		{

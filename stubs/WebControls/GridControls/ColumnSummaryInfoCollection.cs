@@ -15,6 +15,30 @@ namespace Infragistics.Web.UI.GridControls
 			this.InternalAdd(item);
 		}
 
+		/// <summary>
+		/// Adds an entry for the column's summaries.
+		/// </summary>
+		public void Add(string columnKey)
+		{
+			this.Add(new ColumnSummaryInfo(columnKey));
+		}
+
+		/// <summary>
+		/// The summaries of the column with the key; null when there is no entry for it.
+		/// </summary>
+		public ColumnSummaryInfo this[string columnKey]
+		{
+			get
+			{
+				foreach (ColumnSummaryInfo info in this.InnerList)
+				{
+					if (string.Equals(info.ColumnKey, columnKey, StringComparison.OrdinalIgnoreCase))
+						return info;
+				}
+				return null;
+			}
+		}
+
 		public void Remove(ColumnSummaryInfo item)
 		{
 			this.InternalRemove(item);

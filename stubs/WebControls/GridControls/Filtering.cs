@@ -1,4 +1,5 @@
-// Stands in for the grid's filtering behavior: its column filters and client events.
+// Stands in for the grid's filtering behavior: its column filters, filter row place and client events.
+using System.ComponentModel;
 using System.Web.UI;
 using Infragistics.Web.UI.Framework;
 
@@ -20,6 +21,16 @@ namespace Infragistics.Web.UI.GridControls
 		public ColumnFilters ColumnFilters
 		{
 			get { return _columnFilters ?? (_columnFilters = new ColumnFilters()); }
+		}
+
+		/// <summary>
+		/// Whether the filter row is above or below the rows.
+		/// </summary>
+		[DefaultValue(FilteringAlignment.Top)]
+		public FilteringAlignment Alignment
+		{
+			get { return this.GetValue("Alignment", FilteringAlignment.Top); }
+			set { this.SetValue("Alignment", value); }
 		}
 
 		protected override ClientEventsBase CreateClientEvents()

@@ -22,6 +22,22 @@ namespace Infragistics.Web.UI.GridControls
 
 	public class RuleNumberNode : FilteringNode
 	{
+		public RuleNumberNode()
+		{
+		}
+
+		/// <summary>
+		/// Keeps the values that meet the rule against the value given.
+		/// </summary>
+		public RuleNumberNode(NumericFilterRules rule, object value)
+		{
+			this.Rule = rule;
+			this.Value = value;
+		}
+
+		public NumericFilterRules Rule { get; set; }
+
+		public object Value { get; set; }
 	}
 
 	public class RuleBoolNode : FilteringNode

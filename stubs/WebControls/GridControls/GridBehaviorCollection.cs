@@ -7,7 +7,7 @@ using Infragistics.Web.UI.Framework;
 namespace Infragistics.Web.UI.GridControls
 {
 	[ElementType(typeof(GridBehavior))]
-	public class GridBehaviorCollection : ObjectCollection, IStateManager
+	public partial class GridBehaviorCollection : ObjectCollection, IStateManager
 	{
 		private readonly WebDataGrid _grid;
 		private readonly object _owner;

@@ -10,6 +10,7 @@ namespace Infragistics.Web.UI.GridControls
 	public class GridField : ObjectBase, ICollectionObject
 	{
 		private FieldCaption _headerCaption;
+		private FieldCaption _footer;
 		private GridFieldCollection _owner;
 
 		/// <summary>
@@ -59,6 +60,26 @@ namespace Infragistics.Web.UI.GridControls
 		}
 
 		/// <summary>
+		/// The column's header: its caption.
+		/// </summary>
+		[Browsable(false)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public FieldCaption Header
+		{
+			get { return this.HeaderCaption; }
+		}
+
+		/// <summary>
+		/// The caption of the column's footer.
+		/// </summary>
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public FieldCaption Footer
+		{
+			get { return _footer ?? (_footer = new FieldCaption()); }
+		}
+
+		/// <summary>
 		/// The text the header shows: the caption, else the key.
 		/// </summary>
 		internal string HeaderText
@@ -86,6 +107,8 @@ namespace Infragistics.Web.UI.GridControls
 			clone._owner = null;
 			clone._headerCaption = new FieldCaption();
 			clone._headerCaption.Text = this.HeaderCaption.Text;
+			clone._footer = new FieldCaption();
+			clone._footer.Text = this.Footer.Text;
 			return clone;
 		}
 

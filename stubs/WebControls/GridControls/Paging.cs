@@ -1,4 +1,5 @@
-// Stands in for the grid's paging behavior: its client events.
+// Stands in for the grid's paging behavior: its page size and client events.
+using System.ComponentModel;
 using Infragistics.Web.UI.Framework;
 
 namespace Infragistics.Web.UI.GridControls
@@ -8,6 +9,16 @@ namespace Infragistics.Web.UI.GridControls
 		public override string Name
 		{
 			get { return "Paging"; }
+		}
+
+		/// <summary>
+		/// The number of rows a page shows.
+		/// </summary>
+		[DefaultValue(10)]
+		public int PageSize
+		{
+			get { return this.GetValue("PageSize", 10); }
+			set { this.SetValue("PageSize", value); }
 		}
 
 		protected override ClientEventsBase CreateClientEvents()

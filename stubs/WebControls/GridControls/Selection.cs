@@ -27,6 +27,20 @@ namespace Infragistics.Web.UI.GridControls
 			set { this.SetValue("RowSelectType", value); }
 		}
 
+		[DefaultValue(SelectType.Single)]
+		public SelectType CellSelectType
+		{
+			get { return this.GetValue("CellSelectType", SelectType.Single); }
+			set { this.SetValue("CellSelectType", value); }
+		}
+
+		[DefaultValue(SelectType.Single)]
+		public SelectType ColumnSelectType
+		{
+			get { return this.GetValue("ColumnSelectType", SelectType.Single); }
+			set { this.SetValue("ColumnSelectType", value); }
+		}
+
 		public SelectionAutoPostBackFlags AutoPostBackFlags
 		{
 			get

@@ -31,5 +31,12 @@ namespace Infragistics.Web.UI.GridControls
 	/// </summary>
 	public class SummaryCollection : System.Collections.Generic.List<Summary>
 	{
+		/// <summary>
+		/// Shows a summary of the kind given.
+		/// </summary>
+		public void Add(SummaryType summaryType)
+		{
+			this.Add(new Summary(summaryType, null));
+		}
 	}
 }

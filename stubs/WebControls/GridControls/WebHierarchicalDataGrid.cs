@@ -1,9 +1,11 @@
-// Stands in for the hierarchical grid: a grid of bands whose group-by settings go with its client state, the group-by changes it announces, and the hierarchical records it binds (root rows in its grid view, child rows in row islands).
+// Stands in for the hierarchical grid: a grid of bands whose group-by settings go with its client state, the group-by changes it announces, and the hierarchical records it binds (a data set's related tables too; root rows in its grid view, child rows in row islands, each band announced as binding reaches it).
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Web.UI;
+using Infragistics.Web.UI.Framework;
+using Infragistics.Web.UI.DataSourceControls;
 using Infragistics.Web.UI.Framework.Data;
 
 namespace Infragistics.Web.UI.GridControls
@@ -19,6 +21,8 @@ namespace Infragistics.Web.UI.GridControls
 		private GroupingSettings _groupingSettings;
 		private BandCollection _bands;
 		private ContainerGrid _gridView;
+		private List<IBand> _initializedBands = new List<IBand>();
+		private Dictionary<KeyValuePair<IBand, string>, Band> _generatedBands = new Dictionary<KeyValuePair<IBand, string>, Band>();
 
 		[PersistenceMode(PersistenceMode.InnerProperty)]
 		public GroupingSettings GroupingSettings
@@ -103,6 +107,39 @@ namespace Infragistics.Web.UI.GridControls
 			set { this.RunBot.SetValue("MaxDataBindDepth", value); }
 		}
 
+		/// <summary>
+		/// How many levels of the data the first binding binds; -1 for all (to MaxDataBindDepth).
+		/// </summary>
+		[DefaultValue(-1)]
+		public int InitialDataBindDepth
+		{
+			get { return this.RunBot.GetValue("InitialDataBindDepth", -1); }
+			set { this.RunBot.SetValue("InitialDataBindDepth", value); }
+		}
+
+		/// <summary>
+		/// Raised once per binding for each band as binding reaches it: the grid itself for the root
+		/// rows, then each child band.
+		/// </summary>
+		public event InitializeBandEventHandler InitializeBand;
+
+		protected virtual void OnInitializeBand(BandEventArgs e)
+		{
+			if (this.InitializeBand != null)
+				this.InitializeBand(this, e);
+		}
+
+		/// <summary>
+		/// Announces the band the first time binding reaches it.
+		/// </summary>
+		private void InitializeBandOnce(IBand band)
+		{
+			if (_initializedBands.Contains(band))
+				return;
+			_initializedBands.Add(band);
+			this.OnInitializeBand(new BandEventArgs(band));
+		}
+
 		BandCollection IBand.OwnerCollection
 		{
 			get { return null; }
@@ -133,8 +170,11 @@ namespace Infragistics.Web.UI.GridControls
 		/// </summary>
 		protected override void PerformDataBinding(IEnumerable data)
 		{
-			IHierarchicalEnumerable hierarchical = data as IHierarchicalEnumerable;
+			IHierarchicalEnumerable hierarchical = data as IHierarchicalEnumerable ?? DataRowHierarchyData.Create(data);
 			this.GridView.Band = this;
+			_initializedBands.Clear();
+			_generatedBands.Clear();
+			this.InitializeBandOnce(this);
 			if (hierarchical == null)
 			{
 				base.PerformDataBinding(data);
@@ -153,41 +193,72 @@ namespace Infragistics.Web.UI.GridControls
 			foreach (IHierarchyData node in items)
 				records.Add(node.Item is DataRecord ? node.Item : node);
 			grid.BindRecords(records, grid.Band.Columns, grid.Band.AutoGenerateColumns);
-			if (depth + 1 >= this.MaxDataBindDepth)
+			if (depth + 1 >= this.MaxDataBindDepth || (this.InitialDataBindDepth >= 0 && depth + 1 >= this.InitialDataBindDepth))
 				return;
 			for (int i = 0; i < items.Count; i++)
 			{
 				IHierarchyData node = (IHierarchyData)items[i];
 				if (!node.HasChildren)
 					continue;
-				IHierarchicalEnumerable children = node.GetChildren();
-				ContainerGrid island = new ContainerGrid();
-				island.DataMember = node.Type;
-				island.Band = this.ResolveChildBand(grid.Band, node.Type);
-				island.DataSource = children;
-				if (this.RowIslandDataBinding != null)
-					this.RowIslandDataBinding(this, new RowIslandEventArgs(island));
-				grid.Rows[i].RowIslands.Add(island);
-				IHierarchicalEnumerable islandData = island.DataSource as IHierarchicalEnumerable ?? children;
-				this.BindLevel(island, islandData, depth + 1);
+				// A row island per child level: the children of one data member together.
+				IHierarchicalEnumerable allChildren = node.GetChildren();
+				List<string> members = new List<string>();
+				Dictionary<string, WebHierarchicalEnumerable> levels = new Dictionary<string, WebHierarchicalEnumerable>();
+				foreach (object item in allChildren)
+				{
+					IHierarchyData child = allChildren.GetHierarchyData(item);
+					if (!levels.ContainsKey(child.Type))
+					{
+						members.Add(child.Type);
+						levels.Add(child.Type, new WebHierarchicalEnumerable());
+					}
+					levels[child.Type].Add(child);
+				}
+				foreach (string member in members)
+				{
+					IHierarchicalEnumerable children = levels[member];
+					ContainerGrid island = new ContainerGrid();
+					island.DataMember = member;
+					island.OwnerGrid = this;
+					island.Band = this.ResolveChildBand(grid.Band, member);
+					island.DataSource = children;
+					if (this.RowIslandDataBinding != null)
+						this.RowIslandDataBinding(this, new RowIslandEventArgs(island));
+					grid.Rows[i].RowIslands.Add(island);
+					IHierarchicalEnumerable islandData = island.DataSource as IHierarchicalEnumerable ?? children;
+					this.BindLevel(island, islandData, depth + 1);
+				}
 			}
 		}
 
 		/// <summary>
 		/// The child band whose data member (else key) is the member given; else, generating bands,
-		/// a band made for the member (shown, not added to the grid's bands), else the first.
+		/// a band made for the member (shown, not added to the grid's bands; one per parent band and
+		/// member while binding), else the first. The band is announced the first time.
 		/// </summary>
 		private IBand ResolveChildBand(IBand parent, string dataMember)
 		{
+			IBand resolved = null;
 			foreach (Band band in parent.Bands)
-				if (band.DataMember == dataMember || band.Key == dataMember)
-					return band;
-			if (!this.AutoGenerateBands && parent.Bands.Count > 0)
-				return parent.Bands[0];
-			Band generated = new Band();
-			generated.Key = dataMember;
-			generated.DataMember = dataMember;
-			return generated;
+				if (resolved == null && (band.DataMember == dataMember || band.Key == dataMember))
+					resolved = band;
+			if (resolved == null && !this.AutoGenerateBands && parent.Bands.Count > 0)
+				resolved = parent.Bands[0];
+			if (resolved == null)
+			{
+				KeyValuePair<IBand, string> key = new KeyValuePair<IBand, string>(parent, dataMember);
+				Band generated;
+				if (!_generatedBands.TryGetValue(key, out generated))
+				{
+					generated = new Band();
+					generated.Key = dataMember;
+					generated.DataMember = dataMember;
+					_generatedBands.Add(key, generated);
+				}
+				resolved = generated;
+			}
+			this.InitializeBandOnce(resolved);
+			return resolved;
 		}
 
 		/// <summary>
@@ -195,6 +266,7 @@ namespace Infragistics.Web.UI.GridControls
 		/// </summary>
 		protected internal override void RenderGrid(HtmlTextWriter writer)
 		{
+			this.GridView.ShowFooter = this.ShowFooter;
 			if (this.GridView.Rows.Count == 0)
 				base.RenderGrid(writer);
 			else
@@ -210,7 +282,11 @@ namespace Infragistics.Web.UI.GridControls
 			get
 			{
 				if (_gridView == null)
+				{
 					_gridView = new ContainerGrid();
+					_gridView.Band = this;
+					_gridView.OwnerGrid = this;
+				}
 				return _gridView;
 			}
 		}
@@ -322,13 +398,16 @@ namespace Infragistics.Web.UI.GridControls
 			writer.RenderBeginTag(HtmlTextWriterTag.Tr);
 			foreach (GridField field in this.RenderedFields)
 			{
+				AddRoleClass(writer, this.Style, "HeaderCaption");
 				writer.RenderBeginTag(HtmlTextWriterTag.Th);
 				writer.WriteEncodedText(field.HeaderText);
 				writer.RenderEndTag();
 			}
 			writer.RenderEndTag();
+			int index = 0;
 			foreach (ContainerGridRecord row in _rows)
 			{
+				AddRoleClass(writer, this.Style, index++ % 2 == 0 ? "Row" : "AltRow");
 				writer.RenderBeginTag(HtmlTextWriterTag.Tr);
 				foreach (GridField field in this.RenderedFields)
 				{
@@ -347,7 +426,34 @@ namespace Infragistics.Web.UI.GridControls
 				writer.RenderEndTag();
 				writer.RenderEndTag();
 			}
+			if (this.ShowFooter)
+				RenderFooter(writer, this.RenderedFields, this.Style);
 			writer.RenderEndTag();
+		}
+
+		/// <summary>
+		/// The hierarchical grid whose rows the view shows.
+		/// </summary>
+		internal WebHierarchicalDataGrid OwnerGrid { get; set; }
+
+		/// <summary>
+		/// The styles of the hierarchical grid the rows are in; none for a view apart.
+		/// </summary>
+		private StyleBot Style
+		{
+			get { return this.OwnerGrid == null ? null : this.OwnerGrid.RunBot.StyleBot; }
+		}
+
+		/// <summary>
+		/// Hands the view's page changes on to the grid whose rows it shows.
+		/// </summary>
+		public void InitHandlers()
+		{
+			this.PageIndexChanged += delegate(object sender, PagingEventArgs e)
+			{
+				if (this.OwnerGrid != null)
+					this.OwnerGrid.OnPageIndexChanged(e);
+			};
 		}
 
 		/// <summary>
