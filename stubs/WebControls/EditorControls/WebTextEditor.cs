@@ -1,7 +1,8 @@
-// Stands in for the text editor control: the postback settings of its client events, and telling the designer of a property reset.
+// Stands in for the text editor control: its text field (null text, text mode, read-only) and buttons, its style roles, the postback settings of its client events, and telling the designer of a property reset.
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Web.UI;
+using System.Web.UI.WebControls;
 using Infragistics.Web.UI.Framework;
 
 namespace Infragistics.Web.UI.EditorControls
@@ -9,6 +10,45 @@ namespace Infragistics.Web.UI.EditorControls
 	public class WebTextEditor : ControlMain
 	{
 		private TextEditorAutoPostBackFlags _autoPostBackFlags;
+		private TextEditorButtons _buttons;
+
+		/// <summary>
+		/// The text shown in the field while it holds no value.
+		/// </summary>
+		[DefaultValue("")]
+		public string NullText
+		{
+			get { return this.RunBot.GetValue("NullText", string.Empty); }
+			set { this.RunBot.SetValue("NullText", value); }
+		}
+
+		/// <summary>
+		/// A single line, a password field or a multi-line area.
+		/// </summary>
+		[DefaultValue(TextBoxMode.SingleLine)]
+		public TextBoxMode TextMode
+		{
+			get { return this.RunBot.GetValue("TextMode", TextBoxMode.SingleLine); }
+			set { this.RunBot.SetValue("TextMode", value); }
+		}
+
+		[DefaultValue(false)]
+		public bool ReadOnly
+		{
+			get { return this.RunBot.GetValue("ReadOnly", false); }
+			set { this.RunBot.SetValue("ReadOnly", value); }
+		}
+
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		public TextEditorButtons Buttons
+		{
+			get
+			{
+				if (_buttons == null)
+					_buttons = new TextEditorButtons(this.IsTrackingViewState);
+				return _buttons;
+			}
+		}
 
 		[PersistenceMode(PersistenceMode.InnerProperty)]
 		public TextEditorAutoPostBackFlags AutoPostBackFlags
@@ -46,12 +86,12 @@ namespace Infragistics.Web.UI.EditorControls
 
 		protected override RunBot CreateRunBot()
 		{
-			return new RunBot(this);
+			return new TextEditorBot(this);
 		}
 
 		protected override RendererBase CreateRenderer()
 		{
-			return new ElementRenderer();
+			return new TextEditorRenderer();
 		}
 	}
 }

@@ -1,5 +1,7 @@
-// Stands in for the splitter control: its panes and the postback settings of its client events.
+// Stands in for the splitter control: its panes, their orientation and resizing, its style roles and renderer, and the postback settings of its client events.
+using System.ComponentModel;
 using System.Web.UI;
+using System.Web.UI.WebControls;
 using Infragistics.Web.UI.Framework;
 
 namespace Infragistics.Web.UI.LayoutControls
@@ -21,6 +23,26 @@ namespace Infragistics.Web.UI.LayoutControls
 				}
 				return _panes;
 			}
+		}
+
+		/// <summary>
+		/// Vertical puts the panes side by side (split bars upright); horizontal stacks them.
+		/// </summary>
+		[DefaultValue(Orientation.Vertical)]
+		public Orientation Orientation
+		{
+			get { return this.RunBot.GetValue("Orientation", Orientation.Vertical); }
+			set { this.RunBot.SetValue("Orientation", value); }
+		}
+
+		/// <summary>
+		/// Whether the splitter resizes with the element holding it.
+		/// </summary>
+		[DefaultValue(false)]
+		public bool DynamicResize
+		{
+			get { return this.RunBot.GetValue("DynamicResize", false); }
+			set { this.RunBot.SetValue("DynamicResize", value); }
 		}
 
 		[PersistenceMode(PersistenceMode.InnerProperty)]
@@ -58,12 +80,12 @@ namespace Infragistics.Web.UI.LayoutControls
 
 		protected override RunBot CreateRunBot()
 		{
-			return new RunBot(this);
+			return new SplitterBot(this);
 		}
 
 		protected override RendererBase CreateRenderer()
 		{
-			return new ElementRenderer();
+			return new SplitterRenderer();
 		}
 	}
 }
