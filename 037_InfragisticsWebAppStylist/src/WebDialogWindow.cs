@@ -68,9 +68,9 @@ namespace Infragistics.Web.AppStylist
             wdw.Height = Unit.Pixel(300);
             wdw.Width = Unit.Pixel(400);
             wdw.Header.Visible = canvasOptions.HeaderVisble;
-            wdw.Header.MaximizeBox.Visible = canvasOptions.MaximizeButtonVisible;
-            wdw.Header.MinimizeBox.Visible = canvasOptions.MinimizeButtonVisible;
-            wdw.Header.CloseBox.Visible = canvasOptions.CloseButton;
+            wdw.Header.MaximizeBox = canvasOptions.MaximizeButtonVisible;
+            wdw.Header.MinimizeBox = canvasOptions.MinimizeButtonVisible;
+            wdw.Header.CloseBox = canvasOptions.CloseButton;
             wdw.Resizer.Enabled = canvasOptions.ResizerEnabled;
             // Caption and content text are looked up in the localized strings resources, so the
             // preview follows the resource culture.

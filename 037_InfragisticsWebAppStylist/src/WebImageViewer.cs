@@ -39,7 +39,7 @@ namespace Infragistics.Web.AppStylist
 
             canavsOptions = new WebImageViewerCanvasOptions();
 
-            SetupControl(_imageViewer as Control);
+            SetupControl(_imageViewer);
         }
 
         #endregion //constructor

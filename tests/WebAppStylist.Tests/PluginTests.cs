@@ -24,7 +24,7 @@ namespace WebAppStylist.Tests
 				string plugins = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins");
 				Type[] types = Directory.GetFiles(plugins, "*.dll").SelectMany(f => Assembly.LoadFrom(f).GetTypes())
 					.Where(t => t.GetInterface("Infragistics.Web.UI.ISupportAppStylist") != null).ToArray();
-				Assert.Equal(new[] { "WebDataTree", "WebExplorerBar", "WebMonthCalendar", "WebRating" }, types.Select(t => t.Name).OrderBy(n => n));
+				Assert.Equal(new[] { "WebDataMenu", "WebDataTree", "WebDialogWindow", "WebDropDown", "WebExplorerBar", "WebImageViewer", "WebMonthCalendar", "WebRating", "WebSlider" }, types.Select(t => t.Name).OrderBy(n => n));
 
 				AppStylistSupport support = new AppStylistSupport();
 				PlugInWebCanvas canvas = new PlugInWebCanvas(support, types.Single(t => t.Name == "WebDataTree"), true);

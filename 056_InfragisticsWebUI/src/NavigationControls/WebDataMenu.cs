@@ -52,7 +52,7 @@ namespace Infragistics.Web.UI.NavigationControls
 
 		protected override RunBot CreateRunBot()
 		{
-			return new RunBot(this);
+			return new DataMenuBot(this);
 		}
 
 		protected override RendererBase CreateRenderer()

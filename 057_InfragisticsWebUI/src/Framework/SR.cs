@@ -9,7 +9,7 @@ namespace Infragistics.Web.UI
 	/// The controls' string resources: the sets FrameworkAssemblyRef.BaseResourceName lists,
 	/// separated by ';' (its trailing ';' gives an empty name, which is skipped).
 	/// </summary>
-	internal sealed class SR
+	public sealed class SR
 	{
 		private static ResourceManager[] _resources;
 

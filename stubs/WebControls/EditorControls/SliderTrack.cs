@@ -1,4 +1,5 @@
-// Stands in for the slider's track: the values its css classes are kept in.
+// Stands in for the slider's track: the values its css classes are kept in, and which part of it is filled.
+using System.ComponentModel;
 using Infragistics.Web.UI.Framework;
 
 namespace Infragistics.Web.UI.EditorControls
@@ -15,6 +16,14 @@ namespace Infragistics.Web.UI.EditorControls
 					_cssClasses = new SliderTrackCssClasses(this);
 				return _cssClasses;
 			}
+		}
+
+		[DefaultValue(SliderTrackFillValueMode.Primary)]
+		[NotifyParentProperty(true)]
+		public SliderTrackFillValueMode FillValueMode
+		{
+			get { return this.GetValue("FillValueMode", SliderTrackFillValueMode.Primary); }
+			set { this.SetValue("FillValueMode", value); }
 		}
 
 		internal string GetSubValue(string id)

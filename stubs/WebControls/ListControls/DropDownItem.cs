@@ -13,6 +13,11 @@ namespace Infragistics.Web.UI.ListControls
 		{
 		}
 
+		public DropDownItem(string text)
+		{
+			this.Text = text;
+		}
+
 		public DropDownItem(string text, string value)
 		{
 			this.Text = text;

@@ -7,6 +7,17 @@ namespace Infragistics.Web.UI.ListControls
 {
 	public class ImageItem : CollectionUIObject
 	{
+		public ImageItem()
+		{
+		}
+
+		public ImageItem(string imageUrl, string altText, string toolTip)
+		{
+			this.ImageUrl = imageUrl;
+			this.AltText = altText;
+			this.ToolTip = toolTip;
+		}
+
 		[DefaultValue("")]
 		[UrlProperty]
 		public string ImageUrl

@@ -1,5 +1,6 @@
-// Stands in for the drop-down control: its items (declared or bound through its binding manager) and templates, whether a value change posts back, and the postback settings of its client events.
+// Stands in for the drop-down control: its items (declared or bound through its binding manager) and templates, the size of its drop-down container, whether a value change posts back, and the postback settings of its client events.
 using System.Collections;
+using System.Globalization;
 using System.ComponentModel;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -105,6 +106,26 @@ namespace Infragistics.Web.UI.ListControls
 		}
 
 		/// <summary>
+		/// The height of the container the items drop down in.
+		/// </summary>
+		[DefaultValue(typeof(Unit), "")]
+		public Unit DropDownContainerHeight
+		{
+			get { return this.RunBot.GetValue("DropDownContainerHeight", Unit.Empty); }
+			set { this.RunBot.SetValue("DropDownContainerHeight", value.IsEmpty ? (object)null : value); }
+		}
+
+		/// <summary>
+		/// The width of the container the items drop down in.
+		/// </summary>
+		[DefaultValue(typeof(Unit), "")]
+		public Unit DropDownContainerWidth
+		{
+			get { return this.RunBot.GetValue("DropDownContainerWidth", Unit.Empty); }
+			set { this.RunBot.SetValue("DropDownContainerWidth", value.IsEmpty ? (object)null : value); }
+		}
+
+		/// <summary>
 		/// Whether a value change always posts back.
 		/// </summary>
 		[DefaultValue(false)]
@@ -138,7 +159,7 @@ namespace Infragistics.Web.UI.ListControls
 
 		protected override RunBot CreateRunBot()
 		{
-			return new RunBot(this);
+			return new DropDownBot(this);
 		}
 
 		protected override RendererBase CreateRenderer()
@@ -147,7 +168,8 @@ namespace Infragistics.Web.UI.ListControls
 		}
 
 		/// <summary>
-		/// Renders the drop-down's element holding its items' texts.
+		/// Renders the drop-down's element holding its button and its items' texts in the
+		/// container, at the container's size.
 		/// </summary>
 		private class DropDownRenderer : RendererBase
 		{
@@ -155,8 +177,17 @@ namespace Infragistics.Web.UI.ListControls
 			{
 				WebDropDown dropDown = (WebDropDown)this.Control;
 				writer.AddAttribute(HtmlTextWriterAttribute.Id, dropDown.ClientID);
+				writer.AddAttribute(HtmlTextWriterAttribute.Class, this.StyleBot.GetStyleClassString(0));
 				this.AddStyleAttributeToRender(writer);
 				writer.RenderBeginTag(HtmlTextWriterTag.Div);
+				writer.AddAttribute(HtmlTextWriterAttribute.Class, this.StyleBot.GetStyleClassString(1));
+				writer.RenderBeginTag(HtmlTextWriterTag.Span);
+				writer.RenderEndTag();
+				writer.AddAttribute(HtmlTextWriterAttribute.Class, this.StyleBot.GetStyleClassString(2));
+				if (!dropDown.DropDownContainerHeight.IsEmpty)
+					writer.AddStyleAttribute(HtmlTextWriterStyle.Height, dropDown.DropDownContainerHeight.ToString(CultureInfo.InvariantCulture));
+				if (!dropDown.DropDownContainerWidth.IsEmpty)
+					writer.AddStyleAttribute(HtmlTextWriterStyle.Width, dropDown.DropDownContainerWidth.ToString(CultureInfo.InvariantCulture));
 				writer.RenderBeginTag(HtmlTextWriterTag.Ul);
 				foreach (DropDownItem item in dropDown.Items)
 				{

@@ -1,7 +1,8 @@
-// Stands in for the image viewer: its image items, made from a data source through its binding manager, rendered as images.
+// Stands in for the image viewer: its image items, made from a data source through its binding manager, rendered as images between its header and footer, horizontally or vertically.
 using System;
 using System.ComponentModel;
 using System.Web.UI;
+using System.Web.UI.WebControls;
 using Infragistics.Web.UI.Framework;
 using Infragistics.Web.UI.Framework.Data;
 
@@ -12,6 +13,37 @@ namespace Infragistics.Web.UI.ListControls
 		private ImageItemCollection _items;
 		private ImageItemBinding _imageItemBinding;
 		private object _dataSource;
+		private ImageViewerCaption _header;
+		private ImageViewerCaption _footer;
+
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		public ImageViewerCaption Header
+		{
+			get { return _header ?? (_header = new ImageViewerCaption()); }
+		}
+
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		public ImageViewerCaption Footer
+		{
+			get { return _footer ?? (_footer = new ImageViewerCaption()); }
+		}
+
+		/// <summary>
+		/// Whether moving past the last image comes back to the first.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool WrapAround
+		{
+			get { return this.RunBot.GetValue("WrapAround", true); }
+			set { this.RunBot.SetValue("WrapAround", value); }
+		}
+
+		[DefaultValue(Orientation.Horizontal)]
+		public Orientation Orientation
+		{
+			get { return this.RunBot.GetValue("Orientation", Orientation.Horizontal); }
+			set { this.RunBot.SetValue("Orientation", value); }
+		}
 
 		/// <summary>
 		/// Raised for each item made from a record.
@@ -134,7 +166,7 @@ namespace Infragistics.Web.UI.ListControls
 
 		protected override RunBot CreateRunBot()
 		{
-			return new RunBot(this);
+			return new ImageViewerBot(this);
 		}
 
 		protected override RendererBase CreateRenderer()
@@ -143,7 +175,8 @@ namespace Infragistics.Web.UI.ListControls
 		}
 
 		/// <summary>
-		/// Renders the items as images, each in its link when it has one.
+		/// Renders the header, the items as images (each in its link when it has one; one under
+		/// another when vertical) and the footer.
 		/// </summary>
 		private class ImageViewerRenderer : RendererBase
 		{
@@ -151,15 +184,23 @@ namespace Infragistics.Web.UI.ListControls
 			{
 				WebImageViewer viewer = (WebImageViewer)this.Control;
 				writer.AddAttribute(HtmlTextWriterAttribute.Id, viewer.ClientID);
+				writer.AddAttribute(HtmlTextWriterAttribute.Class, this.StyleBot.GetStyleClassString(0));
 				this.AddStyleAttributeToRender(writer);
+				this.AddXAttribute(writer, "wrap", viewer.WrapAround ? "1" : "0");
+				writer.RenderBeginTag(HtmlTextWriterTag.Div);
+				this.RenderCaption(writer, viewer.Header, 1);
+				writer.AddAttribute(HtmlTextWriterAttribute.Class, this.StyleBot.GetStyleClassString(3));
 				writer.RenderBeginTag(HtmlTextWriterTag.Div);
 				foreach (ImageItem item in viewer.Items)
 				{
+					if (viewer.Orientation == Orientation.Vertical)
+						writer.RenderBeginTag(HtmlTextWriterTag.Div);
 					if (item.NavigateUrl.Length > 0)
 					{
 						writer.AddAttribute(HtmlTextWriterAttribute.Href, viewer.ResolveClientUrl(item.NavigateUrl));
 						writer.RenderBeginTag(HtmlTextWriterTag.A);
 					}
+					writer.AddAttribute(HtmlTextWriterAttribute.Class, this.StyleBot.GetStyleClassString(4));
 					writer.AddAttribute(HtmlTextWriterAttribute.Src, viewer.ResolveClientUrl(item.ImageUrl));
 					writer.AddAttribute(HtmlTextWriterAttribute.Alt, item.AltText);
 					if (item.ToolTip.Length > 0)
@@ -168,7 +209,21 @@ namespace Infragistics.Web.UI.ListControls
 					writer.RenderEndTag();
 					if (item.NavigateUrl.Length > 0)
 						writer.RenderEndTag();
+					if (viewer.Orientation == Orientation.Vertical)
+						writer.RenderEndTag();
 				}
+				writer.RenderEndTag();
+				this.RenderCaption(writer, viewer.Footer, 2);
+				writer.RenderEndTag();
+			}
+
+			private void RenderCaption(HtmlTextWriter writer, ImageViewerCaption caption, int role)
+			{
+				if (!caption.Visible)
+					return;
+				writer.AddAttribute(HtmlTextWriterAttribute.Class, this.StyleBot.GetStyleClassString(role));
+				writer.RenderBeginTag(HtmlTextWriterTag.Div);
+				writer.WriteEncodedText(caption.Text);
 				writer.RenderEndTag();
 			}
 		}

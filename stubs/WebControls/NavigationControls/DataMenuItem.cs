@@ -1,4 +1,4 @@
-// Stands in for an item of the data menu: a navigation item with its child items, its siblings, and whether it only separates.
+// Stands in for an item of the data menu: a navigation item with its child items, its siblings, whether it only separates, and the settings of the group it opens.
 using System.ComponentModel;
 using System.Web.UI;
 using Infragistics.Web.UI.Framework;
@@ -14,6 +14,31 @@ namespace Infragistics.Web.UI.NavigationControls
 		public DataMenuItem(string text)
 		{
 			this.Text = text;
+		}
+
+		public DataMenuItem(string text, string value, string navigateUrl, string imageUrl, string toolTip)
+		{
+			this.Text = text;
+			this.Value = value;
+			this.NavigateUrl = navigateUrl;
+			this.ImageUrl = imageUrl;
+			this.ToolTip = toolTip;
+		}
+
+		public DataMenuItem(bool isSeparator)
+		{
+			this.IsSeparator = isSeparator;
+		}
+
+		private DataMenuGroupSettings _groupSettings;
+
+		/// <summary>
+		/// The settings of the group of the item's child items.
+		/// </summary>
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		public DataMenuGroupSettings GroupSettings
+		{
+			get { return _groupSettings ?? (_groupSettings = new DataMenuGroupSettings()); }
 		}
 
 		[PersistenceMode(PersistenceMode.InnerProperty)]

@@ -1,4 +1,4 @@
-// Stands in for the rest of the data menu: its items (declared or bound from a hierarchical data source through its bindings), their templates, and the menu rendered as nested lists.
+// Stands in for the rest of the data menu: its items (declared or bound from a hierarchical data source through its bindings), their templates, its group settings and scrolling, and the menu rendered as nested lists in its element of the control's style role.
 using System.ComponentModel;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -10,6 +10,27 @@ namespace Infragistics.Web.UI.NavigationControls
 	[Designer("Infragistics.Web.UI.Design.DataMenuDesigner, " + AssemblyRef.DESIGN)]
 	public partial class WebDataMenu
 	{
+		private DataMenuGroupSettings _groupSettings;
+
+		/// <summary>
+		/// The settings of the root group (and of every group without settings of its own).
+		/// </summary>
+		[PersistenceMode(PersistenceMode.InnerProperty)]
+		public DataMenuGroupSettings GroupSettings
+		{
+			get { return _groupSettings ?? (_groupSettings = new DataMenuGroupSettings()); }
+		}
+
+		/// <summary>
+		/// Whether a group too long for its place scrolls.
+		/// </summary>
+		[DefaultValue(false)]
+		public bool EnableScrolling
+		{
+			get { return this.RunBot.GetValue("EnableScrolling", false); }
+			set { this.RunBot.SetValue("EnableScrolling", value); }
+		}
+
 		/// <summary>
 		/// The menu's root items.
 		/// </summary>
@@ -47,10 +68,15 @@ namespace Infragistics.Web.UI.NavigationControls
 		{
 			protected internal override void RenderContents(HtmlTextWriter writer)
 			{
-				writer.AddAttribute(HtmlTextWriterAttribute.Id, this.Control.ClientID);
+				WebDataMenu menu = (WebDataMenu)this.Control;
+				writer.AddAttribute(HtmlTextWriterAttribute.Id, menu.ClientID);
+				writer.AddAttribute(HtmlTextWriterAttribute.Class, this.StyleBot.GetStyleClassString(0));
 				this.AddStyleAttributeToRender(writer);
+				if (menu.EnableScrolling)
+					writer.AddStyleAttribute(HtmlTextWriterStyle.Overflow, "auto");
+				this.AddXAttribute(writer, "orient", menu.GroupSettings.Orientation == Orientation.Vertical ? "v" : "h");
 				writer.RenderBeginTag(HtmlTextWriterTag.Div);
-				RenderItems(writer, ((WebDataMenu)this.Control).Items);
+				RenderItems(writer, menu.Items);
 				writer.RenderEndTag();
 			}
 
