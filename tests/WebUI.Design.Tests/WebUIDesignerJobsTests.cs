@@ -74,7 +74,7 @@ namespace WebUI.Design.Tests
 				Assert.IsType<Paging>(Assert.Single(grid.Behaviors.Cast<GridBehavior>()));
 				Assert.Equal(new[] { "commit: HierarchicalCollectionEditor", "commit: HierarchicalCollectionEditor" }, session.Transactions);
 				string html = Html(session, grid);
-				Assert.Contains("<th>Column0</th><th>Column2</th>", html);
+				Assert.Contains("<th class=\"igg_HeaderCaption\">Column0</th><th class=\"igg_HeaderCaption\">Column2</th>", html);
 				Assert.DoesNotContain("Column1", html);
 			}
 		}
@@ -86,7 +86,7 @@ namespace WebUI.Design.Tests
 			{
 				WebHierarchicalDataGrid grid = session.Add<WebHierarchicalDataGrid>("hgrid");
 				IDesigner designer = session.Designer(grid);
-				Assert.Contains("<th>Column1</th>", Html(session, grid));
+				Assert.Contains("<th class=\"ighg_HeaderCaption\">Column1</th>", Html(session, grid));
 
 				session.UI.OnShow = form =>
 				{
@@ -112,7 +112,7 @@ namespace WebUI.Design.Tests
 				Assert.Equal("Column1", ((GridField)Assert.Single(grid.Columns.Cast<GridField>())).Key);
 				Assert.Equal(new[] { "commit: EditBands", "commit: EditColumns" }, session.Transactions);
 				string html = Html(session, grid);
-				Assert.Contains("<table data-band=\"\">\r\n\t\t<tr>\r\n\t\t\t<th>Column1</th>\r\n\t\t</tr>", html.Replace("\r\n", "\n").Replace("\n", "\r\n"));
+				Assert.Contains("<table data-band=\"\">\r\n\t\t<tr>\r\n\t\t\t<th class=\"ighg_HeaderCaption\">Column1</th>\r\n\t\t</tr>", html.Replace("\r\n", "\n").Replace("\n", "\r\n"));
 			}
 		}
 
