@@ -53,6 +53,25 @@ namespace WebAppStylist.Tests
 			Application.DoEvents();
 		}
 
+		/// <summary>
+		/// Runs the action on the first open form of type T (that matches, if a match is given),
+		/// once it shows (a modal dialog).
+		/// </summary>
+		public static Timer OnDialog<T>(Action<T> action, Func<T, bool> match = null) where T : Form
+		{
+			Timer timer = new Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(match ?? (f => true));
+				if (dialog == null)
+					return;
+				timer.Stop();
+				action(dialog);
+			};
+			timer.Start();
+			return timer;
+		}
+
 		public static object Get(object target, string name)
 		{
 			Type t = target as Type ?? target.GetType();

@@ -84,5 +84,63 @@ namespace WebAppStylist.Tests
 				}
 			}
 		}
+
+		[Fact]
+		public void ToolbarAddsAStyleSetInTheManagerAndImportsOneFromAnotherLibrary()
+		{
+			using (TempStorage storage = new TempStorage())
+			{
+				string wsl = storage.Path2("lib", "Library.wsl");
+				Directory.CreateDirectory(storage.Path2("lib"));
+				AppStylistSupport maker = new AppStylistSupport();
+				maker.NewStyleLibrary(null);
+				MainWindow.Call(maker, "SaveStyleLibrary", wsl);
+				// The other library: one set, Blue, with an edited grid row.
+				ApplicationStyleLibrary other = Components.NewLibrary(null);
+				other.AddStyleSet("Blue", "").RoleStyles["Grid"].UpdateClass(".igg_BlueRow", "color:red");
+				string source = other.Save(storage.Path2("src", "Other.wsl"));
+
+				AppStylistDialog dialog = MainWindow.Create(wsl);
+				try
+				{
+					MainWindow.Show(dialog);
+					AppStylistSupport support = (AppStylistSupport)MainWindow.Get(dialog, "appStylistSupport");
+					UltraToolbarsManager toolbars = (UltraToolbarsManager)MainWindow.Get(dialog, "ultraToolbarsManager1");
+
+					MainWindow.OnDialog<StyleSetManagerDialog>(manager =>
+					{
+						((TextBox)MainWindow.Get(manager, "txtName")).Text = "Blue";
+						((Button)MainWindow.Get(manager, "btnAdd")).PerformClick();
+						((Button)MainWindow.Get(manager, "btnClose")).PerformClick();
+					});
+					toolbars.OnToolClick(new ToolClickEventArgs(toolbars.Tools["NewStyleSet"]));
+					Assert.Equal("Blue", support.SelectedStyleSet.Name);
+					Assert.Contains(".igg_BlueRow", File.ReadAllText(storage.Path2("lib", "Blue", "ig_grid.css")));
+
+					// Mono's file dialog is a form of its own: the file name goes in its name box.
+					MainWindow.OnDialog<Form>(files =>
+					{
+						object fileDialog = MainWindow.Get(files, "owner");
+						((ComboBox)MainWindow.Get(fileDialog, "fileNameComboBox")).Text = source;
+						((Button)MainWindow.Get(fileDialog, "openSaveButton")).PerformClick();
+					}, f => f.GetType().Name == "DialogForm");
+					toolbars.OnToolClick(new ToolClickEventArgs(toolbars.Tools["OpenStyleSet"]));
+
+					// Blue is taken: the set comes in as Blue1, its folder copied and its classes renamed.
+					Assert.Equal(new[] { "Default", "Blue", "Blue1" }, support.ApplicationStyleLibrary.StyleSets.Cast<StyleSetSettings>().Select(s => s.Name));
+					Assert.Equal("Blue1", support.SelectedStyleSet.Name);
+					Assert.True(File.Exists(storage.Path2("lib", "Blue1", "ig_tab.css")));
+					toolbars.OnToolClick(new ToolClickEventArgs(toolbars.Tools["Save"]));
+					string grid = File.ReadAllText(storage.Path2("lib", "Blue1", "ig_grid.css"));
+					Assert.Contains(".igg_Blue1Row\r\n{\r\n\tcolor:Red;", grid);
+					Assert.DoesNotContain("igg_BlueRow", grid);
+					Assert.Equal("Blue1", ((WslStyleSet)new WslObject(wsl).StyleSets[2]).Name);
+				}
+				finally
+				{
+					dialog.Close();
+				}
+			}
+		}
 	}
 }

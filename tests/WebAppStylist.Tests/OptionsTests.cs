@@ -14,24 +14,6 @@ namespace WebAppStylist.Tests
 	/// </summary>
 	public class OptionsTests
 	{
-		/// <summary>
-		/// Runs the action on the first open form of type T, once it shows (a modal dialog).
-		/// </summary>
-		static Timer OnDialog<T>(Action<T> action) where T : Form
-		{
-			Timer timer = new Timer { Interval = 100 };
-			timer.Tick += (s, e) =>
-			{
-				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
-				if (dialog == null)
-					return;
-				timer.Stop();
-				action(dialog);
-			};
-			timer.Start();
-			return timer;
-		}
-
 		[Fact]
 		public void OptionsGoToTheRegistryAndTheLayoutToTheDatFileAndBothComeBack()
 		{
@@ -40,7 +22,7 @@ namespace WebAppStylist.Tests
 				AppStylistDialog dialog = MainWindow.Create();
 				MainWindow.Show(dialog);
 				UltraToolbarsManager toolbars = (UltraToolbarsManager)MainWindow.Get(dialog, "ultraToolbarsManager1");
-				OnDialog<OptionsDialog>(options =>
+				MainWindow.OnDialog<OptionsDialog>(options =>
 				{
 					((UltraNumericEditor)MainWindow.Get(options, "numMaxRecentFiles")).Value = 3;
 					((Button)MainWindow.Get(options, "btnOK")).PerformClick();
@@ -100,7 +82,7 @@ namespace WebAppStylist.Tests
 					object license = typeof(Infragistics.Shared.UltraLicense).GetConstructors(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)[0].Invoke(new object[] { "WebAppStylist", product, null });
 					MainWindow.Set(dialog, "license", license);
 					string status = null;
-					OnDialog<AboutDialog>(about =>
+					MainWindow.OnDialog<AboutDialog>(about =>
 					{
 						status = ((Label)MainWindow.Get(about, "lblStatus")).Text;
 						about.Close();
