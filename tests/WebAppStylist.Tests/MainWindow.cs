@@ -41,6 +41,19 @@ namespace WebAppStylist.Tests
 		}
 
 		/// <summary>
+		/// A new library with its default style set, saved as lib/Library.wsl in the storage folder.
+		/// </summary>
+		public static string NewLibraryFile(TempStorage storage)
+		{
+			string wsl = storage.Path2("lib", "Library.wsl");
+			System.IO.Directory.CreateDirectory(storage.Path2("lib"));
+			AppStylistSupport maker = new AppStylistSupport();
+			maker.NewStyleLibrary(null);
+			Call(maker, "SaveStyleLibrary", wsl);
+			return wsl;
+		}
+
+		/// <summary>
 		/// Shows the window; it is activated as the window system would (Xvfb has no window
 		/// manager to do it).
 		/// </summary>

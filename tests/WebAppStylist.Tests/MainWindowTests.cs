@@ -48,11 +48,7 @@ namespace WebAppStylist.Tests
 		{
 			using (TempStorage storage = new TempStorage())
 			{
-				string wsl = storage.Path2("lib", "Library.wsl");
-				Directory.CreateDirectory(storage.Path2("lib"));
-				AppStylistSupport maker = new AppStylistSupport();
-				maker.NewStyleLibrary(null);
-				MainWindow.Call(maker, "SaveStyleLibrary", wsl);
+				string wsl = MainWindow.NewLibraryFile(storage);
 
 				AppStylistDialog dialog = MainWindow.Create(wsl);
 				try
@@ -90,11 +86,7 @@ namespace WebAppStylist.Tests
 		{
 			using (TempStorage storage = new TempStorage())
 			{
-				string wsl = storage.Path2("lib", "Library.wsl");
-				Directory.CreateDirectory(storage.Path2("lib"));
-				AppStylistSupport maker = new AppStylistSupport();
-				maker.NewStyleLibrary(null);
-				MainWindow.Call(maker, "SaveStyleLibrary", wsl);
+				string wsl = MainWindow.NewLibraryFile(storage);
 				// The other library: one set, Blue, with an edited grid row.
 				ApplicationStyleLibrary other = Components.NewLibrary(null);
 				other.AddStyleSet("Blue", "").RoleStyles["Grid"].UpdateClass(".igg_BlueRow", "color:red");

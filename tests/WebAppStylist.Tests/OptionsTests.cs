@@ -56,11 +56,7 @@ namespace WebAppStylist.Tests
 		{
 			using (TempStorage storage = new TempStorage())
 			{
-				string wsl = storage.Path2("lib", "Library.wsl");
-				Directory.CreateDirectory(storage.Path2("lib"));
-				AppStylistSupport maker = new AppStylistSupport();
-				maker.NewStyleLibrary(null);
-				MainWindow.Call(maker, "SaveStyleLibrary", wsl);
+				string wsl = MainWindow.NewLibraryFile(storage);
 
 				AppStylistDialog dialog = MainWindow.Create(wsl);
 				try
