@@ -85,6 +85,20 @@ namespace WebAppStylist.Tests
 			return timer;
 		}
 
+		/// <summary>
+		/// Gives the next file dialog the path and confirms it: Mono's file dialog is a form of its
+		/// own, the file name goes in its name box.
+		/// </summary>
+		public static Timer OnFileDialog(string path)
+		{
+			return OnDialog<Form>(files =>
+			{
+				object fileDialog = Get(files, "owner");
+				((ComboBox)Get(fileDialog, "fileNameComboBox")).Text = path;
+				((Button)Get(fileDialog, "openSaveButton")).PerformClick();
+			}, f => f.GetType().Name == "DialogForm");
+		}
+
 		public static object Get(object target, string name)
 		{
 			Type t = target as Type ?? target.GetType();

@@ -73,6 +73,13 @@ namespace WebAppStylist.Tests
 					toolbars.OnToolClick(new ToolClickEventArgs(toolbars.Tools["Save"]));
 					Assert.True(File.Exists(wsl));
 					Assert.False(support.IsDirty);
+
+					string copy = storage.Path2("lib", "Copy.wsl");
+					MainWindow.OnFileDialog(copy);
+					toolbars.OnToolClick(new ToolClickEventArgs(toolbars.Tools["Save As"]));
+					Assert.Equal(copy, support.FileName.Replace('\\', '/'));
+					Assert.Equal(AppStylistSupport.DefaultStyleSetName, ((WslStyleSet)new WslObject(copy).StyleSets[0]).Name);
+					Assert.Contains(recent.ListToolItems, i => i.Key == support.FileName);
 				}
 				finally
 				{
@@ -109,13 +116,10 @@ namespace WebAppStylist.Tests
 					Assert.Equal("Blue", support.SelectedStyleSet.Name);
 					Assert.Contains(".igg_BlueRow", File.ReadAllText(storage.Path2("lib", "Blue", "ig_grid.css")));
 
-					// Mono's file dialog is a form of its own: the file name goes in its name box.
-					MainWindow.OnDialog<Form>(files =>
-					{
-						object fileDialog = MainWindow.Get(files, "owner");
-						((ComboBox)MainWindow.Get(fileDialog, "fileNameComboBox")).Text = source;
-						((Button)MainWindow.Get(fileDialog, "openSaveButton")).PerformClick();
-					}, f => f.GetType().Name == "DialogForm");
+					// The import dialog starts in the default library's folder (else in the folder Mono's
+					// file dialog last showed, which a test before may have deleted).
+					((AppStylistOptions)MainWindow.Get(dialog, "options")).DefaultLibrary = source;
+					MainWindow.OnFileDialog(source);
 					toolbars.OnToolClick(new ToolClickEventArgs(toolbars.Tools["OpenStyleSet"]));
 
 					// Blue is taken: the set comes in as Blue1, its folder copied and its classes renamed.
