@@ -16,6 +16,19 @@ namespace Infragistics.WebUI.Design
 		private CheckedListBox styleSets;
 		private string destination = string.Empty;
 
+		/// <summary>
+		/// Puts the style library (.wsl) picked in the file dialog into the box.
+		/// </summary>
+		internal static void BrowseForLibrary(IWin32Window owner, TextBox box)
+		{
+			using (OpenFileDialog dialog = new OpenFileDialog())
+			{
+				dialog.Filter = Infragistics.Shared.SR.GetString("AS_ImportWslFileFilter");
+				if (dialog.ShowDialog(owner) == DialogResult.OK)
+					box.Text = dialog.FileName;
+			}
+		}
+
 		public AppStyleSetsImport()
 		{
 			Label libraryLabel = new Label();
@@ -31,15 +44,7 @@ namespace Infragistics.WebUI.Design
 			this.library.TextChanged += delegate { this.ListStyleSets(); };
 			browse.Text = "...";
 			browse.SetBounds(356, 9, 28, 22);
-			browse.Click += delegate
-			{
-				using (OpenFileDialog dialog = new OpenFileDialog())
-				{
-					dialog.Filter = Infragistics.Shared.SR.GetString("AS_ImportWslFileFilter");
-					if (dialog.ShowDialog(this) == DialogResult.OK)
-						this.library.Text = dialog.FileName;
-				}
-			};
+			browse.Click += delegate { BrowseForLibrary(this, this.library); };
 			this.styleSets.CheckOnClick = true;
 			this.styleSets.SetBounds(8, 40, 376, 160);
 			ok.Text = Infragistics.Shared.SR.GetString("AS_Import");

@@ -26,15 +26,7 @@ namespace Infragistics.Web.AppStyling
 			this.appStylesSourcePath.SetBounds(132, 10, 220, 20);
 			browse.Text = "...";
 			browse.SetBounds(356, 9, 28, 22);
-			browse.Click += delegate
-			{
-				using (OpenFileDialog dialog = new OpenFileDialog())
-				{
-					dialog.Filter = Infragistics.Shared.SR.GetString("AS_ImportWslFileFilter");
-					if (dialog.ShowDialog(this) == DialogResult.OK)
-						this.appStylesSourcePath.Text = dialog.FileName;
-				}
-			};
+			browse.Click += delegate { Infragistics.WebUI.Design.AppStyleSetsImport.BrowseForLibrary(this, this.appStylesSourcePath); };
 			styleSetLabel.Text = Infragistics.Shared.SR.GetString("Options_DefaultStyleSet");
 			styleSetLabel.SetBounds(8, 44, 120, 20);
 			this.defaultStyleSet.SetBounds(132, 42, 220, 20);
