@@ -144,7 +144,7 @@ namespace WinAppStylist.Tests
 		public void ResetLayoutsInTheOptionsDialogRestoresTheToolbarRibbonAndDockSnapshots()
 		{
 			var options = TestHost.NewOptions();
-			using (var shell = new AppStylistDialog(options))
+			using (var shell = MainWindow.Create(options))
 			{
 				shell.Show();
 				var toolbar = new ToolbarCanvas();

@@ -149,7 +149,7 @@ namespace WinAppStylist.Tests
 			options.AddRecentFile(first);
 			options.AddRecentFile(second);
 
-			using (var shell = new AppStylistDialog(options))
+			using (var shell = MainWindow.Create(options))
 			using (var home = new HomeCanvas(shell, options))
 			{
 				shell.HomeCanvas = home;
@@ -171,7 +171,7 @@ namespace WinAppStylist.Tests
 		{
 			var options = TestHost.NewOptions();
 			string bad = NewFile("bad.isl", "<notALibrary />");
-			using (var shell = new AppStylistDialog(options))
+			using (var shell = MainWindow.Create(options))
 			{
 				string shown = null;
 				bool opened = TestHost.WithDialogs(f =>
