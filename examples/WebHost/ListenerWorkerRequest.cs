@@ -44,6 +44,13 @@ namespace WebHost
 		public override string GetFilePath() { return GetUriPath(); }
 		public override string GetPathInfo() { return string.Empty; }
 
+		// As IIS does. Mono's HttpResponse frames a flushed body in chunks itself unless the gateway
+		// is CGI; the listener frames it already (SendChunked), so the body must reach it as written.
+		public override string GetServerVariable(string name)
+		{
+			return name == "GATEWAY_INTERFACE" ? "CGI/1.1" : null;
+		}
+
 		public override string GetFilePathTranslated()
 		{
 			return MapPath(GetFilePath());

@@ -206,7 +206,7 @@ namespace WebUI.Tests
 			return stream.ToArray();
 		}
 
-		static string PdfText(byte[] pdf)
+		internal static string PdfText(byte[] pdf)
 		{
 			string file = Path.GetTempFileName();
 			try
