@@ -1,6 +1,7 @@
 // Plays the part of the setup program that runs an installer custom action: Mono's installutil
 // passes no /name=value parameters to the installer's Context, and Mono's InstallContext keeps
-// the leading '/' in a parameter's name, so this host strips it as .NET's parser does.
+// the leading '/' in a parameter's name and lowercases its value, so this host strips the '/' as
+// .NET's parser does and hands the values on as given.
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -17,8 +18,10 @@ namespace InstallHost
 		/// </summary>
 		static int Main(string[] args)
 		{
-			string[] parameters = args.Where(a => a.StartsWith("/")).Select(a => a.TrimStart('/', '-')).ToArray();
-			string assemblyPath = args.FirstOrDefault(a => !a.StartsWith("/"));
+			// An absolute path begins with '/' too: the assembly is the argument that is no pair.
+			Func<string, bool> pair = a => a.StartsWith("/") && a.Contains("=");
+			string[] parameters = args.Where(pair).Select(a => a.TrimStart('/', '-')).ToArray();
+			string assemblyPath = args.FirstOrDefault(a => !pair(a));
 			if (assemblyPath == null)
 			{
 				Console.WriteLine("Usage: InstallHost.exe /targetpath=<folder>/ [/name=value ...] <installer assembly>");
@@ -32,6 +35,11 @@ namespace InstallHost
 					continue;
 				Installer installer = (Installer)Activator.CreateInstance(type);
 				installer.Context = new InstallContext(null, parameters);
+				foreach (string parameter in parameters)
+				{
+					int equals = parameter.IndexOf('=');
+					installer.Context.Parameters[parameter.Substring(0, equals)] = parameter.Substring(equals + 1);
+				}
 				installer.Install(new Hashtable());
 				Console.WriteLine("Installed: " + type.FullName);
 			}

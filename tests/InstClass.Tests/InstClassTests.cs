@@ -40,7 +40,7 @@ namespace InstClass.Tests
 			Directory.Delete(site, true);
 		}
 
-		static string Shell(string command, string arguments)
+		internal static string Shell(string command, string arguments)
 		{
 			var start = new System.Diagnostics.ProcessStartInfo(command, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
 			using (var process = System.Diagnostics.Process.Start(start))
