@@ -103,11 +103,12 @@ CREATE TABLE wf_executor (
 	done int
 );
 
--- Files attached to documents.
+-- Files attached to documents, each with its content.
 CREATE TABLE du_files (
 	link int PRIMARY KEY,
 	link_doc int NOT NULL REFERENCES documents,
-	fname varchar(254)
+	fname varchar(254),
+	fdata bytea
 );
 
 -- The documents of folder nlink (mode 2) with their state (img): 1 no tasks, 4 tasks without
@@ -199,6 +200,11 @@ INSERT INTO wf_task (doc_link, task, task_author, link_up, date) VALUES
 INSERT INTO wf_executor (doc_link, task_link, executor, srok_date, isp_date, resp, done) VALUES
 	(101, 1, 4, '2024-03-12', '2024-03-10', 1, 1),
 	(102, 2, 5, '2099-12-31', NULL, 1, 0);
+
+-- Two files attached to the first letter.
+INSERT INTO du_files (link, link_doc, fname, fdata) VALUES
+	(1, 101, 'Проект ответа.txt', convert_to(E'Проект ответа на письмо ВХ-001.\r\n', 'UTF8')),
+	(2, 101, 'Схема.png', decode('iVBORw0KGgoAAAANSUhEUgAAAAQAAAAECAIAAAAmkwkpAAAAEUlEQVR4nGMwnvkfjhiI4wAA3XIcsZjEp0QAAAAASUVORK5CYII=', 'base64'));
 
 GRANT USAGE ON SCHEMA dbo TO mcub_users;
 GRANT SELECT, INSERT, UPDATE, DELETE ON ALL TABLES IN SCHEMA dbo TO mcub_users;

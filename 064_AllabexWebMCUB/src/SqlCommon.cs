@@ -63,15 +63,15 @@ namespace Allabex.Web.MCUB
             return ExecuteDataSet(Base.Vars.ConnectionString, sql);
         }
 
-        public static DataSet ExecuteDataSet(string connectionString, string sql)
+        public static DataSet ExecuteDataSet(string connectionString, string sql, params DbParameter[] parameters)
         {
             using (DbConnection connection = Open(connectionString))
             {
-                return ExecuteDataSet(connection, sql);
+                return ExecuteDataSet(connection, sql, parameters);
             }
         }
 
-        public static DataSet ExecuteDataSet(DbConnection connection, string sql)
+        public static DataSet ExecuteDataSet(DbConnection connection, string sql, params DbParameter[] parameters)
         {
             try
             {
@@ -79,6 +79,7 @@ namespace Allabex.Web.MCUB
                 using (DbDataAdapter adapter = Factory.CreateDataAdapter())
                 {
                     command.CommandText = sql;
+                    command.Parameters.AddRange(parameters);
                     adapter.SelectCommand = command;
                     DataSet ds = new DataSet();
                     adapter.Fill(ds);
@@ -100,9 +101,9 @@ namespace Allabex.Web.MCUB
             return FirstTable(ExecuteDataSet(sql));
         }
 
-        public static DataTable ExecuteDataTable(string connectionString, string sql)
+        public static DataTable ExecuteDataTable(string connectionString, string sql, params DbParameter[] parameters)
         {
-            return FirstTable(ExecuteDataSet(connectionString, sql));
+            return FirstTable(ExecuteDataSet(connectionString, sql, parameters));
         }
 
         private static DataTable FirstTable(DataSet ds)
@@ -202,6 +203,18 @@ namespace Allabex.Web.MCUB
             p.ParameterName = name;
             p.DbType = DbType.String;
             p.Value = (object)value ?? DBNull.Value;
+            return p;
+        }
+
+        /// <summary>
+        /// Целочисленный параметр запроса
+        /// </summary>
+        public static DbParameter Parameter(string name, int value)
+        {
+            DbParameter p = Factory.CreateParameter();
+            p.ParameterName = name;
+            p.DbType = DbType.Int32;
+            p.Value = value;
             return p;
         }
         #endregion

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="Allabex.Web.MCUB.getFile" Theme="" %>
