@@ -26,9 +26,10 @@ namespace Allabex.Web.MCUB
                     break;
             }
 
-            // The handheld flag is recomputed from the user agent on each request, before the
-            // checkbox is read.
+            // The handheld and iPhone flags are recomputed from the user agent on each request,
+            // before the checkbox is read.
             Base.Vars.User.IsPDA = PdaUserAgentsManager.IsPdaUserAgent(HttpContext.Current.Request.UserAgent);
+            Base.Vars.User.IsIPhone = HttpContext.Current.Request.UserAgent.Contains("iPhone");
 
             if (this.Page.IsPostBack)
             {
