@@ -70,7 +70,7 @@ namespace Allabex.Web.MCUB
             //Пытаемся получить дату.
             try
             {
-                date = Convert.ToDateTime(Request.QueryString["date"]);
+                date = DateTime.Parse(Request.QueryString["date"]);
             }
             catch (Exception ex)
             {

@@ -3,7 +3,8 @@
     <script type="text/javascript">
         // A picked row goes back to the opener; paging posts the form with the first row to show.
         function retrow(v) {
-            location = document.getElementById('<%= Opener.ClientID %>').value + '?varn=' + document.getElementById('<%= varn.ClientID %>').value + '&v=' + encodeURIComponent(v);
+            var opener = document.getElementById('<%= Opener.ClientID %>').value;
+            location = opener + (opener.indexOf('?') > -1 ? '&' : '?') + 'varn=' + document.getElementById('<%= varn.ClientID %>').value + '&v=' + encodeURIComponent(v);
         }
         function tostart(n) { document.getElementById('<%= pagest.ClientID %>').value = n; document.forms[0].submit(); }
     </script>

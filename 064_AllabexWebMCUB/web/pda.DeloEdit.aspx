@@ -11,7 +11,7 @@
             else if (isps > 0) alert('Сначала удалите исполнителей поручения');
             else page('&delPor=' + l);
         }
-        function IspAdd() { location = 'PDA.Dictionary.aspx?type=deloIsp&Opener=pda.DeloEdit.aspx'; }
+        function IspAdd() { location = 'PDA.Dictionary.aspx?type=deloIsp&Opener=' + encodeURIComponent('pda.DeloEdit.aspx?link=' + val('link') + '&docTip=' + val('docTip') + '&selPor=' + val('<%= hfSelPor.ClientID %>')); }
         function IspDel(l) { page('&selPor=' + val('<%= hfSelPor.ClientID %>') + '&delIsp=' + l); }
     </script>
         <asp:HiddenField ID="hfSelPor" runat="server" />
