@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Site.Master" Inherits="Allabex.Web.MCUB.DeloList" Title="Поручения" %>
+<%@ Page Language="C#" MasterPageFile="~/DeskWithMenu.Master" Inherits="Allabex.Web.MCUB.DeloList" Title="Поручения" %>
 <asp:Content ContentPlaceHolderID="Content" runat="server">
     <script type="text/javascript">
         function tostart(n) { location = '<asp:Literal ID="pagesturl" runat="server" />&pagest=' + n + '&filt=' + encodeURIComponent(document.getElementById('<%= inputfilt.ClientID %>').value); }

@@ -160,7 +160,7 @@ namespace WebMCUB.Tests
 		public void Delo_ListsTasksAndATaskGetsTwoExecutors()
 		{
 			Browser b = Browser.LoggedIn(Browser.Desktop);
-			string list = b.Text("DeloList.aspx?mode=0");
+			string list = b.Text("DeloList.aspx?mode=0&strip=1");
 			Assert.Contains("<span>Всего: 8</span>", list);
 			// The state of each letter: 101's task done, 102's in work, 103 without tasks.
 			Assert.Contains("DeloEdit.aspx%3flink%3d101%26docTip%3d1%26strip%3d1')\"><img alt='Статус' src='images/green.png'", list);
