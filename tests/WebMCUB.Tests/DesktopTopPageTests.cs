@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
@@ -23,6 +25,25 @@ namespace WebMCUB.Tests
 			string page = b.Text(address);
 			Match inner = Regex.Match(page, "<iframe id='innerframe' frameborder='0' src='([^']*)'");
 			return inner.Success ? b.Text(WebUtility.HtmlDecode(inner.Groups[1].Value).Replace(SiteFixture.Url, "")) : page;
+		}
+
+		[Fact]
+		public void LeftMenu_FramedItemOpensInTheMiddleBlock()
+		{
+			string copy = Path.Combine(Path.GetTempPath(), "mcub-probe-" + Guid.NewGuid().ToString("N"));
+			try
+			{
+				// Behind the explorer bar's check: the extra reports' item, framed through CustomFrame on the strip master.
+				string item = Probe.Start(Path.Combine(Site.Root, "064_AllabexWebMCUB", "web"), copy).LeftMenu("AdditionalReports.aspx")
+					.Single(i => i.StartsWith("Доходы и выплаты по дням|"));
+				string address = PageScript.Click("", item.Substring(item.IndexOf('|') + 1));
+				Assert.Equal("CustomFrame.aspx?url=CustomReport.aspx%3flink%3d1&strip=1", address);
+				Assert.Contains("<iframe id='innerframe' src='/TEMP/CustomReport/cr1_fs.html?link=1&base='", Framed(Browser.LoggedIn(Browser.Desktop), address));
+			}
+			finally
+			{
+				Directory.Delete(copy, true);
+			}
 		}
 
 		[Fact]

@@ -151,6 +151,38 @@ namespace WebMCUB.Tests
 		}
 
 		/// <summary>
+		/// DeskWithMenu's left menu on a request of <paramref name="page"/> (its explorer bar made as
+		/// its constructor makes it, the check being in OnInit): each item's text and address.
+		/// </summary>
+		public string[] LeftMenu(string page)
+		{
+			this.Request(page);
+			DeskWithMenu master = new DeskWithMenu();
+			Page host = new Page();
+			Set(host, "_context", HttpContext.Current);
+			Set(host, "_request", HttpContext.Current.Request);
+			Set(host, "_response", HttpContext.Current.Response);
+			master.Page = host;
+			Infragistics.Web.UI.NavigationControls.WebExplorerBar menu = new Infragistics.Web.UI.NavigationControls.WebExplorerBar();
+			Set(master, "LeftMenu", menu);
+			Set(master, "BlockLeft", new Literal());
+			Set(master, "BodyBegin", new Literal());
+			Set(master, "ScrHeightTxt", new Literal());
+			Set(master, "ScrHeightTxt2", new Literal());
+			Set(master, "btMenushow", new System.Web.UI.HtmlControls.HtmlImage());
+			Set(master, "CPBlockLeft", new System.Web.UI.HtmlControls.HtmlGenericControl("div"));
+			Call(master, "Page_Load", master, EventArgs.Empty);
+			List<string> items = new List<string>();
+			foreach (Infragistics.Web.UI.NavigationControls.ExplorerBarGroup group in menu.Groups)
+			{
+				items.Add(group.Text + "|" + group.NavigateUrl);
+				foreach (Infragistics.Web.UI.NavigationControls.ExplorerBarItem item in group.Items)
+					items.Add(item.Text + "|" + item.NavigateUrl);
+			}
+			return items.ToArray();
+		}
+
+		/// <summary>
 		/// Period's Submit with the three dates picked: its message and the dates it stored.
 		/// </summary>
 		public string PeriodSubmit(DateTime begin, DateTime end, DateTime current)
