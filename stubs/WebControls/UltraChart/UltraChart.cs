@@ -14,6 +14,7 @@ using System.Web.UI.WebControls;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Shared.Events;
 using Infragistics.UltraChart.Shared.Styles;
+using Infragistics.WebUI.UltraWebChart.WebChartHelper;
 
 namespace Infragistics.WebUI.UltraWebChart
 {
@@ -22,6 +23,7 @@ namespace Infragistics.WebUI.UltraWebChart
 	/// column name), a text column the series' label. Rendered as an &lt;img&gt; holding the PNG and
 	/// an image map whose areas post the clicked point back (<see cref="ChartDataClicked"/>).
 	/// </summary>
+	[ControlBuilder(typeof(UltraWebChartBuilder))]
 	public class UltraChart : WebControl, IPostBackEventHandler
 	{
 		private static readonly Color[] palette = { Color.SteelBlue, Color.IndianRed, Color.SeaGreen, Color.DarkOrange, Color.MediumPurple, Color.Goldenrod };
