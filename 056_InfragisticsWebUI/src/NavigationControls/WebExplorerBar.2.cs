@@ -1416,6 +1416,7 @@ namespace Infragistics.Web.UI.NavigationControls
 			// NodeBound adds a wrapper for every node it binds, so the old groups must be removed
 			// first or they would be duplicated.
 			this.Groups.Clear();
+			this.RequiresDataBinding = false;
 			this.InternalTree.DataBind();
 		}
 

@@ -218,20 +218,14 @@ namespace Infragistics.Web.UI.Framework
 
 		/// <summary>
 		/// A control bound through DataSourceID binds on the first request, or on every request
-		/// when it keeps no view state.
+		/// when it keeps no view state: as the page loads, before Page_Load, so that a page's own
+		/// DataBind is the request's binding; else the base binds it as it pre-renders.
 		/// </summary>
-		protected override void OnLoad(EventArgs e)
+		protected override void OnPagePreLoad(object sender, EventArgs e)
 		{
-			base.OnLoad(e);
+			base.OnPagePreLoad(sender, e);
 			if (this.Page != null && (!this.Page.IsPostBack || !this.EnableViewState) && this.DataSourceID.Length > 0)
 				this.RequiresDataBinding = true;
-		}
-
-		protected override void OnPreRender(EventArgs e)
-		{
-			if (this.RequiresDataBinding && this.DataSourceID.Length > 0)
-				this.DataBind();
-			base.OnPreRender(e);
 		}
 
 		#endregion // Binding
