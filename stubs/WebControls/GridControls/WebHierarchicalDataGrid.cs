@@ -1,8 +1,10 @@
-// Stands in for the hierarchical grid: a grid of bands whose group-by settings go with its client state, the group-by changes it announces, and the hierarchical records it binds (a data set's related tables too; root rows in its grid view, child rows in row islands, each band announced as binding reaches it).
+// Stands in for the hierarchical grid: a grid of bands whose group-by settings go with its client state, the group-by changes it announces (a group-by callback handed to its settings), and the hierarchical records it binds (a data set's related tables too; root rows in its grid view, child rows in row islands, each band announced as binding reaches it).
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Text;
+using System.Web.Script.Serialization;
 using System.Web.UI;
 using Infragistics.Web.UI.Framework;
 using Infragistics.Web.UI.DataSourceControls;
@@ -23,6 +25,7 @@ namespace Infragistics.Web.UI.GridControls
 		private ContainerGrid _gridView;
 		private List<IBand> _initializedBands = new List<IBand>();
 		private Dictionary<KeyValuePair<IBand, string>, Band> _generatedBands = new Dictionary<KeyValuePair<IBand, string>, Band>();
+		private WHDG_CallBackAction _callBackAction;
 
 		[PersistenceMode(PersistenceMode.InnerProperty)]
 		public GroupingSettings GroupingSettings
@@ -315,6 +318,29 @@ namespace Infragistics.Web.UI.GridControls
 		{
 			if (this.GroupedColumnsChanged != null)
 				this.GroupedColumnsChanged(this, new GroupedColumnsChangedEventArgs(band, action));
+		}
+
+		/// <summary>
+		/// Hands a group-by callback (its "type" with the action's values) to the group-by
+		/// settings, which announce and make the change.
+		/// </summary>
+		protected override void CallbackCreated(CallbackObject callbackObject)
+		{
+			object type;
+			if (callbackObject.Context.TryGetValue("type", out type))
+				_callBackAction = this.GroupingSettings.ProcessCallBack(this, type as string, callbackObject.Context);
+		}
+
+		/// <summary>
+		/// Answers with the action done (when the client asked for it) and the grid's client state.
+		/// </summary>
+		protected override void CallbackRender(CallbackObject callbackObject)
+		{
+			if (_callBackAction != null)
+				callbackObject.ReturnList.Add(new JavaScriptSerializer().Serialize(_callBackAction));
+			StringBuilder state = new StringBuilder();
+			((IClientState)this.RunBot).WriteClientState(state);
+			callbackObject.ReturnList.Add(state.ToString());
 		}
 
 		internal override void AddClientObjects(ArrayList objects)
