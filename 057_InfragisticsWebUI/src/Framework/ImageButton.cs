@@ -96,13 +96,17 @@ namespace Infragistics.Web.UI.Framework
 		}
 
 		/// <summary>
-		/// The alt text; "[Default]" gives the control's default text.
+		/// The alt text; while it is "[Default]", the control's default text (or empty).
 		/// </summary>
 		[DefaultValue("[Default]")]
 		[NotifyParentProperty(true)]
 		public virtual string AltText
 		{
-			get { return this.GetValue(AltTextID, "[Default]"); }
+			get
+			{
+				string altText = this.GetValue(AltTextID, "[Default]");
+				return altText == "[Default]" ? _defaultAltText ?? string.Empty : altText;
+			}
 			set { this.SetValue(AltTextID, value); }
 		}
 
@@ -116,7 +120,7 @@ namespace Infragistics.Web.UI.Framework
 
 		public override bool IsEmpty
 		{
-			get { return this.ImageUrl.Length == 0 && this.HoverImageUrl.Length == 0 && this.PressedImageUrl.Length == 0 && this.AltText == "[Default]"; }
+			get { return this.ImageUrl.Length == 0 && this.HoverImageUrl.Length == 0 && this.PressedImageUrl.Length == 0 && this.GetValue(AltTextID, "[Default]") == "[Default]"; }
 		}
 
 		#endregion // Properties
@@ -156,8 +160,7 @@ namespace Infragistics.Web.UI.Framework
 
 		protected virtual string GetRenderAltText()
 		{
-			string altText = this.AltText;
-			return altText == "[Default]" ? _defaultAltText ?? string.Empty : altText;
+			return this.AltText;
 		}
 
 		protected virtual string GetRenderImageUrl()
