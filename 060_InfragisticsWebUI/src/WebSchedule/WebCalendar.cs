@@ -291,6 +291,16 @@ namespace Infragistics.WebUI.WebSchedule
 
 		#region Rendering
 
+		/// <summary>
+		/// The footer template's controls, when a footer template is set.
+		/// </summary>
+		protected override void CreateChildControls()
+		{
+			base.CreateChildControls();
+			if (this.Layout.FooterTemplate != null)
+				this.Layout.FooterTemplate.InstantiateIn(this);
+		}
+
 		protected override void OnPreRender(EventArgs e)
 		{
 			base.OnPreRender(e);
@@ -500,7 +510,11 @@ namespace Infragistics.WebUI.WebSchedule
 				writer.AddAttribute(HtmlTextWriterAttribute.Colspan, columns.ToString(CultureInfo.InvariantCulture));
 				writer.AddAttribute("date", DateTime.Today.ToString("yyyy-M-d", CultureInfo.InvariantCulture));
 				writer.RenderBeginTag(HtmlTextWriterTag.Td);
-				this.RenderAction(writer, "d:" + DateTime.Today.ToString("yyyy-M-d", CultureInfo.InvariantCulture), HttpUtility.HtmlEncode(this.GetInternalFooterText()));
+				this.EnsureChildControls();
+				if (layout.FooterTemplate != null)
+					this.RenderChildren(writer);
+				else
+					this.RenderAction(writer, "d:" + DateTime.Today.ToString("yyyy-M-d", CultureInfo.InvariantCulture), HttpUtility.HtmlEncode(this.GetInternalFooterText()));
 				writer.RenderEndTag();
 				writer.RenderEndTag();
 			}
