@@ -41,6 +41,7 @@ namespace DesignHost
 			typeof(DesignerRegionMouseEventArgs), typeof(TemplateDefinition), typeof(TemplateGroup), typeof(TemplateGroupCollection),
 			typeof(DesignerDataSourceView), typeof(DesignerHierarchicalDataSourceView), typeof(ControlPersister), typeof(ControlParser),
 			typeof(DesignerAutoFormatCollection), typeof(UrlEditor), typeof(DesignerActionMethodItem),
+			typeof(TemplatedControlDesigner), typeof(BaseDataListDesigner),
 		};
 
 		/// <summary>Applies the patches once.</summary>
@@ -250,6 +251,7 @@ namespace DesignHost
 			foreach (Type type in types.Where(Forwards))
 				foreach (ConstructorInfo ctor in type.GetConstructors())
 					bodies[ctor] = "NewList";
+			TemplatedBodies(bodies);
 			return bodies;
 		}
 

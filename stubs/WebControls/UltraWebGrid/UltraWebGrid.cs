@@ -22,6 +22,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 	/// </summary>
 	[ToolboxData("<{0}:UltraWebGrid runat=server></{0}:UltraWebGrid>")]
 	[ParseChildren(true), PersistChildren(false)]
+	[Designer("Infragistics.WebUI.UltraWebGrid.Design.UltraGridDesigner, WebUI.Design")]
 	public partial class UltraWebGrid : WebControl, INamingContainer, IProvideAppStyling, IResolveStyles
 	{
 		private readonly UltraGridLayout layout;
