@@ -13,8 +13,10 @@ namespace Infragistics.Web.UI.Framework
 	/// client state), its renderer (its HTML) and its client events; it keeps the bot's values and
 	/// the client events in view state; when it joins a page a control whose class declares a
 	/// licence provider is validated through it; on postback the posted client state is handed to
-	/// the bot, which raises the control's server events.
+	/// the bot, which raises the control's server events. A control without a designer of its own
+	/// is designed by a plain control designer (not the data-bound base's abstract one).
 	/// </summary>
+	[Designer(typeof(System.Web.UI.Design.ControlDesigner))]
 	[ParseChildren(true)]
 	[PersistChildren(false)]
 	public abstract partial class ControlMain : BaseDataBoundControl, IControlMain, IPostBackDataHandler, INamingContainer
