@@ -247,6 +247,7 @@ namespace DesignHost
 				{ Method(typeof(DesignerDataSourceView), "get_Schema"), "DataSourceViewSchema" },
 				{ Method(typeof(DesignerDataSourceView), "GetDesignTimeData", typeof(int), typeof(bool).MakeByRefType()), "DataSourceViewData" },
 				{ Method(typeof(DesignerActionMethodItem), "Invoke"), "InvokeActionMethod" },
+				{ Method(bdb, "ShowCreateDataSourceDialog", cd, typeof(Type), typeof(bool), typeof(string).MakeByRefType()), "CreateDataSource" },
 			};
 			foreach (Type type in types.Where(Forwards))
 				foreach (ConstructorInfo ctor in type.GetConstructors())
@@ -619,6 +620,32 @@ namespace DesignHost
 						__result = designer;
 				}
 			}
+			return false;
+		}
+
+		/// <summary>The data source controls the create-data-source dialog offers, in its order.</summary>
+		static readonly Type[] dataSourceKinds = { typeof(SqlDataSource), typeof(ObjectDataSource), typeof(XmlDataSource), typeof(SiteMapDataSource) };
+
+		/// <summary>
+		/// The create-data-source dialog, completed as a user does: a data source control of the kind
+		/// asked (the first the dialog offers) is put on the page under a new name, which is returned.
+		/// </summary>
+		static bool CreateDataSource(object[] __args, ref object __result)
+		{
+			IComponent component = Component(__args[0]);
+			Type kind = (Type)__args[1];
+			if (kind.IsInterface || kind.IsAbstract)
+				kind = dataSourceKinds.First(kind.IsAssignableFrom);
+			IDesignerHost host = Host(component);
+			int number = 1;
+			while (host.Container.Components[kind.Name + number] != null)
+				number++;
+			Control created = (Control)host.CreateComponent(kind, kind.Name + number);
+			RecordingUIService ui = component.Site.GetService(typeof(System.Windows.Forms.Design.IUIService)) as RecordingUIService;
+			if (ui != null)
+				ui.Shown.Add("Create Data Source: " + created.ID);
+			__args[3] = created.ID;
+			__result = System.Windows.Forms.DialogResult.OK;
 			return false;
 		}
 
