@@ -235,9 +235,9 @@ namespace Infragistics.Web.UI.Design
 
 		private static DataFieldCollection Schema(WebHierarchicalDataGridDesigner designer, IBand band)
 		{
-			WebHierarchicalDataGrid grid = band as WebHierarchicalDataGrid;
-			if (grid != null)
-				return grid.GridView.Schema;
+			// The grid's own fields are those its view control (the copy the surface shows) was bound to.
+			if (band is WebHierarchicalDataGrid)
+				return ((WebHierarchicalDataGrid)designer.ViewControl).GridView.Schema;
 			DataFieldCollection schema;
 			return designer.SchemaCache.TryGetValue(band.DataMember, out schema) ? schema : null;
 		}

@@ -177,7 +177,10 @@ namespace DesignHost
 				{ Method(typeof(HierarchicalDataSourceDesigner), "get_ActionLists"), "ActionLists" },
 				{ Method(cd, "get_TemplateGroups"), "TemplateGroups" },
 				{ Method(cd, "get_ViewControl"), "ViewControl" },
-				{ Method(cd, "CreateViewControl"), "ViewControl" },
+				{ Method(cd, "set_ViewControl", typeof(Control)), "Set" },
+				{ Method(cd, "get_ViewControlCreated"), "ViewControlCreated" },
+				{ Method(cd, "set_ViewControlCreated", typeof(bool)), "SetViewControlCreated" },
+				{ Method(cd, "CreateViewControl"), "CreateViewControl" },
 				{ Method(cd, "get_ID"), "GetID" },
 				{ Method(cd, "set_ID", typeof(string)), "SetID" },
 				{ Method(cd, "get_IsDirty"), "Get" },
@@ -412,13 +415,14 @@ namespace DesignHost
 		/// <summary>The design-time HTML is the control rendered.</summary>
 		static bool GetDesignTimeHtml(object __instance, ref object __result)
 		{
+			Bag(__instance).Remove("ViewControl");
 			__result = Render(__instance);
 			return false;
 		}
 
 		static string Render(object designer)
 		{
-			Control control = Component(designer) as Control;
+			Control control = ((System.Web.UI.Design.ControlDesigner)designer).ViewControl;
 			try
 			{
 				StringWriter text = new StringWriter();
@@ -436,9 +440,10 @@ namespace DesignHost
 		/// <summary>A data-bound control is bound (to sample data or its data source's) before it renders.</summary>
 		static bool GetDataBoundDesignTimeHtml(object __instance, ref object __result)
 		{
+			Bag(__instance).Remove("ViewControl");
 			try
 			{
-				Call(__instance, "DataBind", Component(__instance));
+				Call(__instance, "DataBind", ((System.Web.UI.Design.ControlDesigner)__instance).ViewControl);
 			}
 			catch (Exception e)
 			{
@@ -501,9 +506,35 @@ namespace DesignHost
 			return false;
 		}
 
+		/// <summary>
+		/// The control shown: a designer that uses a preview control shows a copy of the component
+		/// (as its markup parses), made for each design-time HTML; any other shows the component.
+		/// </summary>
 		static bool ViewControl(object __instance, ref object __result)
 		{
-			__result = Component(__instance);
+			__result = Held(__instance, "ViewControl");
+			if (__result == null)
+				Bag(__instance)["ViewControl"] = __result = Call(__instance, "CreateViewControl");
+			return false;
+		}
+
+		static bool CreateViewControl(object __instance, ref object __result)
+		{
+			Control component = (Control)Component(__instance);
+			__result = (bool)Call(__instance, "get_UsePreviewControl") ? ControlCopy.Of(component) : component;
+			return false;
+		}
+
+		static bool ViewControlCreated(object __instance, ref object __result)
+		{
+			__result = Held(__instance, "ViewControl") != null;
+			return false;
+		}
+
+		static bool SetViewControlCreated(object __instance, object[] __args)
+		{
+			if (!(bool)__args[0])
+				Bag(__instance).Remove("ViewControl");
 			return false;
 		}
 

@@ -4,6 +4,7 @@ using System.Web.UI.WebControls;
 using DesignHost;
 using Infragistics.Web.UI.EditorControls;
 using Infragistics.Web.UI.LayoutControls;
+using Infragistics.Web.UI.NavigationControls;
 using Infragistics.WebUI.Design;
 using Infragistics.WebUI.WebScheduleDataProvider;
 using Xunit;
@@ -47,6 +48,25 @@ namespace WebUI.Design.Tests
 				Assert.Equal("SqlDataSource2", provider.ResourceDataSourceID);
 				Assert.Equal(new[] { "Create Data Source: SqlDataSource1", "Create Data Source: SqlDataSource2" }, session.UI.Shown);
 				Assert.Equal(2, session.Transactions.Count(t => t.StartsWith("commit: ")));
+			}
+		}
+
+		[Fact]
+		public void TheSurfaceShowsACopySoSampleNodesStayOutOfTheTree()
+		{
+			using (var session = new DesignSession(typeof(Infragistics.Web.UI.Design.DesignerBase).Assembly))
+			{
+				var tree = session.Add<WebDataTree>("Tree");
+				var designer = (ControlDesigner)session.Designer(tree);
+				Assert.Contains("Parent 1", designer.GetDesignTimeHtml());
+				Assert.NotSame(tree, designer.ViewControl);
+				Assert.Empty(tree.Nodes.Cast<DataTreeNode>());
+				tree.Nodes.Add(new DataTreeNode("Mine 1"));
+				tree.Nodes.Add(new DataTreeNode("Mine 2"));
+				string html = designer.GetDesignTimeHtml();
+				Assert.Equal(new[] { "Mine 1", "Mine 2" }, tree.Nodes.Cast<DataTreeNode>().Select(n => n.Text));
+				Assert.Contains("Mine 2", html);
+				Assert.DoesNotContain("Parent 1", html);
 			}
 		}
 	}

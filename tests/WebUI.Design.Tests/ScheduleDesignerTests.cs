@@ -69,7 +69,8 @@ namespace WebUI.Design.Tests
 					list.GetSortedActionItems().Cast<DesignerActionItem>().Select(i => i.DisplayName));
 				TypeDescriptor.GetProperties(list)["Format"].SetValue(list, DateFormat.Long);
 				Assert.Equal(DateFormat.Long, chooser.Format);
-				Assert.Contains("id=\"Chooser\"", designer.GetDesignTimeHtml());
+				// The surface shows a copy of the chooser, made as its markup parses: through its licence check.
+				Assert.Contains("No installed licence key was found for WebDateChooser.", designer.GetDesignTimeHtml());
 			}
 		}
 
