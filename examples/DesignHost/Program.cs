@@ -11,15 +11,16 @@ namespace DesignHostExample
 	/// <summary>
 	/// Plays the web forms designer for one control: puts a control of the given type with its
 	/// designer on a page and prints the design-time HTML, the smart tag's action items and the verbs.
-	/// Usage: DesignHost.exe &lt;control type&gt; (full or short name, from the assemblies beside this program).
+	/// Usage: DesignHost.exe &lt;control type&gt; [&lt;smart tag item&gt;=&lt;value&gt; ...] (full or short type name, from
+	/// the assemblies beside this program; each item given is set in the smart tag, as a user picks it, before printing).
 	/// </summary>
 	static class Program
 	{
 		static int Main(string[] args)
 		{
-			if (args.Length != 1)
+			if (args.Length < 1)
 			{
-				Console.Error.WriteLine("Usage: DesignHost.exe <control type>");
+				Console.Error.WriteLine("Usage: DesignHost.exe <control type> [<smart tag item>=<value> ...]");
 				return 2;
 			}
 			string folder = Path.GetDirectoryName(typeof(Program).Assembly.Location);
@@ -40,6 +41,8 @@ namespace DesignHostExample
 				System.Web.UI.Design.ControlDesigner controlDesigner = designer as System.Web.UI.Design.ControlDesigner;
 				if (controlDesigner != null)
 				{
+					foreach (string pick in args.Skip(1))
+						Pick(controlDesigner, pick.Substring(0, pick.IndexOf('=')), pick.Substring(pick.IndexOf('=') + 1));
 					Console.WriteLine("Design-time HTML:");
 					Console.WriteLine(controlDesigner.GetDesignTimeHtml());
 					Console.WriteLine("Action items:");
@@ -59,6 +62,22 @@ namespace DesignHostExample
 						Console.WriteLine("  " + verb.Text);
 			}
 			return 0;
+		}
+
+		/// <summary>Sets the smart tag's property item of the name (shown or member) to the value, as its editor converts it.</summary>
+		static void Pick(System.Web.UI.Design.ControlDesigner designer, string item, string value)
+		{
+			foreach (DesignerActionList list in designer.ActionLists)
+			{
+				DesignerActionPropertyItem property = list.GetSortedActionItems().OfType<DesignerActionPropertyItem>().FirstOrDefault(i => i.DisplayName == item || i.MemberName == item);
+				if (property != null)
+				{
+					PropertyDescriptor descriptor = TypeDescriptor.GetProperties(list)[property.MemberName];
+					descriptor.SetValue(list, descriptor.Converter.ConvertFromInvariantString(value));
+					return;
+				}
+			}
+			Console.Error.WriteLine("No smart tag item " + item);
 		}
 
 		static Assembly TryLoad(string path)
