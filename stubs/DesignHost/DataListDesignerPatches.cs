@@ -129,7 +129,7 @@ namespace DesignHost
 			TemplateGroupCollection groups = new TemplateGroupCollection();
 			foreach (TemplateEditingVerb verb in (TemplateEditingVerb[])Call(__instance, "GetCachedTemplateEditingVerbs") ?? new TemplateEditingVerb[0])
 			{
-				ITemplateEditingFrame frame = (ITemplateEditingFrame)Call(__instance, "CreateTemplateEditingFrame", verb);
+				ITemplateEditingFrame frame = Frame(__instance, verb);
 				TemplateGroup group = new TemplateGroup(verb.Text, frame == null ? null : frame.ControlStyle);
 				for (int i = 0; frame != null && i < frame.TemplateNames.Length; i++)
 					group.AddTemplateDefinition(new FrameTemplateDefinition(__instance, frame, frame.TemplateNames[i]));
@@ -137,6 +137,15 @@ namespace DesignHost
 			}
 			__result = groups;
 			return false;
+		}
+
+		/// <summary>The frame the designer makes for the verb, knowing its verb.</summary>
+		static ITemplateEditingFrame Frame(TemplatedControlDesigner designer, TemplateEditingVerb verb)
+		{
+			ITemplateEditingFrame frame = (ITemplateEditingFrame)Call(designer, "CreateTemplateEditingFrame", verb);
+			if (frame != null)
+				frame.Verb = verb;
+			return frame;
 		}
 
 		static bool TemplateEditingVerbs(object __instance, ref object __result)
@@ -153,7 +162,7 @@ namespace DesignHost
 			{
 				handler = delegate(object sender, EventArgs e)
 				{
-					ITemplateEditingFrame frame = (ITemplateEditingFrame)Call(__instance, "CreateTemplateEditingFrame", sender);
+					ITemplateEditingFrame frame = Frame(__instance, (TemplateEditingVerb)sender);
 					if (frame != null)
 						__instance.EnterTemplateMode(frame);
 				};

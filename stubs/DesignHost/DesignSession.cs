@@ -55,6 +55,7 @@ namespace DesignHost
 			ServiceContainer services = new ServiceContainer();
 			services.AddService(typeof(IUIService), UI);
 			services.AddService(typeof(IWindowsFormsEditorService), Editor);
+			services.AddService(typeof(System.Web.UI.Design.ITemplateEditingService), new TemplateEditingService());
 			services.AddService(typeof(System.Web.UI.Design.IWebApplication), new WebApplication(webRoot));
 			Surface = new DesignSurface(services);
 			Surface.BeginLoad(typeof(Page));

@@ -50,5 +50,32 @@ namespace WebUI.Design.Tests
 				Assert.Equal(updates + 4, DesignSession.Updates(designer));
 			}
 		}
+
+		[Fact]
+		public void ATemplatedColumnsTemplatesAreEditedThroughTheTemplateGroupsAndInTemplateMode()
+		{
+			using (var session = new DesignSession(typeof(DesignerBase).Assembly))
+			{
+				var grid = session.Add<UltraWebGrid>("Grid");
+				var column = new TemplatedColumn("Name", "Name");
+				grid.Columns.Add(column);
+				var designer = (TemplatedControlDesigner)session.Designer(grid);
+				var group = designer.TemplateGroups.Cast<TemplateGroup>().Single(g => g.GroupName == "Band 0.Name");
+				Assert.Equal(new[] { "HeaderTemplate", "CellTemplate", "FooterTemplate" }, group.Templates.Select(t => t.Name));
+				group.Templates[1].Content = "<b>name</b>";
+				Assert.Equal("<b>name</b>", ((MarkupTemplate)column.CellTemplate).Markup);
+
+#pragma warning disable 618
+				designer.GetTemplateEditingVerbs().Single(v => v.Text == "Band 0.Name").Invoke();
+				Assert.True(designer.InTemplateMode);
+				var frame = (TemplateEditingFrame)designer.ActiveTemplateEditingFrame;
+				Assert.Equal("<b>name</b>", frame.Contents["CellTemplate"]);
+				frame.Contents["HeaderTemplate"] = "<i>head</i>";
+				designer.ExitTemplateMode(false, false, true);
+				Assert.False(designer.InTemplateMode);
+#pragma warning restore 618
+				Assert.Equal("<i>head</i>", ((MarkupTemplate)column.HeaderTemplate).Markup);
+			}
+		}
 	}
 }
