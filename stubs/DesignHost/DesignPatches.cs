@@ -41,6 +41,7 @@ namespace DesignHost
 			typeof(DesignerRegionMouseEventArgs), typeof(TemplateDefinition), typeof(TemplateGroup), typeof(TemplateGroupCollection),
 			typeof(DesignerDataSourceView), typeof(DesignerHierarchicalDataSourceView), typeof(ControlPersister), typeof(ControlParser),
 			typeof(DesignerAutoFormatCollection), typeof(UrlEditor), typeof(DesignerActionMethodItem),
+			typeof(TemplatedControlDesigner), typeof(BaseDataListDesigner),
 		};
 
 		/// <summary>Applies the patches once.</summary>
@@ -176,7 +177,10 @@ namespace DesignHost
 				{ Method(typeof(HierarchicalDataSourceDesigner), "get_ActionLists"), "ActionLists" },
 				{ Method(cd, "get_TemplateGroups"), "TemplateGroups" },
 				{ Method(cd, "get_ViewControl"), "ViewControl" },
-				{ Method(cd, "CreateViewControl"), "ViewControl" },
+				{ Method(cd, "set_ViewControl", typeof(Control)), "Set" },
+				{ Method(cd, "get_ViewControlCreated"), "ViewControlCreated" },
+				{ Method(cd, "set_ViewControlCreated", typeof(bool)), "SetViewControlCreated" },
+				{ Method(cd, "CreateViewControl"), "CreateViewControl" },
 				{ Method(cd, "get_ID"), "GetID" },
 				{ Method(cd, "set_ID", typeof(string)), "SetID" },
 				{ Method(cd, "get_IsDirty"), "Get" },
@@ -246,10 +250,12 @@ namespace DesignHost
 				{ Method(typeof(DesignerDataSourceView), "get_Schema"), "DataSourceViewSchema" },
 				{ Method(typeof(DesignerDataSourceView), "GetDesignTimeData", typeof(int), typeof(bool).MakeByRefType()), "DataSourceViewData" },
 				{ Method(typeof(DesignerActionMethodItem), "Invoke"), "InvokeActionMethod" },
+				{ Method(bdb, "ShowCreateDataSourceDialog", cd, typeof(Type), typeof(bool), typeof(string).MakeByRefType()), "CreateDataSource" },
 			};
 			foreach (Type type in types.Where(Forwards))
 				foreach (ConstructorInfo ctor in type.GetConstructors())
 					bodies[ctor] = "NewList";
+			TemplatedBodies(bodies);
 			return bodies;
 		}
 
@@ -409,13 +415,14 @@ namespace DesignHost
 		/// <summary>The design-time HTML is the control rendered.</summary>
 		static bool GetDesignTimeHtml(object __instance, ref object __result)
 		{
+			Bag(__instance).Remove("ViewControl");
 			__result = Render(__instance);
 			return false;
 		}
 
 		static string Render(object designer)
 		{
-			Control control = Component(designer) as Control;
+			Control control = ((System.Web.UI.Design.ControlDesigner)designer).ViewControl;
 			try
 			{
 				StringWriter text = new StringWriter();
@@ -433,9 +440,10 @@ namespace DesignHost
 		/// <summary>A data-bound control is bound (to sample data or its data source's) before it renders.</summary>
 		static bool GetDataBoundDesignTimeHtml(object __instance, ref object __result)
 		{
+			Bag(__instance).Remove("ViewControl");
 			try
 			{
-				Call(__instance, "DataBind", Component(__instance));
+				Call(__instance, "DataBind", ((System.Web.UI.Design.ControlDesigner)__instance).ViewControl);
 			}
 			catch (Exception e)
 			{
@@ -498,9 +506,35 @@ namespace DesignHost
 			return false;
 		}
 
+		/// <summary>
+		/// The control shown: a designer that uses a preview control shows a copy of the component
+		/// (as its markup parses), made for each design-time HTML; any other shows the component.
+		/// </summary>
 		static bool ViewControl(object __instance, ref object __result)
 		{
-			__result = Component(__instance);
+			__result = Held(__instance, "ViewControl");
+			if (__result == null)
+				Bag(__instance)["ViewControl"] = __result = Call(__instance, "CreateViewControl");
+			return false;
+		}
+
+		static bool CreateViewControl(object __instance, ref object __result)
+		{
+			Control component = (Control)Component(__instance);
+			__result = (bool)Call(__instance, "get_UsePreviewControl") ? ControlCopy.Of(component) : component;
+			return false;
+		}
+
+		static bool ViewControlCreated(object __instance, ref object __result)
+		{
+			__result = Held(__instance, "ViewControl") != null;
+			return false;
+		}
+
+		static bool SetViewControlCreated(object __instance, object[] __args)
+		{
+			if (!(bool)__args[0])
+				Bag(__instance).Remove("ViewControl");
 			return false;
 		}
 
@@ -617,6 +651,32 @@ namespace DesignHost
 						__result = designer;
 				}
 			}
+			return false;
+		}
+
+		/// <summary>The data source controls the create-data-source dialog offers, in its order.</summary>
+		static readonly Type[] dataSourceKinds = { typeof(SqlDataSource), typeof(ObjectDataSource), typeof(XmlDataSource), typeof(SiteMapDataSource) };
+
+		/// <summary>
+		/// The create-data-source dialog, completed as a user does: a data source control of the kind
+		/// asked (the first the dialog offers) is put on the page under a new name, which is returned.
+		/// </summary>
+		static bool CreateDataSource(object[] __args, ref object __result)
+		{
+			IComponent component = Component(__args[0]);
+			Type kind = (Type)__args[1];
+			if (kind.IsInterface || kind.IsAbstract)
+				kind = dataSourceKinds.First(kind.IsAssignableFrom);
+			IDesignerHost host = Host(component);
+			int number = 1;
+			while (host.Container.Components[kind.Name + number] != null)
+				number++;
+			Control created = (Control)host.CreateComponent(kind, kind.Name + number);
+			RecordingUIService ui = component.Site.GetService(typeof(System.Windows.Forms.Design.IUIService)) as RecordingUIService;
+			if (ui != null)
+				ui.Shown.Add("Create Data Source: " + created.ID);
+			__args[3] = created.ID;
+			__result = System.Windows.Forms.DialogResult.OK;
 			return false;
 		}
 
