@@ -88,7 +88,7 @@ namespace WebUI.Design.Tests
 
 				PropertyInfo hasAllScripts = typeof(Infragistics.Web.UI.jQuery.Design.DesignerBase).GetProperty("HasAllScripts", BindingFlags.Instance | BindingFlags.NonPublic);
 				Assert.False((bool)hasAllScripts.GetValue(designer, null));
-				Dialog.SmartTag(designer, "Add Files Text");
+				Dialog.SmartTag(designer, "Add Script and Style Files");
 				Assert.Contains(session.RootDesigner.ClientScripts, s => s.Source.EndsWith("ig_ui/js/min/ig.ui.upload.min.js"));
 				Assert.Equal(2, session.Page.Controls.OfType<LiteralControl>().Count(c => c.Text.StartsWith("<link")));
 				Assert.True((bool)hasAllScripts.GetValue(session.Designer(session.Add<WebUpload>("second")), null));
