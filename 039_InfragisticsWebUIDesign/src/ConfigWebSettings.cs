@@ -43,7 +43,14 @@ namespace Infragistics.Web.UI.Design
                 // read.
                 txtRdr.DtdProcessing = DtdProcessing.Ignore;
                 txtRdr.XmlResolver = null;
-                xdoc.Load(txtRdr);
+                try
+                {
+                    xdoc.Load(txtRdr);
+                }
+                finally
+                {
+                    txtRdr.Close();
+                }
                 XmlNode section = xdoc.SelectSingleNode("//infragistics.web");
                 if (section == null)
                 {
