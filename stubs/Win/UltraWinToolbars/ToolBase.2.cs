@@ -35,6 +35,7 @@ namespace Infragistics.Win.UltraWinToolbars
 			ToolStripItem item = this.Root.CreateItem(manager);
 			if (this.instanceProps.Caption != null)
 				item.Text = this.instanceProps.Caption;
+			this.SharedProps.Show(item);
 			return item;
 		}
 	}

@@ -32,12 +32,14 @@ namespace Infragistics.Win.UltraWinToolbars
 		{
 			ToolStripButton b = new ToolStripButton(this.sharedProps.Caption) { ToolTipText = this.sharedProps.ToolTipText, Name = this.Key };
 			b.Click += (s, e) => this.OnToolClick();
+			this.SharedProps.Show(b);
 			return b;
 		}
 
 		protected void OnToolClick()
 		{
-			if (this.ToolClick != null)
+			// A disabled tool does not click (Mono's PerformClick clicks a disabled item too).
+			if (this.ToolClick != null && this.SharedProps.Enabled)
 				this.ToolClick(this, new ToolClickEventArgs(this));
 		}
 	}
