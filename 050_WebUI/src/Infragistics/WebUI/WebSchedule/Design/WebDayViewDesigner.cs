@@ -11,9 +11,9 @@ namespace Infragistics.WebUI.WebSchedule.Design
 	/// </summary>
 	public class WebDayViewDesigner : DesignerBase
 	{
-		private WebDayView View
+		private WebScheduleViewBase View
 		{
-			get { return Component as WebDayView; }
+			get { return Component as WebScheduleViewBase; }
 		}
 
 		/// <summary>

@@ -1,39 +1,11 @@
 using System;
-using System.ComponentModel;
-using System.Web.UI.Design;
-using Infragistics.WebUI.WebSchedule;
-using Infragistics.WebUI.Design;
 
 namespace Infragistics.WebUI.WebSchedule.Design
 {
 	/// <summary>
-	/// Designer for the WebMonthView control.
+	/// Designer for the WebMonthView control: shown over its WebScheduleInfo as the day view is.
 	/// </summary>
-	public class WebMonthViewDesigner : DesignerBase
+	public class WebMonthViewDesigner : WebDayViewDesigner
 	{
-		private WebMonthView View
-		{
-			get { return Component as WebMonthView; }
-		}
-
-		/// <summary>
-		/// The view shows the activities of its WebScheduleInfo. A view whose WebScheduleInfoID
-		/// names no schedule on the page is shown over an empty schedule, which it does not keep.
-		/// </summary>
-		public override string GetDesignTimeHtml()
-		{
-			if (this.View.WebScheduleInfo != null)
-				return base.GetDesignTimeHtml();
-
-			this.View.WebScheduleInfo = new WebScheduleInfo();
-			try
-			{
-				return base.GetDesignTimeHtml();
-			}
-			finally
-			{
-				this.View.WebScheduleInfo = null;
-			}
-		}
 	}
 }
