@@ -13,8 +13,7 @@ namespace Infragistics.WebUI.WebNavBar
 	{
 		private readonly NavigationButtons navigation = new NavigationButtons();
 		private readonly ExtensionButtons extension = new ExtensionButtons();
-		private string styleSetName = string.Empty;
-		private string styleSetPath = string.Empty;
+		private readonly AppStyleSettings appStyle = new AppStyleSettings(StyleInfoNames.WebNavBar);
 
 		public NavigationButtons Navigation { get { return this.navigation; } }
 
@@ -32,25 +31,37 @@ namespace Infragistics.WebUI.WebNavBar
 
 		public string StyleSetName
 		{
-			get { return this.styleSetName; }
-			set { this.styleSetName = value ?? string.Empty; }
+			get { return this.appStyle.StyleSetName; }
+			set { this.appStyle.StyleSetName = value; }
 		}
 
 		public string StyleSetPath
 		{
-			get { return this.styleSetPath; }
-			set { this.styleSetPath = value ?? string.Empty; }
+			get { return this.appStyle.StyleSetPath; }
+			set { this.appStyle.StyleSetPath = value; }
 		}
 
-		string IProvideAppStyling.StyleSheetFileName { get; set; }
+		string IProvideAppStyling.StyleSheetFileName
+		{
+			get { return this.appStyle.StyleSheetFileName; }
+			set { this.appStyle.StyleSheetFileName = value; }
+		}
 
-		string IProvideAppStyling.StylePrefix { get; set; }
+		string IProvideAppStyling.StylePrefix
+		{
+			get { return this.appStyle.StylePrefix; }
+			set { this.appStyle.StylePrefix = value; }
+		}
 
-		ParsedStyleCollection IProvideAppStyling.ParsedStyles { get; set; }
+		ParsedStyleCollection IProvideAppStyling.ParsedStyles
+		{
+			get { return this.appStyle.ParsedStyles; }
+			set { this.appStyle.ParsedStyles = value; }
+		}
 
 		string IProvideAppStyling.StyleSetPathResolved
 		{
-			get { return this.styleSetPath.Replace('\\', '/').TrimEnd('/') + "/" + (this.styleSetName.Length == 0 ? "Default" : this.styleSetName) + "/"; }
+			get { return this.appStyle.StyleSetPathResolved; }
 		}
 
 		void IProvideAppStyling.DesignRefresh(bool enableAppStyling, string styleSetName, string styleSetPath)
@@ -83,9 +94,16 @@ namespace Infragistics.WebUI.WebNavBar
 
 		private string RoleClass(string role)
 		{
-			if (this.EnableAppStyling != DefaultableBoolean.True)
-				return string.Empty;
-			return StyleInfoCatalog.GetAppStyleInfo(StyleInfoNames.WebNavBar).CssPrefix + (this.styleSetName == "Default" ? string.Empty : this.styleSetName) + role;
+			return this.appStyle.RoleClass(this.EnableAppStyling, role);
+		}
+
+		/// <summary>
+		/// With app styling on, the style set's nav bar sheet linked before the bar.
+		/// </summary>
+		protected override void Render(HtmlTextWriter writer)
+		{
+			this.appStyle.RenderStyleSheetLink(this.EnableAppStyling, writer);
+			base.Render(writer);
 		}
 
 		protected override void AddAttributesToRender(HtmlTextWriter writer)

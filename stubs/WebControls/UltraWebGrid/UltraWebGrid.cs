@@ -1,4 +1,4 @@
-// Stands in for the absent web grid control: binds tables and renders them as a plain HTML table.
+// Stands in for the absent web grid control: binds tables and renders them as a plain HTML table (with app styling, the style set's grid sheet and role classes).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -26,6 +26,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 	{
 		private readonly UltraGridLayout layout;
 		private readonly RowsCollection rows;
+		private readonly AppStyleSettings appStyle = new AppStyleSettings(Infragistics.WebUI.Shared.AppStyling.StyleInfoNames.WebGrid);
 
 		public UltraWebGrid() : base(HtmlTextWriterTag.Table)
 		{
@@ -80,25 +81,41 @@ namespace Infragistics.WebUI.UltraWebGrid
 
 		public DefaultableBoolean EnableAppStyling { get; set; }
 
-		public string StyleSetName { get; set; }
+		public string StyleSetName
+		{
+			get { return this.appStyle.StyleSetName; }
+			set { this.appStyle.StyleSetName = value; }
+		}
 
-		public string StyleSetPath { get; set; }
+		public string StyleSetPath
+		{
+			get { return this.appStyle.StyleSetPath; }
+			set { this.appStyle.StyleSetPath = value; }
+		}
 
-		public string ImageDirectory { get; set; }
+		public string ImageDirectory
+		{
+			get { return this.appStyle.ImageDirectory; }
+			set { this.appStyle.ImageDirectory = value; }
+		}
 
 		string IProvideAppStyling.StyleSheetFileName
 		{
-			get { return "ig_grid.css"; }
-			set { }
+			get { return this.appStyle.StyleSheetFileName; }
+			set { this.appStyle.StyleSheetFileName = value; }
 		}
 
 		string IProvideAppStyling.StylePrefix
 		{
-			get { return "igg_"; }
-			set { }
+			get { return this.appStyle.StylePrefix; }
+			set { this.appStyle.StylePrefix = value; }
 		}
 
-		ParsedStyleCollection IProvideAppStyling.ParsedStyles { get; set; }
+		ParsedStyleCollection IProvideAppStyling.ParsedStyles
+		{
+			get { return this.appStyle.ParsedStyles; }
+			set { this.appStyle.ParsedStyles = value; }
+		}
 
 		void IProvideAppStyling.DesignRefresh(bool enableAppStyling, string styleSetName, string styleSetPath)
 		{
@@ -484,10 +501,32 @@ namespace Infragistics.WebUI.UltraWebGrid
 
 		#region Rendering
 
+		/// <summary>
+		/// With app styling on, the style set's grid sheet linked before the grid.
+		/// </summary>
 		protected override void Render(HtmlTextWriter writer)
 		{
+			this.appStyle.RenderStyleSheetLink(this.EnableAppStyling, writer);
 			writer.Write(this.GetStyles(true).ToString());
 			this.RenderRows(writer, this.rows, true);
+		}
+
+		protected override void AddAttributesToRender(HtmlTextWriter writer)
+		{
+			string css = this.CssClass;
+			this.CssClass = this.appStyle.WithRoleClass(this.EnableAppStyling, "Control", css);
+			base.AddAttributesToRender(writer);
+			this.CssClass = css;
+		}
+
+		/// <summary>
+		/// Gives the element about to open the class of its role (none with app styling off).
+		/// </summary>
+		private void AddRoleClass(HtmlTextWriter writer, string role)
+		{
+			string css = this.appStyle.RoleClass(this.EnableAppStyling, role);
+			if (css.Length > 0)
+				writer.AddAttribute(HtmlTextWriterAttribute.Class, css);
 		}
 
 		private void RenderRows(HtmlTextWriter writer, RowsCollection rows, bool top)
@@ -551,7 +590,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 		{
 			if (band.RowSelectorsResolved == RowSelectors.No)
 				return;
-			string classes = this.RowSelectorClasses(band);
+			string classes = this.appStyle.WithRoleClass(this.EnableAppStyling, "RowSelector", this.RowSelectorClasses(band));
 			if (classes.Length > 0)
 				writer.AddAttribute(HtmlTextWriterAttribute.Class, classes);
 			writer.RenderBeginTag(tag);
@@ -562,6 +601,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 		{
 			if (band.ColHeadersVisibleResolved == ShowMarginInfo.No)
 				return;
+			this.AddRoleClass(writer, "HeaderRow");
 			writer.RenderBeginTag(HtmlTextWriterTag.Tr);
 			this.RenderRowSelector(writer, band, HtmlTextWriterTag.Th);
 			foreach (UltraGridColumn column in band.Columns)
@@ -569,7 +609,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 				if (!column.Visible)
 					continue;
 				TemplatedColumn templated = column as TemplatedColumn;
-				this.RenderCell(writer, HtmlTextWriterTag.Th, this.HeaderClasses(column), null, templated == null ? null : templated.HeaderTemplate, null, column, column.HeaderText);
+				this.RenderCell(writer, HtmlTextWriterTag.Th, this.appStyle.WithRoleClass(this.EnableAppStyling, "Header", this.HeaderClasses(column)), null, templated == null ? null : templated.HeaderTemplate, null, column, column.HeaderText);
 			}
 			writer.RenderEndTag();
 		}
@@ -578,6 +618,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 		{
 			if (band.ColFootersVisibleResolved != ShowMarginInfo.Yes)
 				return;
+			this.AddRoleClass(writer, "FooterRow");
 			writer.RenderBeginTag(HtmlTextWriterTag.Tr);
 			this.RenderRowSelector(writer, band, HtmlTextWriterTag.Td);
 			foreach (UltraGridColumn column in band.Columns)
@@ -592,6 +633,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 
 		private void RenderRow(HtmlTextWriter writer, UltraGridRow row, bool alternate)
 		{
+			this.AddRoleClass(writer, alternate && this.layout.RowAlternateStylingDefault != DefaultableBoolean.False ? "AltRow" : "Row");
 			writer.RenderBeginTag(HtmlTextWriterTag.Tr);
 			this.RenderRowSelector(writer, row.Band, HtmlTextWriterTag.Td);
 			foreach (UltraGridColumn column in row.Band.Columns)
@@ -629,6 +671,7 @@ namespace Infragistics.WebUI.UltraWebGrid
 		private void RenderPager(HtmlTextWriter writer, UltraGridBand band)
 		{
 			UltraGridPager pager = this.layout.Pager;
+			this.AddRoleClass(writer, "Pager");
 			writer.RenderBeginTag(HtmlTextWriterTag.Tr);
 			writer.AddAttribute(HtmlTextWriterAttribute.Colspan, Span(band).ToString(CultureInfo.InvariantCulture));
 			writer.RenderBeginTag(HtmlTextWriterTag.Td);
