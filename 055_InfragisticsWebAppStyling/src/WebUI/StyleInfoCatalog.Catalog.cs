@@ -47,10 +47,13 @@ namespace Infragistics.WebUI.Shared.AppStyling
 					Add( table, StyleInfoNames.WebDayView, "ig_webdayview.css", "igdv_", "Control", "Caption", "DayHeader", "TimeSlot", "NonWorkingTimeSlot", "Appointment", "AllDayEvent" );
 					Add( table, StyleInfoNames.WebWeekView, "ig_webweekview.css", "igwv_", "Control", "Caption", "DayHeader", "Day", "Appointment" );
 					Add( table, StyleInfoNames.WebMonthView, "ig_webmonthview.css", "igmv_", "Control", "Caption", "DayHeader", "Day", "DayOther", "Today", "Appointment" );
-					Add( table, StyleInfoNames.Selected, "ig_tab.css", "igtab_", "Selected", "SelectedTab", "SelectedContent" );
-					Add( table, StyleInfoNames.Enabled, "ig_tab.css", "igtab_", "Control", "Tab", "Content" );
-					Add( table, StyleInfoNames.Hover, "ig_tab.css", "igtab_", "HoverTab" );
-					Add( table, StyleInfoNames.Disabled, "ig_tab.css", "igtab_", "DisabledTab" );
+					// The tab's states: each names every role of the tab component, as the merge of a
+					// component's states (AppStyleInfoHelper) leaves out a later state's first role.
+					string[] tabRoles = { "Control", "Tab", "Content", "HoverTab", "DisabledTab", "Selected", "SelectedTab", "SelectedContent" };
+					Add( table, StyleInfoNames.Selected, "ig_tab.css", "igtab_", tabRoles );
+					Add( table, StyleInfoNames.Enabled, "ig_tab.css", "igtab_", tabRoles );
+					Add( table, StyleInfoNames.Hover, "ig_tab.css", "igtab_", tabRoles );
+					Add( table, StyleInfoNames.Disabled, "ig_tab.css", "igtab_", tabRoles );
 					catalog = table;
 				}
 				return catalog;
