@@ -13,8 +13,8 @@ namespace WebAppStylist.Tests
 	/// <summary>
 	/// The main window with the plug-ins beside it. The program finds them in the Plugins folder
 	/// beside the running program, and the test host runs from elsewhere: this assembly is also a
-	/// small program (beside WebAppStylist.exe and the Plugins folder its build copies) that makes
-	/// the main window behind the licence check and runs a job on it in a process of its own.
+	/// small program (beside WebAppStylist.exe and the Plugins folder its build copies) that the test
+	/// starts to run its job on the main window, made behind the licence check, in a process of its own.
 	/// </summary>
 	public class PluginCanvasTests
 	{
@@ -61,32 +61,29 @@ namespace WebAppStylist.Tests
 	}
 
 	/// <summary>
-	/// This assembly run as a program: with a job's name, runs the job on the main window and prints
-	/// what failed; without, shows the main window made behind the check (a library file may be
-	/// given, as to the program).
+	/// This assembly run as a program, by the test only: runs the job named on its command line on
+	/// the main window and prints what failed; without a job's name, prints its usage and fails.
 	/// </summary>
 	static class Program
 	{
 		[STAThread]
 		static int Main(string[] args)
 		{
-			if (args.Length == 1 && args[0] == "NewStyleSet")
+			if (args.Length != 1 || args[0] != "NewStyleSet")
 			{
-				try
-				{
-					PluginCanvasTests.NewStyleSet();
-					return 0;
-				}
-				catch (Exception e)
-				{
-					Console.Error.WriteLine(e);
-					return 1;
-				}
+				Console.Error.WriteLine("usage: WebAppStylist.Tests.exe NewStyleSet (run by PluginCanvasTests)");
+				return 2;
 			}
-			AppStylistDialog dialog = MainWindow.Create(args);
-			MainWindow.Show(dialog);
-			Application.Run(dialog);
-			return 0;
+			try
+			{
+				PluginCanvasTests.NewStyleSet();
+				return 0;
+			}
+			catch (Exception e)
+			{
+				Console.Error.WriteLine(e);
+				return 1;
+			}
 		}
 
 		/// <summary>
