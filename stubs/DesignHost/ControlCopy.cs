@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Reflection;
 using System.Web.UI;
 
 namespace DesignHost
@@ -9,7 +10,8 @@ namespace DesignHost
 	/// <summary>
 	/// A copy of a designed control as its markup would parse: a new control of its type, sited in
 	/// design mode beside it, with the properties the markup persists set to the control's, inner
-	/// properties copied into the copy's own, and collections copied item by item.
+	/// properties (templates of its panes among them) copied into the copy's own, and collections
+	/// copied item by item.
 	/// </summary>
 	public static class ControlCopy
 	{
@@ -34,8 +36,10 @@ namespace DesignHost
 		}
 
 		/// <summary>
-		/// Writable properties are set where they differ from their defaults; read-only collections
-		/// get copies of the items; read-only objects persisted as content get their properties copied.
+		/// Writable properties are set where they differ from their defaults (a component they name,
+		/// like the owner, stays the copy's own); read-only collections (lists, or collections with
+		/// Clear and Add) get copies of the items; read-only objects persisted as content or as inner
+		/// properties (a content pane with its template) get their properties copied.
 		/// </summary>
 		static void Properties(object from, object to)
 		{
@@ -45,22 +49,33 @@ namespace DesignHost
 					continue;
 				if (!property.IsReadOnly)
 				{
-					if (property.ShouldSerializeValue(from))
+					if (property.ShouldSerializeValue(from) && !(property.GetValue(from) is IComponent))
 						property.SetValue(to, property.GetValue(from));
 					continue;
 				}
 				object value = property.GetValue(from);
 				object target = property.GetValue(to);
-				if (value == null || target == null || value == target || value is IComponent)
+				bool inner = ((PersistenceModeAttribute)property.Attributes[typeof(PersistenceModeAttribute)]).Mode == PersistenceMode.InnerProperty;
+				if (value == null || target == null || value == target || (value is IComponent && !inner))
 					continue;
 				IList items = value as IList;
+				MethodInfo clear = target.GetType().GetMethod("Clear", Type.EmptyTypes);
 				if (items != null && target is IList)
 				{
 					((IList)target).Clear();
 					foreach (object item in items)
 						((IList)target).Add(Item(item));
 				}
-				else if (property.SerializationVisibility == DesignerSerializationVisibility.Content)
+				else if (value is IEnumerable && clear != null)
+				{
+					clear.Invoke(target, null);
+					foreach (object item in (IEnumerable)value)
+					{
+						object copy = Item(item);
+						target.GetType().GetMethod("Add", new[] { copy.GetType() }).Invoke(target, new[] { copy });
+					}
+				}
+				else if (property.SerializationVisibility == DesignerSerializationVisibility.Content || inner)
 					Properties(value, target);
 			}
 		}

@@ -53,18 +53,22 @@ namespace WebUI.Design.Tests
 				WebVideoPlayerDesigner designer = (WebVideoPlayerDesigner)session.Designer(player);
 				session.UI.OnShow = AddItem("Source", "~/movie.mp4");
 				Dialog.SmartTag(designer, "Edit Sources");
-				session.UI.OnShow = AddItem(null, null);
-				foreach (string property in new[] { "Banners", "Bookmarks", "RelatedVideos" })
+				foreach (string[] edit in new[] { new[] { "Banners", "ImageUrl", "~/banner.png" }, new[] { "Bookmarks", "Title", "Intro" }, new[] { "RelatedVideos", "Title", "Trailer" } })
 				{
-					PropertyDescriptor descriptor = TypeDescriptor.GetProperties(player)[property];
+					session.UI.OnShow = AddItem(edit[1], edit[2]);
+					PropertyDescriptor descriptor = TypeDescriptor.GetProperties(player)[edit[0]];
 					UITypeEditor editor = (UITypeEditor)descriptor.GetEditor(typeof(UITypeEditor));
-					Assert.Equal(true, editor.EditValue(session.Context(player, property), null, descriptor.GetValue(player)));
+					Assert.Equal(true, editor.EditValue(session.Context(player, edit[0]), null, descriptor.GetValue(player)));
 				}
+				session.UI.OnShow = AddItem("Title", "Ad");
 				Assert.True(designer.InvokeDesignerEditor(ComponentEditorCommand.EditEmbeddedCommercialsCollection, null));
 
 				Assert.Equal("~/movie.mp4", ((Infragistics.Web.UI.DisplayControls.VideoPlayerSource)Assert.Single(player.Sources.Cast<object>())).Source);
 				Assert.Equal(new[] { 1, 1, 1, 1 }, new ICollection[] { player.Banners, player.Bookmarks, player.RelatedVideos, player.Commercials.EmbeddedCommercials }.Select(c => c.Count));
 				Assert.Equal(Enumerable.Repeat("commit: Edit Items Collection", 5), session.Transactions);
+				string html = designer.GetDesignTimeHtml();
+				Assert.Contains("igVideoPlayer({sources:['~/movie.mp4'],bookmarks:[{time:0,title:'Intro',disabled:false}],banners:[{imageUrl:'~/banner.png',", html);
+				Assert.Contains("relatedVideos:[{imageUrl:'',title:'Trailer',link:'',sources:[]}],commercials:{embeddedCommercials:[{startTime:0,endTime:0,title:'Ad',link:''}]}", html);
 			}
 		}
 
@@ -85,6 +89,7 @@ namespace WebUI.Design.Tests
 				Assert.Equal(true, new ExtensionIconsItemCollectionEditor().EditValue(session.Context(upload, "FileExtensionIcons"), null, upload.FileExtensionIcons));
 				Assert.Equal("txt", ((FileUploadExtension)Assert.Single(upload.AllowedExtensions.Cast<object>())).Extension);
 				Assert.Equal("png", ((FileUploadExtension)((FileUploadExtensionIcon)Assert.Single(upload.FileExtensionIcons.Cast<object>())).Extensions.Cast<object>().Single()).Extension);
+				Assert.Contains("allowedExtensions:['txt'],fileExtensionIcons:[{ext:['png'],css:''}]", designer.GetDesignTimeHtml());
 
 				PropertyInfo hasAllScripts = typeof(Infragistics.Web.UI.jQuery.Design.DesignerBase).GetProperty("HasAllScripts", BindingFlags.Instance | BindingFlags.NonPublic);
 				Assert.False((bool)hasAllScripts.GetValue(designer, null));

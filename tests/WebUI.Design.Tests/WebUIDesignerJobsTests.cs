@@ -171,6 +171,38 @@ namespace WebUI.Design.Tests
 			}
 		}
 
+		[Fact]
+		public void ExplorerBarShowsTheGroupsAndItemsGivenInItsEditorBeforeAndAfterItIsShown()
+		{
+			using (DesignSession session = new DesignSession(Designers))
+			{
+				session.UI.OnShow = form =>
+				{
+					Control editor = Dialog.Editor(form);
+					TreeView tree = Dialog.Find<TreeView>(editor, "treeView");
+					Dialog.Click(editor, "AddRoot");
+					TreeNode group = tree.SelectedNode;
+					((ExplorerBarItemBase)group.Tag).Text = "Mail";
+					foreach (string text in new[] { "Inbox", "Sent" })
+					{
+						tree.SelectedNode = group;
+						Dialog.Click(editor, "AddChild");
+						((ExplorerBarItemBase)tree.SelectedNode.Tag).Text = text;
+					}
+				};
+				WebExplorerBar shown = session.Add<WebExplorerBar>("shown");
+				Assert.Contains("Item 3", Html(session, shown));
+				foreach (WebExplorerBar bar in new[] { session.Add<WebExplorerBar>("bar"), shown })
+				{
+					Dialog.SmartTag(session.Designer(bar), "Edit Groups");
+					string html = Html(session, bar);
+					Assert.Contains("<span class=\"igeb_ItemText\">Inbox</span>", html);
+					Assert.True(html.IndexOf("Mail") < html.IndexOf("Inbox") && html.IndexOf("Inbox") < html.IndexOf("Sent"), html);
+					Assert.DoesNotContain("Item 3", html);
+				}
+			}
+		}
+
 		/// <summary>
 		/// A data source control whose view is a table: the hierarchical data source's views read it.
 		/// </summary>
@@ -442,6 +474,7 @@ namespace WebUI.Design.Tests
 				designer.SetEditableDesignerRegionContent(content, "<b>content</b>");
 				Assert.Equal("<b>content</b>", designer.GetEditableDesignerRegionContent(content));
 				Assert.Equal("<b>content</b>", ((MarkupTemplate)panel.ContentPane.Template).Markup);
+				Assert.Contains("<b>content</b>", designer.GetDesignTimeHtml(new DesignerRegionCollection()));
 				Assert.All(session.Transactions, t => Assert.StartsWith("commit:", t));
 			}
 		}
