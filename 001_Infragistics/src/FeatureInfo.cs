@@ -49,7 +49,7 @@ namespace Infragistics
 		/// joined by an underscore.
 		/// </summary>
 		internal const string FeatureName_UltraGanttView_TaskWorkingHourMode = "UltraGanttView_TaskWorkingHourMode";
-		internal const string FeatureName_UltraFormManager = "UltraGridWordWriter";
+		internal const string FeatureName_UltraFormManager = "UltraFormManager";
 		internal const string FeatureName_RuntimeDialogRestyling = "RuntimeDialogRestyling";
 		internal const string FeatureName_TimeSpanEditor = "TimeSpanEditor";
 		#endregion // Version_10_2
