@@ -532,6 +532,10 @@ namespace Infragistics.WebUI.WebSpellChecker.Design
                         // drops the sample span added when the region was read. Any other content
                         // placed in that panel is lost too.
                         newContent = newContent.Remove(openTag + 1, closeTag - openTag - 1);
+                        // Drop the non-editable attribute added to the panel when the region was read.
+                        string nonEditableAttr = " contenteditable='false'";
+                        if (openTag >= nonEditableAttr.Length && string.Compare(newContent, openTag - nonEditableAttr.Length, nonEditableAttr, 0, nonEditableAttr.Length, StringComparison.Ordinal) == 0)
+                            newContent = newContent.Remove(openTag - nonEditableAttr.Length, nonEditableAttr.Length);
                     }
 
                     ITemplate template = ControlParser.ParseTemplate(host, newContent);
@@ -623,6 +627,7 @@ namespace Infragistics.WebUI.WebSpellChecker.Design
 
                 dialog.StyleSheetDirectory      = ssd;
                 dialog.StyleSheetFileName       = ssfn;
+                currentStyleSheetFileDir        = ssd;
 
 
 
