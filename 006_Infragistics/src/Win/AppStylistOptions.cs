@@ -1090,6 +1090,9 @@ namespace Infragistics.Win
 		/// </summary>
 		public Enum GetValueAsEnum( Type enumType )
 		{
+			if ( this.Value == null )
+				return (Enum)this.defaultValue;
+
 			if ( this.Value.GetType().IsEnum )
 				return (Enum)this.Value;
 

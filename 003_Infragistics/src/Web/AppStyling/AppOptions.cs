@@ -413,7 +413,9 @@ namespace Infragistics.Web.AppStyling
         /// <param name="enumType">The type of enum being passed in</param>
         public Enum GetValueAsEnum(Type enumType)
         {
-            // Uses the raw Value, not ValueResolved, so a null Value throws here.
+            // Uses the raw Value, not ValueResolved; a null Value falls back to the default.
+            if (this.Value == null)
+                return (Enum)this.defaultValue;
             if (this.Value.GetType().IsEnum)
                 return (Enum)this.Value;
 
