@@ -888,6 +888,10 @@ namespace Infragistics.Web.AppStyling
 
                             this._loadingPluginErrors.Add(new string[] { fi.Name, strError });
                         }
+                        catch (BadImageFormatException)
+                        {
+                            // Not a managed assembly (a native DLL), so it holds no plug-in.
+                        }
                     }
                 }
 
@@ -2167,6 +2171,7 @@ namespace Infragistics.Web.AppStyling
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 		}
 		#endregion //OnLoad
