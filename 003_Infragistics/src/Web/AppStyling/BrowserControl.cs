@@ -89,10 +89,11 @@ namespace Infragistics.Web.AppStyling
 		{
 			get
 			{
-				// Cached on first read and never reset. Later calls keep using the document object
-				// obtained at that time, while RefreshStyleSheets reads browser.Document directly.
-				if(doc2 == null)
-					doc2 = (IHTMLDocument2)this.browser.Document;
+				// Cached, and taken again whenever the browser's current document changes, so calls
+				// act on the same document that RefreshStyleSheets reads from browser.Document.
+				object current = this.browser.Document;
+				if(doc2 == null || !object.ReferenceEquals(doc2, current))
+					doc2 = (IHTMLDocument2)current;
 
 				return doc2;
 			}
