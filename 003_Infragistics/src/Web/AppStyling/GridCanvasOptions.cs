@@ -361,7 +361,7 @@ namespace Infragistics.Web.AppStyling
             this.gridView.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("gridView.Anchor")));
             this.gridView.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("gridView.BackgroundImage")));
             this.gridView.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("gridView.Dock")));
-            this.gridView.DropDownStyle = Win.DropDownStyle.DropDown;
+            this.gridView.DropDownStyle = Win.DropDownStyle.DropDownList;
             this.gridView.Enabled = ((bool)(resources.GetObject("gridView.Enabled")));
             this.gridView.Font = ((System.Drawing.Font)(resources.GetObject("gridView.Font")));
             this.gridView.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("gridView.ImeMode")));
@@ -869,8 +869,8 @@ namespace Infragistics.Web.AppStyling
 			get
 			{
 				// The text must name a ViewType member, ignoring case, or Enum.Parse throws. The
-				// list is filled from Enum.GetNames, so picked items always parse, but the
-				// DropDown style lets typed text through as it is.
+				// list is filled from Enum.GetNames, so picked items always parse, and the
+				// DropDownList style allows no typed text.
 				return (Infragistics.WebUI.UltraWebGrid.ViewType)Enum.Parse(typeof(Infragistics.WebUI.UltraWebGrid.ViewType), this.gridView.Text, true);
 			}
 		}
@@ -878,9 +878,16 @@ namespace Infragistics.Web.AppStyling
 		{
 			get
 			{
-				// Same rule as ViewType: the text must name a PagerStyleMode member. Only four
-				// members are offered as items, but typed text is parsed against the whole enum.
-				return (Infragistics.WebUI.UltraWebGrid.PagerStyleMode)Enum.Parse(typeof(Infragistics.WebUI.UltraWebGrid.PagerStyleMode), this.pagerStyleMode.Text, true);
+				// Only four members are offered as items, but typed text is parsed against the
+				// whole enum; text naming no member gives the default mode.
+				try
+				{
+					return (Infragistics.WebUI.UltraWebGrid.PagerStyleMode)Enum.Parse(typeof(Infragistics.WebUI.UltraWebGrid.PagerStyleMode), this.pagerStyleMode.Text, true);
+				}
+				catch (ArgumentException)
+				{
+					return Infragistics.WebUI.UltraWebGrid.PagerStyleMode.Default;
+				}
 			}
 		}
 		public bool AlternateRows
