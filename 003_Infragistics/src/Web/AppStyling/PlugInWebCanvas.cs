@@ -342,6 +342,8 @@ namespace Infragistics.Web.AppStyling
 						// once.
 						index = dec1;
 					}
+					else
+						break;
 				}
 			}
 
@@ -434,6 +436,8 @@ namespace Infragistics.Web.AppStyling
 				//... Load the file directly from the plugin assembly
 				index = html.IndexOf( js1, index ) + js1.Length;
 				dec3 = html.IndexOf( js2, index );
+				if ( dec3 == -1 )
+					break;
 
 				if ( dec3 != -1 )
 				{
@@ -474,13 +478,16 @@ namespace Infragistics.Web.AppStyling
 					{
 						// Commas are removed from the resource name before the lookup.
 						Stream resStream = scriptAssembly.GetManifestResourceStream( singleScriptData[1].Replace( ",", "" ) );
-						StreamReader reader = new StreamReader( resStream );
+						if ( resStream != null )
+						{
+							StreamReader reader = new StreamReader( resStream );
 
-						// The BEGIN and END banners make each inlined script easy to find in the
-						// generated page.
-						builder.Append( "\r\n/***********************************BEGIN " + singleScriptData[1] + "**********************************/\r\n" );
-						builder.Append( reader.ReadToEnd() );
-						builder.Append( "\r\n/***********************************END " + singleScriptData[1] + "**********************************/\r\n" );
+							// The BEGIN and END banners make each inlined script easy to find in the
+							// generated page.
+							builder.Append( "\r\n/***********************************BEGIN " + singleScriptData[1] + "**********************************/\r\n" );
+							builder.Append( reader.ReadToEnd() );
+							builder.Append( "\r\n/***********************************END " + singleScriptData[1] + "**********************************/\r\n" );
+						}
 					}
 				}
 			}
@@ -488,6 +495,8 @@ namespace Infragistics.Web.AppStyling
 			//... Remove all jss scripts and replace by the builder string
 			int firstIndex = html.IndexOf( js1 );
 			int lastIndex = html.LastIndexOf( js2 ) + js2.Length;
+			if ( firstIndex == -1 || lastIndex - js2.Length < firstIndex )
+				return html;
 			// Everything between the first and last script tags is removed, including any markup
 			// lying between them.
 			html = html.Remove( firstIndex, lastIndex - firstIndex );
