@@ -351,7 +351,6 @@ namespace Infragistics.Web.AppStyling
             mv.TimeSlotLabelType = canvasOptions.DayViewTimeSlotLabelType;
             mv.VisibleDays = canvasOptions.DayViewVisibleDays;
 
-            mv.VisibleDays = 2;
 
             return mv;
         }
