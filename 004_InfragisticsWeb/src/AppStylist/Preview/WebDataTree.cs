@@ -88,8 +88,8 @@ namespace Infragistics.Web.AppStylist.Preview
                 // stay null. Each Triplet holds a state name, an image file name resolved under
                 // DefaultImageEmbeddedDir, and a group label.
                 Triplet[] info = new Triplet[17];
-                info[0] = new Triplet("Plus",       "igdt_Minus.gif",           "Expansion Indicator");
-                info[1] = new Triplet("Minus",      "igdt_Plus.gif",            "Expansion Indicator");
+                info[0] = new Triplet("Plus",       "igdt_Plus.gif",            "Expansion Indicator");
+                info[1] = new Triplet("Minus",      "igdt_Minus.gif",           "Expansion Indicator");
                 info[2] = new Triplet("Blank",      "igdt_Blank.gif",           "Expansion Indicator");
 
                 info[3] = new Triplet("Closed",     "igdt_folder.gif",          "Folder");
@@ -104,7 +104,7 @@ namespace Infragistics.Web.AppStylist.Preview
 
                 info[10]= new Triplet("Empty",      "igdt_First.gif",           "First Connector");
                 info[11]= new Triplet("Minus",      "igdt_FirstMinus.gif",      "First Connector");
-                info[12]= new Triplet("Focus",      "igdt_FirstPlus.gif",       "First Connector");
+                info[12]= new Triplet("Plus",       "igdt_FirstPlus.gif",       "First Connector");
 
                 info[13]= new Triplet("Minus",      "igdt_MiddleMinus.gif",     "Middle Connectors");
                 info[14]= new Triplet("Plus",       "igdt_MiddlePlus.gif",      "Middle Connectors");
