@@ -918,6 +918,8 @@ namespace Infragistics.Web.AppStyling
 			// Retrieve stored document path.
 			//
 			int index = Project.SelectedIndex;
+			if (index < 0)
+				return;
 			ProjectItem proj = ProjectList[index] as ProjectItem;
 			string docPath = proj.ConfigPath;
 
@@ -937,6 +939,8 @@ namespace Infragistics.Web.AppStyling
 			if (node == null)
 			{
 				XmlNode cfgNode = xmlDoc.SelectSingleNode("//configuration");
+				if (cfgNode == null)
+					return;
 				XmlNode sectionsNode = xmlDoc.SelectSingleNode("//configSections");
 				// When there is no configSections node, InsertAfter puts the new element first
 				// under configuration.
