@@ -750,6 +750,7 @@ namespace Infragistics.Win.AppStyling.Runtime.Canvases
 
 				// get grid summaries setting
 				bool summaries = CanvasBase.CanvasOptions.Grid_AllowSummaries;
+				Infragistics.Win.UltraWinGrid.SummaryDisplayAreas summaryType = CanvasBase.CanvasOptions.Grid_SummaryType;
 				if (summaries)
 				{
 					this.chkAllowSummaries.Checked = true;
@@ -768,7 +769,7 @@ namespace Infragistics.Win.AppStyling.Runtime.Canvases
 				}
 
 				// BottomFixed shows as Bottom. Top and any other area show as index 0.
-				switch (CanvasBase.CanvasOptions.Grid_SummaryType)
+				switch (summaryType)
 				{
 					case Infragistics.Win.UltraWinGrid.SummaryDisplayAreas.Bottom:
 					case Infragistics.Win.UltraWinGrid.SummaryDisplayAreas.BottomFixed:
@@ -786,6 +787,7 @@ namespace Infragistics.Win.AppStyling.Runtime.Canvases
 
 				// get grid AddRow setting
 				bool addNew = CanvasBase.CanvasOptions.Grid_AllowAddRow;
+				AllowAddNew addRowType = CanvasBase.CanvasOptions.Grid_AddRowType;
 				if (addNew)
 				{
 					this.chkAllowAddNew.Checked = true;
@@ -798,7 +800,7 @@ namespace Infragistics.Win.AppStyling.Runtime.Canvases
 				}
 				// The panel offers one item per family. The on-bottom and tab-repeat variants map
 				// to the fixed or template item, and Yes, No or anything else maps to index 0.
-				switch( CanvasBase.CanvasOptions.Grid_AddRowType )
+				switch( addRowType )
 				{
 					case AllowAddNew.FixedAddRowOnTop:
 					case AllowAddNew.FixedAddRowOnBottom:
@@ -821,9 +823,8 @@ namespace Infragistics.Win.AppStyling.Runtime.Canvases
 				this.chkShowSummaryIcon.Checked = CanvasBase.CanvasOptions.Grid_ShowSummaryIcon;
 				this.chkShowAddNewBox.Checked = CanvasBase.CanvasOptions.Grid_ShowAddNewBox;
 				bool errors = CanvasBase.CanvasOptions.Grid_ShowErrors;
-				// Error samples are shown when the saved option asks for them, or when the grid
-				// already supports data error info.
-				if (errors || this.grid.DisplayLayout.Override.SupportDataErrorInfo != Infragistics.Win.UltraWinGrid.SupportDataErrorInfo.None)
+				// Error samples are shown when the saved option asks for them.
+				if (errors)
 				{
 					DataSet ds = this.grid.DataSource as DataSet;
 					if (ds != null)
@@ -1007,9 +1008,8 @@ namespace Infragistics.Win.AppStyling.Runtime.Canvases
 		private void optView_ValueChanged(object sender, System.EventArgs e)
 		{
 
-			// The group-by-box check is enabled only in the OutlookGroupBy view, and only when the
-			// saved option, not the check box itself, is true.
-			if (this.optView.CheckedItem.DataValue.ToString() == "OutlookGroupBy" && CanvasBase.CanvasOptions.Grid_ShowGroupByBox)
+			// The group-by-box check is enabled only in the OutlookGroupBy view.
+			if (this.optView.CheckedItem.DataValue.ToString() == "OutlookGroupBy")
 				this.chkShowGroupByBox.Enabled = true;
 			else
 				this.chkShowGroupByBox.Enabled = false;
