@@ -197,6 +197,8 @@ namespace Infragistics.Win.AppStyling.Runtime.Canvases
             if (disposing)
             {
 
+				Infragistics.Win.AppStyling.StyleManager.StyleChanged -= new Infragistics.Win.AppStyling.StyleChangedEventHandler(StyleManager_StyleChanged);
+
 				if(components != null)
 				{
 					components.Dispose();

@@ -90,6 +90,8 @@ namespace Infragistics.Win.AppStyling.Runtime.Canvases
         {
             if( disposing )
             {
+                StyleManager.StyleChanged -= new StyleChangedEventHandler( this.StyleManager_StyleChanged );
+
                 if (components != null)
                 {
                     components.Dispose();
