@@ -146,7 +146,7 @@ namespace Infragistics.Web.UI.jQuery.Design
                 if (_infoProvider is IProvideMultiLabelCollectionInfo)
                 {
                     if (((IProvideMultiLabelCollectionInfo)_infoProvider).GetListTextLabelProperty().Contains(e.ChangedItem.Label))
-                        treeView.SelectedNode.Text = ((IProvideMultiLabelCollectionInfo)_infoProvider).GetItemLabel(e.ChangedItem.Parent.Parent.Value);
+                        treeView.SelectedNode.Text = ((IProvideMultiLabelCollectionInfo)_infoProvider).GetItemLabel(propertyGrid.SelectedObject);
                 }
                 else if (e.ChangedItem.Label == _infoProvider.GetTextLabelProperty())
                 {
