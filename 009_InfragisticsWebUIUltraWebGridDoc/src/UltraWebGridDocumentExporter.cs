@@ -192,14 +192,16 @@ namespace Infragistics.WebUI.UltraWebGrid.DocumentExport {
         
 		protected void Export() {
             // The static UltraGridLayout.IsDocumentExporting flag stays true for the whole export
-            // and is cleared at the end; an exception before that point leaves it set.
+            // and is cleared at the end, even when an exception is thrown.
             UltraGridLayout.IsDocumentExporting = true;
+            try {
             this.OnBeginExport( new DocumentExportEventArgs(grid.DisplayLayout, section) );
 
             // Paging and load-on-demand are captured before they are switched off, so they can be
             // put back after rendering.
             bool allowPaging = grid.DisplayLayout.Pager.AllowPaging;
             LoadOnDemand loadOnDemand = grid.DisplayLayout.LoadOnDemand;
+            try {
 
             // Only AllDataInDataSource forces a full reload; otherwise only the rows the grid
             // already holds are exported.
@@ -219,7 +221,7 @@ namespace Infragistics.WebUI.UltraWebGrid.DocumentExport {
             }
 
             RenderDocument();
-
+            } finally {
             if ( this.DataExportMode == DataExportMode.AllDataInDataSource ) {
                 //restore the grid's original paging mechanisms
                 if ( allowPaging || loadOnDemand != LoadOnDemand.None ) {
@@ -235,10 +237,14 @@ namespace Infragistics.WebUI.UltraWebGrid.DocumentExport {
                 }
             }
 
+            }
+
             // EndExport gets the output stream, which is null for inline and download modes; in
             // Stream mode it has already been published and maybe closed by the time this fires.
             this.OnEndExport( new EndExportEventArgs(grid.DisplayLayout, section, this.outputStream) );
+            } finally {
             UltraGridLayout.IsDocumentExporting = false;
+            }
         }
 
         protected virtual void RenderDocument() {
@@ -1342,8 +1348,8 @@ namespace Infragistics.WebUI.UltraWebGrid.DocumentExport {
         #region Not Accessable
 
         /// <summary>
-        /// The paper size after orientation, with the margins added to each side. Example: Letter
-        /// 612 x 792 in landscape with narrow margins of 36 each gives 864 x 684.
+        /// The paper size after orientation. Example: Letter 612 x 792 in landscape gives
+        /// 792 x 612.
         /// </summary>
         internal PageSize TargetPaperSizeResolved {
             get {
@@ -1359,11 +1365,6 @@ namespace Infragistics.WebUI.UltraWebGrid.DocumentExport {
                     width = size.Height;
                     height = size.Width;
                 }
-
-                // Margins are added here and again in CalculateIdealPageSize, so they count twice
-                // when the width is compared.
-                width += Margins.Left  + Margins.Right;
-                height+= Margins.Top + Margins.Bottom;
 
                 return new PageSize(width,height);
             }

@@ -299,13 +299,13 @@ namespace WebUI.Tests
 
 			ISection section = exporter.Export(GridExportFixtures.Grid(), stream, false);
 
-			// Landscape turns the paper; the resolved page is the paper with the margins added.
-			Assert.Equal(new PageSize(540, 460), section.PageSize);
+			// Landscape turns the paper; the margins lie within it.
+			Assert.Equal(new PageSize(500, 400), section.PageSize);
 			Assert.Equal(new PageMargins(10, 20, 30, 40), section.PageMargins);
 			using (PdfSharp.Pdf.PdfDocument document = PdfReader.Open(new MemoryStream(stream.ToArray()), PdfDocumentOpenMode.Import))
 			{
-				Assert.Equal(540, document.Pages[0].Width.Point, 1);
-				Assert.Equal(460, document.Pages[0].Height.Point, 1);
+				Assert.Equal(500, document.Pages[0].Width.Point, 1);
+				Assert.Equal(400, document.Pages[0].Height.Point, 1);
 			}
 		}
 

@@ -583,9 +583,6 @@ namespace Infragistics.WebUI.UltraWebGrid.DocumentExport
 					height = paperSize.Width;
 				}
 
-				width += Margins.Left + Margins.Right;
-				height += Margins.Top + Margins.Bottom;
-
 				return new PageSize(width, height);
 			}
 		}
@@ -797,6 +794,8 @@ namespace Infragistics.WebUI.UltraWebGrid.DocumentExport
 		protected void Export()
 		{
 			Infragistics.WebUI.UltraWebGrid.UltraGridLayout.IsDocumentExporting = true;
+			try
+			{
 
 			OnBeginExport(new Infragistics.WebUI.UltraWebGrid.DocumentExport.DocumentExportEventArgs(this.grid.DisplayLayout, this.section));
 
@@ -805,6 +804,8 @@ namespace Infragistics.WebUI.UltraWebGrid.DocumentExport
 
 			// Store the loadOnDemand setting
 			Infragistics.WebUI.UltraWebGrid.LoadOnDemand eLoadOnDemand = this.grid.DisplayLayout.LoadOnDemand;
+			try
+			{
 
 			// When all data is exported, paging and load on demand are turned off
 			// so that every row is bound before rendering.
@@ -823,7 +824,9 @@ namespace Infragistics.WebUI.UltraWebGrid.DocumentExport
 
 			// Render the grid into the section
 			RenderDocument();
-
+			}
+			finally
+			{
 			// Restore the allowPaging setting
 			if (this.DataExportMode == Infragistics.WebUI.UltraWebGrid.DocumentExport.DataExportMode.AllDataInDataSource)
 			{
@@ -838,9 +841,14 @@ namespace Infragistics.WebUI.UltraWebGrid.DocumentExport
 					this.grid.DataBind();
 				}
 			}
+			}
 
 			OnEndExport(new Infragistics.WebUI.UltraWebGrid.DocumentExport.EndExportEventArgs(this.grid.DisplayLayout, this.section, this.outputStream));
+			}
+			finally
+			{
 			Infragistics.WebUI.UltraWebGrid.UltraGridLayout.IsDocumentExporting = false;
+			}
 		}
 
 		/// <summary>
