@@ -13,7 +13,7 @@ namespace Infragistics.Win.UltraWinGauge
         /// and the version string. All three must match the deployed design assembly, or it will
         /// not load.
         /// </summary>
-        public const string GaugeDesignDll = AssemblyRef.AssemblyPrefix + ".Win.UltraGauge.v11.1" +
+        public const string GaugeDesignDll = AssemblyRef.AssemblyPrefix + ".Win.UltraWinGauge.v11.1" +
 													".Design, " + AssemblyRef.AssemblyVersionString;
 
         public const string StringsResourceName = "Infragistics.Win.UltraWinGauge.Core.Strings";
