@@ -260,7 +260,7 @@ namespace Infragistics.WebUI.UltraWebGrid.DocumentExport
 
 					foreach( string s in stylesheets )
 					{
-						if( string.IsNullOrEmpty( s ) )
+						if( string.IsNullOrEmpty( s ) || s.StartsWith( "http:" ) || s.StartsWith( "https:" ) )
 							continue;
 
 						string path = "";
