@@ -371,7 +371,8 @@ namespace Infragistics.WebUI.UltraWebGrid.ExcelExport
 		// Replace bad chars wth _ char.
 		protected virtual string RemoveBadNameChars(string candidate)
 		{
-			return RemoveBadFileChars(candidate);
+			string clean = RemoveBadFileChars(candidate);
+			return clean.Length > 31 ? clean.Substring(0, 31) : clean;
 		}
 
 		/// <summary>
