@@ -346,9 +346,8 @@ namespace Infragistics.Web.UI.EditorControls
 			set
 			{
 				CalendarSelectedDates sel = SelectedDates;
-				// Both sides of this assignment name RangeMax, so only RangeMax is reset to
-				// MinValue by this line.
-				sel.RangeMax = sel.RangeMax = DateTime.MinValue;
+				// Both RangeMin and RangeMax are reset to MinValue by this line.
+				sel.RangeMin = sel.RangeMax = DateTime.MinValue;
 				sel.Clear();
 				// MinValue, or any date in year 1 or earlier, leaves the selection empty after the
 				// Clear above. Setting MinValue is therefore how callers clear the date.

@@ -149,7 +149,7 @@ namespace Infragistics.Web.UI.EditorControls
                 CalendarSelectedDates sd = this.SelectedDates;
                 // Clearing the whole selection first means the setter always replaces, never adds
                 // to, what was selected before, whatever the selection type.
-                sd.RangeMax = sd.RangeMax = DateTime.MinValue;
+                sd.RangeMin = sd.RangeMax = DateTime.MinValue;
                 sd.Clear(); 
                 // MinValue, and any date in year 1, leave the selection empty, so assigning
                 // DateTime.MinValue is how the date is cleared.
