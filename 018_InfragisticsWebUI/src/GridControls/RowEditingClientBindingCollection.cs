@@ -196,7 +196,7 @@ namespace Infragistics.Web.UI.GridControls
         /// </summary>
         public RowEditingClientBindingCollection()
         {
-            this.InitStaticFields();
+            InitStaticFields();
         }
 
         /// <summary>
@@ -206,7 +206,7 @@ namespace Infragistics.Web.UI.GridControls
         public RowEditingClientBindingCollection( RowEditingTemplate editRow )
         {
             this._editRow = editRow;
-            this.InitStaticFields();
+            InitStaticFields();
         }
         #endregion //Constructor
 
@@ -230,7 +230,7 @@ namespace Infragistics.Web.UI.GridControls
         /// at the end of the class, mapping a type name to its row index. Two threads can both see
         /// null and both build a map; the results are identical.
         /// </summary>
-        private void InitStaticFields()
+        private static void InitStaticFields()
         {
             if (_supportedControlMap == null)
             {
@@ -274,6 +274,7 @@ namespace Infragistics.Web.UI.GridControls
         /// <returns></returns>
         public static string JavaScriptGetter(string controlTypeName)
         {
+            InitStaticFields();
             // Hashtable returns null for a missing key, so unknown names fall through to
             // string.Empty without throwing.
             if (_excludedControlMap[controlTypeName] == null && _supportedControlMap[controlTypeName] != null)
@@ -302,6 +303,7 @@ namespace Infragistics.Web.UI.GridControls
         /// <returns></returns>
         public static string JavaScriptSetter(string controlTypeName)
         {
+            InitStaticFields();
             if (_excludedControlMap[controlTypeName] == null && _supportedControlMap[controlTypeName] != null)
                 return _supportedControls[(int)_supportedControlMap[controlTypeName]][(int)SupportedControlPosition.Setter];
 
@@ -374,9 +376,14 @@ namespace Infragistics.Web.UI.GridControls
         new public RowEditingClientBinding this[int index]
         {
             get { return (RowEditingClientBinding)this.List[index]; }
-            // This setter does not call OnAddedToCollection, so an item placed here does not get
-            // its parent link set.
-            set { this.List[index] = value; }
+            // This setter calls OnAddedToCollection, so an item placed here gets its parent link
+            // set.
+            set
+            {
+                this.List[index] = value;
+                if (value != null)
+                    ((ICollectionObject)value).OnAddedToCollection(this);
+            }
         }
 
         /// <summary>

@@ -1139,7 +1139,7 @@ namespace Infragistics.Web.UI.GridControls
 
 		#region StaticConstructor
 
-		private void InitStaticFields()
+		private static void InitStaticFields()
 		{
 			// Fills the map only on first use. If a type name appears twice, the later index
 			// replaces the earlier one. The capacity of 10 is only a starting size; the table
@@ -1178,8 +1178,8 @@ namespace Infragistics.Web.UI.GridControls
 		public static string JavaScriptGetter(string controlTypeName)
 		{
 			// Exclusion wins over support. An unknown or excluded name gives an empty string,
-			// never null. The maps must already be built, which happens on first construction of a
-			// collection.
+			// never null. The maps are built here when no collection has built them yet.
+			InitStaticFields();
 			if (_excludedControlMap[controlTypeName] == null &&
 				_supportedControlMap[controlTypeName] != null)
 				return _supportedControls[(int)_supportedControlMap[controlTypeName]][1];
@@ -1203,6 +1203,7 @@ namespace Infragistics.Web.UI.GridControls
 		{
 			// Same rule as the getter: exclusion wins, and unknown or excluded names give an empty
 			// string.
+			InitStaticFields();
 			if (_excludedControlMap[controlTypeName] == null &&
 				_supportedControlMap[controlTypeName] != null)
 				return _supportedControls[(int)_supportedControlMap[controlTypeName]][2];
@@ -1307,9 +1308,14 @@ namespace Infragistics.Web.UI.GridControls
 		public RowEditingClientBinding this[int index]
 		{
 			get { return (RowEditingClientBinding)List[index]; }
-			// Replacing an item here does not call OnAddedToCollection, so the new item keeps
-			// whatever parent it had.
-			set { List[index] = value; }
+			// Replacing an item here calls OnAddedToCollection, so the new item gets its parent
+			// link set.
+			set
+			{
+				List[index] = value;
+				if (value != null)
+					((ICollectionObject)value).OnAddedToCollection(this);
+			}
 		}
 
 		/// <summary>
