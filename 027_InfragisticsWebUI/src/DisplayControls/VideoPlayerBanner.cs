@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.ComponentModel;
 using System.Drawing.Design;
+using System.Globalization;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
@@ -309,20 +310,24 @@ namespace Infragistics.Web.UI.DisplayControls
             string option = "{";
 
             if (!string.IsNullOrEmpty(this.ImageUrl))
-                option += "imageUrl:" + "'" + this.ImageUrl + "',";
+                option += "imageUrl:" + "'" + EscapeScript(this.ImageUrl) + "',";
             
             if (this.Times != string.Empty)
             {
                 string timesOption = "times:[";
-                // Times are split on pipes with empty entries dropped and written without quotes,
-                // so "end|10|30%" becomes times:[end,10,30%]. Each entry must already be valid
-                // script.
+                // Times are split on pipes with empty entries dropped; numeric entries are written
+                // as numbers and other entries as quoted strings, so "end|10|30%" becomes
+                // times:['end',10,'30%'].
                 string[] timesList = this.Times.Split(new String[] { "|" }, StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < timesList.Length; i++)
                 {
                     if (i != 0)
                         timesOption += ",";
-                    timesOption += timesList[i];
+                    double number;
+                    if (double.TryParse(timesList[i], NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+                        timesOption += timesList[i];
+                    else
+                        timesOption += "'" + EscapeScript(timesList[i]) + "'";
                 }
                 timesOption += "],";
     
@@ -340,7 +345,7 @@ namespace Infragistics.Web.UI.DisplayControls
             option += "autohide:" + this.Autohide.ToString().ToLower() + ",";
             
             if (!string.IsNullOrEmpty(this.Link))
-                option += "link:" + "'" + this.Link + "',";
+                option += "link:" + "'" + EscapeScript(this.Link) + "',";
             
             if (!this.Width.IsEmpty)
                 option += "width:" + "'" + this.Width.ToString() + "',";
@@ -349,7 +354,7 @@ namespace Infragistics.Web.UI.DisplayControls
                 option += "height:" + "'" + this.Height.ToString() + "',";
             
             if (!string.IsNullOrEmpty( this.Css))
-                option += "css:" + "'" + this.Css + "',";
+                option += "css:" + "'" + EscapeScript(this.Css) + "',";
             
             // Every field adds a trailing comma, so the last one is removed before the brace
             // closes.
@@ -394,6 +399,11 @@ namespace Infragistics.Web.UI.DisplayControls
             }
 
             return string.Empty;
+        }
+
+        private static string EscapeScript(string value)
+        {
+            return value.Replace("\\", "\\\\").Replace("'", "\\'");
         }
         #endregion Methods
 
