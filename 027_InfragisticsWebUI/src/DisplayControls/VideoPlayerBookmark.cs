@@ -95,15 +95,30 @@ namespace Infragistics.Web.UI.DisplayControls
 
             string option = "{";
 
-            // The title goes into single quotes unescaped, so a quote in it breaks the script.
+            // The title goes into single quotes, escaped for use in a script string literal.
             option += "time:" + this.Time;
-            option += ",title:" + "'" + this.Title + "',";
+            option += ",title:" + "'" + EscapeForScript(this.Title) + "',";
 
             option += "disabled:" + this.Disabled.ToString().ToLower() ;
             
             option += "}";
 
             return option;
+        }
+
+        private static string EscapeForScript(string value)
+        {
+            if (string.IsNullOrEmpty(value))
+                return string.Empty;
+            StringBuilder sb = new StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                if (c < ' ' || c == '\'' || c == '"' || c == '\\' || c == '<' || c == '>' || c == '&' || c == '\u2028' || c == '\u2029')
+                    sb.AppendFormat("\\u{0:x4}", (int)c);
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
         }
         #endregion //Overrides
 
