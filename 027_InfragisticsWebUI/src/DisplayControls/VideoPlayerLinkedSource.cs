@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing.Design;
+using System.Web;
 using System.Web.Script.Serialization;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -133,10 +134,10 @@ namespace Infragistics.Web.UI.DisplayControls
             option += "sources:" + ((IJQueryOption)this.Sources).ToOption();
             option += ",startTime:" +this.StartTime;
 
-            // Title and link go into single quotes unescaped, so a quote inside either one ends
-            // the script string.
-            option += String.Format( ",title:'{0}'", this.Title );
-            option += String.Format(",link:'{0}'", this.Link);
+            // Title and link go into single quotes encoded, so a quote inside either one stays
+            // part of the value.
+            option += String.Format( ",title:'{0}'", HttpUtility.JavaScriptStringEncode(this.Title) );
+            option += String.Format(",link:'{0}'", HttpUtility.JavaScriptStringEncode(this.Link));
 
             option += "}";
 
