@@ -88,6 +88,7 @@ namespace Infragistics.Web.UI.Framework
 			{
 				((IStateManager)item).TrackViewState();
 				item.SetDirty();
+				_saveAll = true;
 			}
         }
 
@@ -395,11 +396,8 @@ namespace Infragistics.Web.UI.Framework
 					types.Add(co.GetType());
 					items.Add(((IStateManager)co).SaveViewState());				
 				}
-				// An empty list saves null, so loading leaves the collection as constructed.
-				if (types.Count > 0)
-				{
-					return new Pair(types, items);
-				}
+				// An empty list still saves a Pair, so loading clears the collection as constructed.
+				return new Pair(types, items);
 			} 
 			else{
 				ArrayList indices = new ArrayList(Count);
