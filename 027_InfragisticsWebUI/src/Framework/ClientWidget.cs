@@ -91,6 +91,8 @@ namespace Infragistics.Web.UI.Framework
             {
                 NullableConverter converter = new NullableConverter(toType);
                 toType = converter.UnderlyingType;
+                if (toType.Equals(tFrom))
+                    return value;
             }
 
             // convert the string into the guid
@@ -188,8 +190,8 @@ namespace Infragistics.Web.UI.jQuery.DesignerFx
         public bool Load()
         {
             // Open the NetAdvantage registry key
-            RegistryKey root = Registry.ClassesRoot.OpenSubKey(settingsRegPath);
-            // Load reads only from ClassesRoot, while Save may write under CurrentUser. Each
+            RegistryKey root = Registry.CurrentUser.OpenSubKey(settingsRegPath) ?? Registry.ClassesRoot.OpenSubKey(settingsRegPath);
+            // Load reads from CurrentUser when present, else from ClassesRoot. Each
             // missing level returns false and leaves the current settings unchanged.
             if (root == null)
                 return false;
