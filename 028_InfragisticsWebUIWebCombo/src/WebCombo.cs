@@ -123,7 +123,7 @@ namespace Infragistics.WebUI.WebCombo
 		/// </summary>
 		private void ValueChanged( object sender, EventArgs e )
 		{
-			if ( null != edSvc )
+			if ( null != edSvc && list.SelectedIndex >= 0 )
 			{
 				pd.SetValue( webCombo, list.Items[list.SelectedIndex].ToString() );
 				edSvc.CloseDropDown();

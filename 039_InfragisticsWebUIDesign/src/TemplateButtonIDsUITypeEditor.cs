@@ -98,7 +98,9 @@ namespace Infragistics.Web.UI.Design
         /// </summary>
         protected virtual void OnValueChanged(int oldSelectedIndex)
         {
-            // Assumes an item is selected. SelectedIndex of -1 would throw here.
+            // Clearing the list for a new edit raises the change with no item selected.
+            if (_list.SelectedIndex < 0)
+                return;
             object selectedValue = _list.Items[_list.SelectedIndex];
             if (_edSvc != null)
             {
