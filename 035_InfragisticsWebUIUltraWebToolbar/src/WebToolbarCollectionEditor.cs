@@ -224,9 +224,9 @@ namespace Infragistics.WebUI.UltraWebToolbar.Design
 			TBarButton newButton = CurrentGroup.Buttons.Add("Button" + CurrentGroup.Buttons.Count);
 			int index = this.Items.Index(CurrentGroup);
 			
-			// The node key uses the group's button count after the add. For example, the third
-			// button added to the group at index 2 gets key "button_2_3".
-			UltraTreeNode newNode = treeViewCollectionEditor.Nodes[index].Nodes.Add("button_" + index + "_" + CurrentGroup.Buttons.Count,
+			// The node key combines the group's index with a unique suffix, so it never repeats
+			// the key of an existing node.
+			UltraTreeNode newNode = treeViewCollectionEditor.Nodes[index].Nodes.Add("button_" + index + "_" + Guid.NewGuid().ToString("N"),
 				FormatItemDisplayName(newButton, CurrentGroup.Buttons.Count));
 
 			SelectNewItem(newNode);
@@ -274,7 +274,7 @@ namespace Infragistics.WebUI.UltraWebToolbar.Design
 			// Every item type added above is appended to the end, so the new item is at Count - 1
 			// and its node goes at the same root position.
 			newItemIndex = this.Items.Count - 1;
-			newNode = treeViewCollectionEditor.Nodes.Add("item_" + newItemIndex.ToString(),
+			newNode = treeViewCollectionEditor.Nodes.Add("item_" + newItemIndex.ToString() + "_" + Guid.NewGuid().ToString("N"),
 				FormatItemDisplayName(newItem, newItemIndex));
 
 			SelectNewItem(newNode);
