@@ -37,8 +37,8 @@ namespace Infragistics.WebUI.WebSchedule
                                                            "ActiveResourceChanged"};
 		/// <summary>
 		/// The owner is handed to the base class. IsAutoPostBack later casts it to WebScheduleInfo
-		/// when checking the adding event, so that event needs that owner type. trackViewState is
-		/// also passed to the base class.
+		/// when checking the active day changed event, so that event needs that owner type.
+		/// trackViewState is also passed to the base class.
 		/// </summary>
 		internal WebScheduleInfoClientEvents( object owner, bool trackViewState )
 		: base( owner, trackViewState )
@@ -297,14 +297,14 @@ namespace Infragistics.WebUI.WebSchedule
 
 		#endregion //Public Client Side Events
 		/// <summary>
-		/// Only adding posts back on its own, and only when the owning WebScheduleInfo reports that
-		/// its active-day events are registered. The &amp;&amp; stops the owner cast from running
-		/// for every other event, so only an ActivityAdding check needs the owner to be a
-		/// WebScheduleInfo.
+		/// Only an active day change posts back on its own, and only when the owning WebScheduleInfo
+		/// reports that its active-day events are registered. The &amp;&amp; stops the owner cast
+		/// from running for every other event, so only an ActiveDayChanged check needs the owner to
+		/// be a WebScheduleInfo.
 		/// </summary>
 		protected override bool IsAutoPostBack(int indexOfClientEventName)
 		{
-            return indexOfClientEventName == (int)ScheduleInfoClientEventIndex.ActivityAdding
+            return indexOfClientEventName == (int)ScheduleInfoClientEventIndex.ActiveDayChanged
                 && ((WebScheduleInfo)this.Owner).ActiveDayEventsRegistered();
 		}
 		

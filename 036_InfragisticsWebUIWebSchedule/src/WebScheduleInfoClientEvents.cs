@@ -64,8 +64,8 @@ namespace Infragistics.WebUI.WebSchedule
 		[ClientSideEventArgumentsAttribute("oScheduleInfo, oEvent, oActivity, id")]
 		public string ActivityAdding
 		{
-			// Index 2 is the one slot IsAutoPostBack can answer true for, so this is the only hook
-			// that may post back to the server.
+			// IsAutoPostBack never answers true for index 2, so this hook does not post back to the
+			// server from here.
 			get { return this.GetValue(clientNames[2], string.Empty); }
 			set { this.SetValue(clientNames[2], value); }
 		}
@@ -189,15 +189,15 @@ namespace Infragistics.WebUI.WebSchedule
 			// is evaluated.
 			WebScheduleInfo schedule1 = (WebScheduleInfo)this.Owner;
 
-			// Only the event at index 2 may cause an autopostback, and only when
+			// Only the event at index 1 may cause an autopostback, and only when
 			// the owner reports that its active day events are registered.
 			//
-			if (indexOfClientEventName == 2)
+			if (indexOfClientEventName == 1)
 				return schedule1.ActiveDayEventsRegistered();
 
 
-			// Every event other than ActivityAdding stays purely client-side, whatever script is
-			// attached to it, so day changes, edits, deletes, dialog and resource hooks never
+			// Every event other than ActiveDayChanged stays purely client-side, whatever script is
+			// attached to it, so adds, edits, deletes, dialog and resource hooks never
 			// trigger a round trip from here.
 			return false;
 		}
@@ -217,7 +217,7 @@ namespace Infragistics.WebUI.WebSchedule
 		/// Each property reads and writes the slot at its own position in this array, and
 		/// IsAutoPostBack receives positions into it, so entries must stay in this order. Inserting
 		/// or reordering names silently rebinds existing properties and moves the autopostback rule
-		/// off ActivityAdding; append new events at the end.
+		/// off ActiveDayChanged; append new events at the end.
 		/// </summary>
 		private static readonly string[] clientNames = new string[]{ 
 																   "ActiveDayChanging", 

@@ -246,11 +246,13 @@ namespace WebUI.Tests
 			WebMonthView loadedMonth = RoundTrip(month, new WebMonthView());
 			Assert.Equal(new[] { "navigate", "up", "" }, new[] { loadedMonth.ClientEvents.Navigate, loadedMonth.ClientEvents.MouseUp, loadedMonth.ClientEvents.MouseDown });
 
-			// ActivityAdding posts back once the page handles the active day's events.
+			// ActiveDayChanged, not ActivityAdding, posts back once the page handles the active day's events.
 			Assert.Contains("\"ActivityAdding\":[\"adding\",false]", Render(info));
 			info.ActiveDayChanged += (sender, e) => { };
 			Assert.True(info.ActiveDayEventsRegistered());
-			Assert.Contains("\"ActivityAdding\":[\"adding\",true]", Render(info));
+			string html = Render(info);
+			Assert.Contains("\"ActiveDayChanged\":[\"dayChanged\",true]", html);
+			Assert.Contains("\"ActivityAdding\":[\"adding\",false]", html);
 		}
 	}
 }
