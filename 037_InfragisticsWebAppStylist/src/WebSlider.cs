@@ -240,8 +240,8 @@ namespace Infragistics.Web.AppStylist
 
                 tmpImageInfo[10] = new Triplet(rm.GetString("Button_Default"), "igsli_ThumbH.gif", rm.GetString("WebSlider_ThumbHorizontal"));
                 tmpImageInfo[11] = new Triplet(rm.GetString("Button_Hover"), "igsli_ThumbHoverH.gif", rm.GetString("WebSlider_ThumbHorizontal"));
-                tmpImageInfo[12] = new Triplet(rm.GetString("Button_Focus"), "igsli_ThumbPressH.gif", rm.GetString("WebSlider_ThumbHorizontal"));
-                tmpImageInfo[13] = new Triplet(rm.GetString("Button_Pressed"), "igsli_ThumbFocusH.gif", rm.GetString("WebSlider_ThumbHorizontal"));
+                tmpImageInfo[12] = new Triplet(rm.GetString("Button_Focus"), "igsli_ThumbFocusH.gif", rm.GetString("WebSlider_ThumbHorizontal"));
+                tmpImageInfo[13] = new Triplet(rm.GetString("Button_Pressed"), "igsli_ThumbPressH.gif", rm.GetString("WebSlider_ThumbHorizontal"));
                 tmpImageInfo[14] = new Triplet(rm.GetString("Button_Disabled"), "igsli_ThumbDisableH.gif", rm.GetString("WebSlider_ThumbHorizontal"));
 
                 // vertical
@@ -259,8 +259,8 @@ namespace Infragistics.Web.AppStylist
 
                 tmpImageInfo[25] = new Triplet(rm.GetString("Button_Default"), "igsli_ThumbV.gif", rm.GetString("WebSlider_ThumbVertical"));
                 tmpImageInfo[26] = new Triplet(rm.GetString("Button_Hover"), "igsli_ThumbHoverV.gif", rm.GetString("WebSlider_ThumbVertical"));
-                tmpImageInfo[27] = new Triplet(rm.GetString("Button_Focus"), "igsli_ThumbPressV.gif", rm.GetString("WebSlider_ThumbVertical"));
-                tmpImageInfo[28] = new Triplet(rm.GetString("Button_Pressed"), "igsli_ThumbFocusV.gif", rm.GetString("WebSlider_ThumbVertical"));
+                tmpImageInfo[27] = new Triplet(rm.GetString("Button_Focus"), "igsli_ThumbFocusV.gif", rm.GetString("WebSlider_ThumbVertical"));
+                tmpImageInfo[28] = new Triplet(rm.GetString("Button_Pressed"), "igsli_ThumbPressV.gif", rm.GetString("WebSlider_ThumbVertical"));
                 tmpImageInfo[29] = new Triplet(rm.GetString("Button_Disabled"), "igsli_ThumbDisableV.gif", rm.GetString("WebSlider_ThumbVertical"));
 
                 return tmpImageInfo;
