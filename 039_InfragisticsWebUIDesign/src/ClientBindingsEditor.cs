@@ -277,9 +277,8 @@ namespace Infragistics.Web.UI.Design
       #region ResetJavaScript
 
       /// <summary>
-      /// Restores the default script for the selected row's control type. Both designer scripts are
-      /// always reset, but only the box named by target is refreshed, so the other box keeps
-      /// showing its edited text until the row is selected again.
+      /// Restores the default script for the selected row's control type. Only the script and box
+      /// named by target are reset, so the other script keeps its edited text.
       /// </summary>
       private void ResetJavaScript(JavaScriptTarget target)
       {
@@ -294,13 +293,16 @@ namespace Infragistics.Web.UI.Design
           {
               if (control.ID == designer.ControlID)
               {
-                  designer.GetValueJavaScript = RowEditingClientBindingCollection.JavaScriptGetter(control.GetType());
-                  designer.SetValueJavaScript = RowEditingClientBindingCollection.JavaScriptSetter(control.GetType());
-
                   if (target == JavaScriptTarget.Get || target == JavaScriptTarget.Both)
+                  {
+                      designer.GetValueJavaScript = RowEditingClientBindingCollection.JavaScriptGetter(control.GetType());
                       jsGetControlValue.Text = designer.GetValueJavaScript;
+                  }
                   if (target == JavaScriptTarget.Set || target == JavaScriptTarget.Both)
+                  {
+                      designer.SetValueJavaScript = RowEditingClientBindingCollection.JavaScriptSetter(control.GetType());
                       jsSetControlValue.Text = designer.SetValueJavaScript;
+                  }
                   break;
               }
           }
