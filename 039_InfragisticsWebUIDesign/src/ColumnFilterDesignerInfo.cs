@@ -63,7 +63,8 @@ namespace Infragistics.Web.UI.Design
             }
 
             //Make Parent Dirty For Bug Fix
-            _designer.UpdateDesignTimeHtml();
+            if (_designer != null)
+                _designer.UpdateDesignTimeHtml();
         }
         public int GetCollectionCount()
         {
