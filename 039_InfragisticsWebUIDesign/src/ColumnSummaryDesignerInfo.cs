@@ -62,7 +62,8 @@ namespace Infragistics.Web.UI.Design
             }
 
             //Make Parent Dirty
-            _designer.UpdateDesignTimeHtml();
+            if (_designer != null)
+                _designer.UpdateDesignTimeHtml();
         }
         public int GetCollectionCount()
         {
