@@ -640,7 +640,10 @@ namespace Infragistics.Web.UI.Design
                 {
                     if (!menuItem.IsSeparator)
                     {
-                        System.Web.UI.Design.TemplateDefinition itemTemplate = new System.Web.UI.Design.TemplateDefinition(this, menuItem.Text, menuItem, "Template");
+                        string name = menuItem.Text;
+                        if (string.IsNullOrEmpty(name))
+                            name = "Item Template";
+                        System.Web.UI.Design.TemplateDefinition itemTemplate = new System.Web.UI.Design.TemplateDefinition(this, name, menuItem, "Template");
                         itemTemplate.SupportsDataBinding = true;
                         group.AddTemplateDefinition(itemTemplate);
                     }
@@ -856,12 +859,28 @@ namespace Infragistics.Web.UI.Design
         {
             ItemTemplate item = new ItemTemplate();
             ControlCollection col = (ControlCollection)items;
-            // The number comes from the current count, not a uniqueness scan, so after a removal
-            // the generated name can repeat one still in the collection. Example: with Template0
-            // and Template1 present, removing Template0 leaves a count of 1 and the next add
-            // produces Template1 again.
-            item.TemplateID = "Template" + col.Count.ToString();
-            item.ID = "Template" + col.Count.ToString();
+            // The number starts from the current count and climbs until neither the TemplateID
+            // nor the control ID is already used in the collection.
+            int templateNumber = col.Count;
+            bool isNameTaken;
+            do
+            {
+                isNameTaken = false;
+                string candidate = "Template" + templateNumber.ToString();
+                foreach (System.Web.UI.Control existing in col)
+                {
+                    ItemTemplate existingTemplate = existing as ItemTemplate;
+                    if (existing.ID == candidate ||
+                        (existingTemplate != null && existingTemplate.TemplateID == candidate))
+                    {
+                        templateNumber++;
+                        isNameTaken = true;
+                        break;
+                    }
+                }
+            } while (isNameTaken);
+            item.TemplateID = "Template" + templateNumber.ToString();
+            item.ID = "Template" + templateNumber.ToString();
             col.Add(item);
             return item;
         }
