@@ -153,7 +153,8 @@ namespace Infragistics.Web.UI.Design
 		/// </summary>
 		PropertyDescriptor ICustomTypeDescriptor.GetDefaultProperty()
 		{
-			return new WHDGSampleDataNodePropertyDescriptor(TypeDescriptor.GetDefaultProperty(_item));
+			PropertyDescriptor defaultProperty = TypeDescriptor.GetDefaultProperty(_item);
+			return (defaultProperty == null) ? null : new WHDGSampleDataNodePropertyDescriptor(defaultProperty);
 		}
 
 		object ICustomTypeDescriptor.GetEditor(Type editorBaseType)
