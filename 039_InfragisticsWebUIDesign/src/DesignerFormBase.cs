@@ -68,11 +68,11 @@ namespace Infragistics.Web.UI.Design
             }
             else if (command == ComponentEditorCommand.EditItemCollection)
             {
-                IProvideCollectionInfo collectionInfo = this._collectionInfo;
+                IProvideCollectionInfo collectionInfo = this._collectionInfo ?? (this._designer as IProvideCollectionInfo);
 
                 // Exactly one collection gets the single-collection editor. Any other count,
                 // including zero, gets the multi-collection editor. With no info supplied, as from
-                // CreateDesignerForm, this line throws.
+                // CreateDesignerForm, the designer itself provides the collection info.
                 if (collectionInfo.GetCollectionCount() == 1)
                 {
                     ItemCollectionEditor editor = new ItemCollectionEditor(collectionInfo);
