@@ -27,11 +27,11 @@ namespace Infragistics.Web.UI.Design.GridDesigners.BehaviorDesigners
             IGridBehaviorContainer behaviors = instance as IGridBehaviorContainer;
             if (behaviors == null)
                 return base.GetTypeDescriptor(objectType, instance);
-            // The descriptor is built once and cached with the first container instance. Later
-            // calls return it even for a different instance.
-            if (_descriptor == null)
-                _descriptor = new BehaviorContainerCustomTypeDescriptor(base.GetTypeDescriptor(objectType, instance), behaviors);
-            return _descriptor;
+            // A descriptor is built for each call so that it reflects the container instance
+            // that was passed in.
+            BehaviorContainerCustomTypeDescriptor descriptor = new BehaviorContainerCustomTypeDescriptor(base.GetTypeDescriptor(objectType, instance), behaviors);
+            _descriptor = descriptor;
+            return descriptor;
         }
     }
 
