@@ -308,12 +308,13 @@ namespace Infragistics.Web.UI.Design
 		/// <summary>
 		/// Repeats passes over the list, placing a type once its parent node exists. Example: if a
 		/// child precedes its parent, pass one adds the parent and pass two the child. A type whose
-		/// parent never appears keeps the outer loop running forever.
+		/// parent never appears is left out of the tree.
 		/// </summary>
 		private void FillAvailableObjects(List<Type> compatibleTypes)
 		{
 			while (compatibleTypes.Count > 0)
 			{
+				int countBefore = compatibleTypes.Count;
 				int i = 0;
 				while (i < compatibleTypes.Count)
 				{
@@ -343,6 +344,10 @@ namespace Infragistics.Web.UI.Design
 					{
 						i++;
 					}
+				}
+				if (compatibleTypes.Count == countBefore)
+				{
+					break;
 				}
 			}
 
