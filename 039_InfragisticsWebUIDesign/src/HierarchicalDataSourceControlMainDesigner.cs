@@ -37,6 +37,7 @@ namespace Infragistics.Web.UI.Design
         /// events fire again only when it returns to zero.
         /// </summary>
         private int _suppressEventsCount;
+        private IProvideCollectionInfo _collectionInfo;
 
         #endregion //Members	
         
@@ -259,7 +260,16 @@ namespace Infragistics.Web.UI.Design
                 }
 
                 // display the dialog
-                bool editResult = DisplayDesignerForm(command);
+                bool editResult;
+                this._collectionInfo = info;
+                try
+                {
+                    editResult = DisplayDesignerForm(command);
+                }
+                finally
+                {
+                    this._collectionInfo = null;
+                }
 
                 // notify listeners that the component has changed
                 this.RaiseComponentChanged(null, null, null);
@@ -300,9 +310,8 @@ namespace Infragistics.Web.UI.Design
 
         protected virtual DesignerFormBase CreateDesignerForm(ComponentEditorCommand command)
         {
-            // No collection info is passed. This suits commands whose editor does not read it, but
-            // the item collection command would fail here.
-            return new DesignerFormBase(this, command, null);
+            // The collection info supplied to InvokeDesignerEditor is passed on, if any.
+            return new DesignerFormBase(this, command, this._collectionInfo);
         }
 
         #endregion //Public Methods	
