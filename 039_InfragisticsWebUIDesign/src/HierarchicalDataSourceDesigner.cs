@@ -270,12 +270,18 @@ namespace Infragistics.Web.UI.Design
         {
             var oldDataSourceID = this.DataSourceID;
             this.DataSourceID = dataSourceID;
-            IDataSourceDesigner dsDesigner = this.DataSourceDesigner;
-            if (dsDesigner.CanRefreshSchema)
-                dsDesigner.RefreshSchema(true);
-            IDataSourceViewSchema schema = DesignerView.Schema;
-            this.DataSourceID = oldDataSourceID;
-            return schema;
+            try
+            {
+                IDataSourceDesigner dsDesigner = this.DataSourceDesigner;
+                if (dsDesigner.CanRefreshSchema)
+                    dsDesigner.RefreshSchema(true);
+                IDataSourceViewSchema schema = DesignerView.Schema;
+                return schema;
+            }
+            finally
+            {
+                this.DataSourceID = oldDataSourceID;
+            }
         }
 
         /// <summary>
