@@ -102,8 +102,8 @@ namespace Infragistics.Web.UI.Design
         }
 
         /// <summary>
-        /// Recurses depth first. Only a direct self reference, where the child equals the parent,
-        /// stops the recursion; a longer cycle such as A to B to A still recurses without end.
+        /// Recurses depth first. A direct self reference, where the child equals the parent, is
+        /// marked and stops the recursion; a child already among its ancestors is not expanded.
         /// </summary>
         private void AddChildNodes(TreeNode parentNode)
         {
@@ -122,12 +122,24 @@ namespace Infragistics.Web.UI.Design
                 {
                     childNode.Text = childNode.Text + " [self reference]";
                 }
-                else
+                else if (!HasAncestorNamed(parentNode, childNode.Name))
                 {
                     // Recursively add child nodes, so we get the entire hierarchy.
                     AddChildNodes(childNode);
                 }
             }
+        }
+
+        private static bool HasAncestorNamed(TreeNode node, string name)
+        {
+            for (TreeNode current = node; current != null; current = current.Parent)
+            {
+                if (current.Name == name)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>
