@@ -361,15 +361,15 @@ namespace Infragistics.Web.UI.Design
 			{
 				// set the type of the Unit - % or pixels, based on the user selected
 				_grid.Width = this.cmbUnitType.SelectedIndex == 0
-                    ? Unit.Pixel (int.Parse (this.txtGridWidth.Text))
-                    : Unit.Percentage (int.Parse (this.txtGridWidth.Text));
+                    ? Unit.Pixel ((int)double.Parse (this.txtGridWidth.Text))
+                    : Unit.Percentage (double.Parse (this.txtGridWidth.Text));
 			}
 			
 			// The default column width is always saved in pixels, whatever unit the grid uses.
 			if (!string.IsNullOrEmpty(this.txtGridColumnWidth.Text))
 			{
 				// Empty fields leave the existing values unchanged.
-				_grid.DefaultColumnWidth = Unit.Pixel(int.Parse(this.txtGridColumnWidth.Text));
+				_grid.DefaultColumnWidth = Unit.Pixel((int)double.Parse(this.txtGridColumnWidth.Text));
 			}
 			
 			// Set the result
