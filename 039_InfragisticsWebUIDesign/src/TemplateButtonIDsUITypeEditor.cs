@@ -157,6 +157,9 @@ namespace Infragistics.Web.UI.Design
             // get the other button id
             PropertyDescriptor otherButton;
 
+            if (this.List.SelectedIndex < 0)
+                return;
+
             object selectedValue = this.List.Items[this.List.SelectedIndex];
             // OKButton and CancelButton must hold different IDs. The other property is checked
             // first.
@@ -172,7 +175,7 @@ namespace Infragistics.Web.UI.Design
                 this.List.SelectedIndex = oldSelectedIndex;
                 // Setting SelectedIndex back raises SelectedValueChanged again. The old value
                 // never equals the other button, so that pass writes it back and closes the
-                // dropdown. With an old index of -1, that call has no selection to read.
+                // dropdown. With an old index of -1, that call has no selection and returns.
                 return;
             }
 
