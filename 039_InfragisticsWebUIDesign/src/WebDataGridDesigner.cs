@@ -301,7 +301,7 @@ namespace Infragistics.Web.UI.Design
 				{
 					Control control = (Control)component;
 
-					if (control.GetType() is ISupportEmbeddableEditors)
+					if (control is ISupportEmbeddableEditors)
 						items.Add(control.ID);
 				}
 			}
