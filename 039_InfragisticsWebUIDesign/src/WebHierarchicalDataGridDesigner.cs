@@ -886,9 +886,9 @@ namespace Infragistics.Web.UI.Design
 		{
 			IBand band = item as IBand;
 
-			if (band != null)
+			if (band != null && band.OwnerCollection != null)
 			{
-				// A band with no owner collection would throw here. The root grid is one such
+				// A band with no owner collection is skipped. The root grid is one such
 				// band.
 				band.OwnerCollection.Remove(band);
 				UpdateDesignTimeHtml();
