@@ -240,6 +240,7 @@ namespace Infragistics.WebUI.UltraWebGrid.Design
                         
 
                         bool allAttributesCopy = false;
+                        bool isEmptyElement = reader.IsEmptyElement;
                         
 
                         if (level == 1)
@@ -300,6 +301,8 @@ namespace Infragistics.WebUI.UltraWebGrid.Design
                                 //copy properties that don't have a shouldserialize method - these are
                                 //the non  simpleImages
                                 allAttributesCopy = true;
+                                writer.WriteStartElement(readLocalName);
+                                attributedImageTags[readLocalName] = null;
                             }
                         }
                         else if (readLocalName == "Images")
@@ -337,6 +340,12 @@ namespace Infragistics.WebUI.UltraWebGrid.Design
                                 }
                             } 
                             while (reader.MoveToNextAttribute());
+                        }
+
+                        // An empty element has no end element, so the tag opened for it is closed here.
+                        if (level == 1 && isEmptyElement && attributedImageTags.Contains(readLocalName))
+                        {
+                            writer.WriteEndElement();
                         }
 
                         break;
@@ -477,7 +486,7 @@ namespace Infragistics.WebUI.UltraWebGrid.Design
 				}
 			}
 
-			if ( isSampleData && grid.DataKeyField != null && grid.DataKeyField.Length > 0 )
+			if ( grid.DataKeyField != null && grid.DataKeyField.Length > 0 )
 				key = grid.DataKeyField;
 
 			bool hasRows = false;
