@@ -138,9 +138,9 @@ namespace Infragistics.WebUI.Misc.Design
 			// give 13*45*4/9+35 = 295.
 			width = this.checkedList.Font.Height * this.maxLength * 4 / 9 + 35;
 
-			// Once the hint list is created it is kept, so this instance shows it on every later
-			// open as well.
-			if ( this.listBox == null )
+			// The hint list is created once and kept, but shown only when the checkbox list was
+			// not filled above.
+			if ( this.trigger || this.userControlID == null )
 			{
 				this.checkedList.Width = width;
 				this.service.DropDownControl( this.checkedList );
