@@ -360,6 +360,8 @@ namespace Infragistics.WebUI.UltraWebMenu.Design
 				// The collection and the tree are cleared together to keep their counts equal.
 				WebStyles.Clear(); 
 				treeViewCollectionEditor.Nodes.Clear();
+				propertyGrid1.SelectedObject = null;
+				IsDirty = true;
 			}
 
 			CheckToolbarButtons(null);

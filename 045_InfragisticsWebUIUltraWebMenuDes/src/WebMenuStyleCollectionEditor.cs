@@ -407,6 +407,8 @@ namespace Infragistics.WebUI.UltraWebMenu.Design
 			{
 				this.WebStyles.Clear();
 				this.treeViewCollectionEditor.Nodes.Clear();
+				this.propertyGrid1.SelectedObject = null;
+				this.IsDirty = true;
 			}
 			CheckToolbarButtons(null);
 		}
