@@ -411,9 +411,9 @@ namespace Infragistics.WebUI.WebNavBar
 		}
 
 		/// <summary>
-		/// This copies Click, Initialize, MouseOver and MouseOut into this instance through the
-		/// setters, so they go into whichever bag is current. Copying from itself returns early. A
-		/// null argument throws NullReferenceException when passin.Click is read.
+		/// This copies every handler into this instance through the setters, so they go into
+		/// whichever bag is current. Copying from itself returns early. A null argument throws
+		/// NullReferenceException when passin.Click is read.
 		/// </summary>
 		public ClientSideEvents CopyFrom(ClientSideEvents passin) 
 		{
@@ -427,6 +427,22 @@ namespace Infragistics.WebUI.WebNavBar
 			Initialize = passin.Initialize;
 			MouseOver = passin.MouseOver;
 			MouseOut = passin.MouseOut;
+			BeforeMoveToStart = passin.BeforeMoveToStart;
+			AfterMoveToStart = passin.AfterMoveToStart;
+			BeforeMoveBackward = passin.BeforeMoveBackward;
+			AfterMoveBackward = passin.AfterMoveBackward;
+			BeforeMovePrev = passin.BeforeMovePrev;
+			AfterMovePrev = passin.AfterMovePrev;
+			BeforeMoveNext = passin.BeforeMoveNext;
+			AfterMoveNext = passin.AfterMoveNext;
+			BeforeMoveForward = passin.BeforeMoveForward;
+			AfterMoveForward = passin.AfterMoveForward;
+			BeforeMoveToEnd = passin.BeforeMoveToEnd;
+			AfterMoveToEnd = passin.AfterMoveToEnd;
+			BeforeInsertRow = passin.BeforeInsertRow;
+			AfterInsertRow = passin.AfterInsertRow;
+			BeforeDeleteRow = passin.BeforeDeleteRow;
+			AfterDeleteRow = passin.AfterDeleteRow;
 
 			return this;
 		}

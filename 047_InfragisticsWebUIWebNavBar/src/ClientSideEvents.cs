@@ -613,13 +613,28 @@ namespace Infragistics.WebUI.WebNavBar
 			if ( passin == this )
 				return this;
 
-			// Only Click, Initialize, MouseOver and MouseOut are copied. The move, insert and
-			// delete handlers on this instance keep their current values. A null source value is
+			// Every handler is copied. A null source value is
 			// also assigned, which clears that handler here.
 			this.Click = passin.Click;
 			this.Initialize = passin.Initialize;
 			this.MouseOver = passin.MouseOver;
 			this.MouseOut = passin.MouseOut;
+			this.BeforeMoveToStart = passin.BeforeMoveToStart;
+			this.AfterMoveToStart = passin.AfterMoveToStart;
+			this.BeforeMoveBackward = passin.BeforeMoveBackward;
+			this.AfterMoveBackward = passin.AfterMoveBackward;
+			this.BeforeMovePrev = passin.BeforeMovePrev;
+			this.AfterMovePrev = passin.AfterMovePrev;
+			this.BeforeMoveNext = passin.BeforeMoveNext;
+			this.AfterMoveNext = passin.AfterMoveNext;
+			this.BeforeMoveForward = passin.BeforeMoveForward;
+			this.AfterMoveForward = passin.AfterMoveForward;
+			this.BeforeMoveToEnd = passin.BeforeMoveToEnd;
+			this.AfterMoveToEnd = passin.AfterMoveToEnd;
+			this.BeforeInsertRow = passin.BeforeInsertRow;
+			this.AfterInsertRow = passin.AfterInsertRow;
+			this.BeforeDeleteRow = passin.BeforeDeleteRow;
+			this.AfterDeleteRow = passin.AfterDeleteRow;
 
 			return this;
 		}

@@ -135,7 +135,7 @@ namespace WebUI.Tests
 		}
 
 		[Fact]
-		public void NavBarClientEventsPersistThroughTheNavBarsViewStateAndCopyFromCopiesFourHandlers()
+		public void NavBarClientEventsPersistThroughTheNavBarsViewStateAndCopyFromCopiesEveryHandler()
 		{
 			var bar = Tracked(new WebNavBar());
 			bar.ClientSideEvents.Click = "click";
@@ -148,7 +148,7 @@ namespace WebUI.Tests
 
 			var copy = new Infragistics.WebUI.WebNavBar.ClientSideEvents { BeforeMoveNext = "own" };
 			copy.CopyFrom(loaded);
-			Assert.Equal(new[] { "click", "out", "own", null }, new[] { copy.Click, copy.MouseOut, copy.BeforeMoveNext, copy.AfterDeleteRow });
+			Assert.Equal(new[] { "click", "out", "next", "deleted" }, new[] { copy.Click, copy.MouseOut, copy.BeforeMoveNext, copy.AfterDeleteRow });
 		}
 
 		[Fact]
