@@ -194,6 +194,13 @@ namespace ToolboxUtilityCommandLine
 						List<VisualStudioVersion> supportedVisualStudioVersions = toolboxSettings.SupportedVSVersions.VisualStudioVersions;
 						// Find returns null when no supported version has this product's target.
 						VisualStudioVersion visualStudioVersion = supportedVisualStudioVersions.Find( v => v.Target == productToInstall.VisualStudioVersion );
+						if ( visualStudioVersion == null )
+						{
+							MessageLoggerManager.LogMessage( DiagnosticLoggingLevel.Error, "TBU_VisualStudioNotInstalled", productToInstall.VisualStudioVersion );
+							productToInstall.Success = false;
+							errors++;
+							continue;
+						}
 
 						// If the user didn't ask for uninstall, try to add them
 						if ( string.IsNullOrEmpty( parameters[ "u" ] ) )
