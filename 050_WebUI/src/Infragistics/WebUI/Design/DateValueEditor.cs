@@ -70,11 +70,11 @@ namespace Infragistics.WebUI.Design
 			
 			calendar.DateSelected += new DateRangeEventHandler(DateSelected);
 			calendar.MaxSelectionCount = 1;
+			selectedDate = DateTime.MinValue;
 			edSvc.DropDownControl(calendar);
 			
 			// MinValue means the drop-down closed with no day picked, and DBNull is returned
-			// instead of the old value. The field is never reset, so a later edit on the same
-			// instance returns the last picked date.
+			// instead of the old value. The field is reset before each drop-down opens.
 			if (selectedDate != DateTime.MinValue) return selectedDate;
 
 			return DBNull.Value;
