@@ -633,7 +633,9 @@ using System;
 
                         if (url == string.Empty)
                         {
-                            // This return skips the clipboard copy and the error message below.
+                            // Without a service address, copy the report to the clipboard and tell the user.
+                            System.Windows.Forms.Clipboard.SetDataObject(reportText, true);
+                            DisplaySendError();
                             return false;
                         }
 
