@@ -151,15 +151,19 @@ namespace Infragistics.Web.AppStyling.CSS
 					{
 						Lex l2 = GetNextLex(ref lex);
 					
-						while(l2!=null && (l2.Type!=LexType.SemiColon && l2.Type!=LexType.NewLine))
+						while(l2!=null && (l2.Type!=LexType.SemiColon && l2.Type!=LexType.NewLine && l2.Type!=LexType.RParen))
 						{
 							if(l2.Type==LexType.Important)
 								bImportant = true;
+							else if(l2.Type==LexType.Colon || value.EndsWith(":"))
+								value += l2.Value;
 							else
 								value += " " + l2.Value;
 
 							l2 = GetNextLex(ref lex);
 						}
+						if(l2!=null && l2.Type==LexType.RParen)
+							lex.Insert(0, l2);
 					}
 
 					attributes.Add(new CssAttribute(keyword, value, key++, bImportant, bKeyword));
