@@ -183,6 +183,7 @@ namespace Infragistics.Web.AppStyling.CSS
 			else
 			{
 				overallImportant = attribute.Important;
+				if(overallImportant) attachmentImportant = colorImportant = imageImportant = positionsImportant = repeatImportant = true;
 				string val = value;
 				string [] vals = val.Split(' ');
 				
@@ -197,7 +198,7 @@ namespace Infragistics.Web.AppStyling.CSS
 						// colour; the first that parses wins.
 						if(v2.IndexOf("url") > -1)
 						{
-							image = v2.ToLower().Replace("url(", "").Replace(")", "").Replace(";", "");
+							image = v.ToLower().Replace("url(", "").Replace(")", "").Replace(";", "");
 							while(image.StartsWith(" ")) image = image.Remove(0, 1);
 						}
 						else
@@ -226,7 +227,8 @@ namespace Infragistics.Web.AppStyling.CSS
 										}
 										catch
 										{
-											color = Color.FromName(value);
+											Color named = Color.FromName(v);
+											if(named.IsKnownColor) color = named;
 										}
 									}
 								}
@@ -254,7 +256,7 @@ namespace Infragistics.Web.AppStyling.CSS
 			{
 				// "none" is written bare; any other image is wrapped in url().
 				string img = image.ToLower()=="none" ? image : " url(" + image + ")";
-				sb.Append("\tbackground:" + ColorTranslator.ToHtml(color) + img + "; " + repeat.ToString().Replace("_", "-") + " " + attachment.ToString() + " ");
+				sb.Append("\tbackground:" + ColorTranslator.ToHtml(color) + img + " " + repeat.ToString().Replace("_", "-") + " " + attachment.ToString() + " ");
 				foreach(object pos in positions)
 					sb.Append(pos.ToString().ToLower() + " ");
 				if(overallImportant)
