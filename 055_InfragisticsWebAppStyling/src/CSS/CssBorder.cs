@@ -349,6 +349,21 @@ namespace Infragistics.Web.AppStyling.CSS
 								}
 							}
 
+							// Two or three values leave the opposite sides to copy their
+							// counterparts: bottom from top, left from right.
+							for (int k = currentIndex ; k >= 2 && k < subProps.Length ; k++)
+							{
+								object source = TypeDescriptor.GetProperties(this)[subProps[k-2]].GetValue(this);
+								object target = TypeDescriptor.GetProperties(this)[subProps[k]].GetValue(this);
+								PropertyDescriptor sourceProp = TypeDescriptor.GetProperties(source)[prop2];
+								PropertyDescriptor targetProp = TypeDescriptor.GetProperties(target)[prop2];
+								if (sourceProp != null && targetProp != null)
+									targetProp.SetValue(target,sourceProp.GetValue(source));
+								targetProp = TypeDescriptor.GetProperties(target)[prop2+"Important"];
+								if (targetProp != null)
+									targetProp.SetValue(target,attribute.Important);
+							}
+
 							// With zero or one value applied, the whole text is also stored on the
 							// main property, so "border-width: 2px" sets Width rather than only
 							// Top.
@@ -409,10 +424,11 @@ namespace Infragistics.Web.AppStyling.CSS
 
 			// The single border shorthand is written only when all three parts are set; otherwise
 			// each set part gets its own line with its own priority flag.
-			if (Style != BorderStyle.NotSet && Width != Unit.Empty && Color != Color.Empty)
+			if (Style != BorderStyle.NotSet && Width != Unit.Empty && Color != Color.Empty
+				&& (Important || (StyleImportant == WidthImportant && WidthImportant == ColorImportant)))
 			{
 				str.Append("\tborder:"+Style.ToString().ToLower()+" "+Width.ToString()+" "+ColorTranslator.ToHtml(this.Color));
-				if (Important)
+				if (Important || StyleImportant)
 					str.Append(" !important");
 				str.Append(";\r\n");	
 			}
