@@ -3,6 +3,7 @@ using System.Text;
 using System.Web.UI.WebControls;
 using System.Collections;
 using System.ComponentModel;
+using System.Reflection;
 
 namespace Infragistics.Web.AppStyling.CSS
 {
@@ -296,6 +297,9 @@ namespace Infragistics.Web.AppStyling.CSS
 			{
 				// Enum names use '_' where the style text uses '-', e.g. "x-large" is parsed as
 				// "x_large".
+				int numericVal;
+				if (int.TryParse(val, out numericVal))
+					throw new FormatException();
 				resolvedVal = Enum.Parse(o.GetType(),val.Replace("-","_"),true);
 			}
 			else if(o is Unit)
@@ -348,11 +352,13 @@ namespace Infragistics.Web.AppStyling.CSS
 				{					
 					if (prop != null)
 					{
+						// The flag is set before the value, so a size or weight that falls back to
+						// its unit or number form below keeps it too.
+						PropertyInfo importantProp = typeof(CssFont).GetProperty(prop2+"Important", BindingFlags.NonPublic | BindingFlags.Instance);
+						if (importantProp != null)
+							importantProp.SetValue(this,attribute.Important,null);
+
 						prop.SetValue(this,ResolveValueFromType(prop.GetValue(this),val));
-					
-						prop = TypeDescriptor.GetProperties(this)[prop2+"Important"];
-						if (prop != null)
-							prop.SetValue(this,attribute.Important);
 					}
 				}
 				catch // we probably reached this part because this is unit as enum conversion
