@@ -47,10 +47,12 @@ namespace WebAppStylist.Tests
 			CssClass hover = (CssClass)classes[".igg_header:hover"];
 			Assert.Equal(1, hover.Index);
 			Assert.Equal(Color.Blue.ToArgb(), hover.Style.Background.Color.ToArgb());
-			// A two-value padding gives its values to the top and the right side, in that order.
+			// A two-value padding gives its values to the top and the right side, and the bottom
+			// and the left side take the same values.
 			Assert.Equal(Unit.Pixel(2), hover.Style.Padding.Top);
 			Assert.Equal(Unit.Pixel(4), hover.Style.Padding.Right);
-			Assert.True(hover.Style.Padding.Bottom.IsEmpty);
+			Assert.Equal(Unit.Pixel(2), hover.Style.Padding.Bottom);
+			Assert.Equal(Unit.Pixel(4), hover.Style.Padding.Left);
 
 			// A declaration without its colon swallows what follows up to the next colon: the
 			// colour takes the width's value and the width is gone.

@@ -103,9 +103,13 @@ namespace Infragistics.Web.AppStyling.CSS
 
 					// Sets the matching per-side Important flag, so ToString can add " !important"
 					// to that side alone.
-					prop = TypeDescriptor.GetProperties( this )[ prop2 + "Important" ];
-					if ( null != prop )
-						prop.SetValue( this, attribute.Value );
+					switch ( prop2 )
+					{
+						case "Top": this.topImportant = attribute.Important; break;
+						case "Right": this.rightImportant = attribute.Important; break;
+						case "Bottom": this.bottomImportant = attribute.Important; break;
+						case "Left": this.leftImportant = attribute.Important; break;
+					}
 				}
 			}
 			else
@@ -151,6 +155,15 @@ namespace Infragistics.Web.AppStyling.CSS
 						if ( null != prop )
 							prop.SetValue( this, top );
 					}
+				}
+				else if ( 2 == attri )
+				{
+					this.bottom = this.top;
+					this.left = this.right;
+				}
+				else if ( 3 == attri )
+				{
+					this.left = this.right;
 				}
 			}
 			// ------------------------------------------------------------------------------------
