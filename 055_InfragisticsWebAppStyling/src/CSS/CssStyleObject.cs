@@ -170,11 +170,12 @@ namespace Infragistics.Web.AppStyling.CSS
 				}
 			}
 
-			// The Important flag is looked up by a name built from the attribute value, not the
-			// keyword.
-			pd = TypeDescriptor.GetProperties( this )[ attribute.Value.Replace( "-", "" ) + "Important" ];
-			if ( null != pd )
-				pd.SetValue( this, attribute.Important );
+			// The Important flag is looked up by a name built from the attribute keyword.
+			System.Reflection.PropertyInfo pi = this.GetType( ).GetProperty( attribute.Keyword.Replace( "-", "" ) + "Important",
+				System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public |
+				System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.IgnoreCase );
+			if ( null != pi )
+				pi.SetValue( this, attribute.Important, null );
 		}
 
 		// We couldn't tell what object in the Css Style Object hierarchy does not support the 
@@ -220,24 +221,27 @@ namespace Infragistics.Web.AppStyling.CSS
 				new string[] { "cursor", "color", "letter-spacing", "text-align", "text-decoration", "vertical-align" };
 			object[] values = 
 				new object[] { this.Cursor, this.Color, this.LetterSpacing, this.TextAlign, this.TextDecoration, this.VerticalAlign };
+			bool[] importants = 
+				new bool[] { this.CursorImportant, this.ColorImportant, this.LetterSpacingImportant, this.TextAlignImportant, this.TextDecorationImportant, this.VerticalAlignImportant };
 			for ( int i = 0; i < values.Length; i++ )
 			{
 				object val = values[i];
+				string important = importants[i] ? " !important" : "";
 				// NotSet enum values are skipped; the others get underscores turned back into
 				// hyphens and are lowercased, e.g. Line_Through becomes "line-through".
 				if ( val is Enum && "NotSet" != val.ToString( ) )
-					retVal.Append( "\t" + keywords[i] + ":" + ((Enum)val).ToString( ).Replace( "_", "-" ).ToLower( ) + ";\r\n" );
+					retVal.Append( "\t" + keywords[i] + ":" + ((Enum)val).ToString( ).Replace( "_", "-" ).ToLower( ) + important + ";\r\n" );
 				else if ( val is System.Drawing.Color )
 				{
 					// An empty Color or Unit means not set and writes nothing.
 					if ( ! ((System.Drawing.Color)val).IsEmpty )
 						retVal.Append( "\t" + keywords[i] + ":" + 
-							ColorTranslator.ToHtml( (System.Drawing.Color)val ) + ";\r\n" );
+							ColorTranslator.ToHtml( (System.Drawing.Color)val ) + important + ";\r\n" );
 				}
 				else if ( val is Unit )
 				{
 					if ( ! ((Unit)val).IsEmpty )
-						retVal.Append( "\t" + keywords[i] + ":" + val.ToString( ) + ";\r\n" );
+						retVal.Append( "\t" + keywords[i] + ":" + val.ToString( ) + important + ";\r\n" );
 				}
 			}
 
