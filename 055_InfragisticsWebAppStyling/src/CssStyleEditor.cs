@@ -675,7 +675,7 @@ namespace Infragistics.Web.AppStyling
                 // tab.
                 this.updateCssTextEditorButton.Visible = false;
 
-                if (this.styleFile != null)
+                if (this.styleFile != null && this.cssClass != null)
                 {
                     this.styleFile.UpdateClass(this.cssClass.ClassName, this.CssTextEditor.GetCss());
                     this.UpdateEditor();
