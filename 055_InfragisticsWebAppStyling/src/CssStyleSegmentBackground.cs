@@ -383,7 +383,7 @@ namespace Infragistics.Web.AppStyling
                 else
                     eddImage.Value = ImageType.File;
  
-            cboBackgroundRepeat.Text = StyleObject.Background.Repeat.ToString();
+            cboBackgroundRepeat.Text = StyleObject.Background.Repeat.ToString().Replace("_", "-");
             tcsddColor1.Color = StyleObject.Background.Color; 
             reset = false;
 		}
