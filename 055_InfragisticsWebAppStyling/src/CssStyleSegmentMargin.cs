@@ -621,7 +621,7 @@ namespace Infragistics.Web.AppStyling
                 // Only the first spin click on a non-null editor sitting at its minimum opens the
                 // range. A null Tag means the range has not been opened yet, so this runs once per
                 // editor until the Tag is cleared again.
-                if (numericEditor.Value != null && (int)numericEditor.Value == (int)numericEditor.MinValue && numericEditor.Tag == null)
+                if (numericEditor.Value != null && numericEditor.Value != DBNull.Value && (int)numericEditor.Value == (int)numericEditor.MinValue && numericEditor.Tag == null)
                 {
                     // This lowers the floor from 0 to -800, mirroring MaxValue 800, so spinning
                     // can now go below zero. Tag 0 marks the editor as opened, and from then on

@@ -234,7 +234,7 @@ namespace Infragistics.Web.AppStyling
                 // button; the sender is always one of the four numeric editors hooked in
                 // InitializeComponent.
                 UltraNumericEditor ed = ((UltraNumericEditor)sender);
-                if (ed.Value != null)
+                if (ed.Value != null && ed.Value != DBNull.Value)
                 {
                     // A spin from the empty state lands on the minimum, 0, which the ValueChanged
                     // handler skips. Once that happens, the range opens back to -800 and Tag is
