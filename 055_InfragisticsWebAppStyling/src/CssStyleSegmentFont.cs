@@ -725,10 +725,10 @@ namespace Infragistics.Web.AppStyling
 			reset = true;
 			
 			foreColor.Color = StyleObject.Color;
-			fontSize.Text = StyleObject.Font.SizeEnum.ToString();
+			fontSize.Text = StyleObject.Font.SizeEnum.ToString().Replace("_", "-");
 			fontStyle.Text = StyleObject.Font.Style.ToString();
 			fontWeight.Text = StyleObject.Font.WeightEnum.ToString();
-			fontVariant.Text = StyleObject.Font.Variant.ToString();
+			fontVariant.Text = StyleObject.Font.Variant.ToString().Replace("_", "-");
 			string txt;
 			// Family entries may arrive quoted or with leading spaces, for example " \"Times New
 			// Roman\"" becomes "Times New Roman". Names that are already listed are skipped, so

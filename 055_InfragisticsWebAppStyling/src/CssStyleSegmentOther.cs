@@ -464,12 +464,12 @@ namespace Infragistics.Web.AppStyling
 
             this.reset = true;
 
-            // The ToString of each enum value must match an item's display text for the list to
-            // pick it up.
-            this.cursor.Text = this.StyleObject.Cursor.ToString();
+            // The ToString of each enum value, in its display form, must match an item's display
+            // text for the list to pick it up.
+            this.cursor.Text = this.StyleObject.Cursor.ToString().Replace("_", "-");
             this.textAlign.Text = this.StyleObject.TextAlign.ToString();
-            this.textDecoration.Text = this.StyleObject.TextDecoration.ToString();
-            this.verticalAlign.Text = this.StyleObject.VerticalAlign.ToString();
+            this.textDecoration.Text = this.StyleObject.TextDecoration.ToString().Replace("_", "-");
+            this.verticalAlign.Text = this.StyleObject.VerticalAlign.ToString().Replace("_", "-");
 
             this.reset = false;
         }
