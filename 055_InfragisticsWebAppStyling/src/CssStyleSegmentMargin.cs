@@ -506,6 +506,10 @@ namespace Infragistics.Web.AppStyling
             this.bottom.Value = this.StyleObject.Margin.Bottom.IsEmpty ? null : (object)this.StyleObject.Margin.Bottom.Value;
             this.left.Value = this.StyleObject.Margin.Left.IsEmpty ? null : (object)this.StyleObject.Margin.Left.Value;
             this.right.Value = this.StyleObject.Margin.Right.IsEmpty ? null : (object)this.StyleObject.Margin.Right.Value;
+            this.top.Tag = this.StyleObject.Margin.Top.IsEmpty ? null : (object)0;
+            this.bottom.Tag = this.StyleObject.Margin.Bottom.IsEmpty ? null : (object)0;
+            this.left.Tag = this.StyleObject.Margin.Left.IsEmpty ? null : (object)0;
+            this.right.Tag = this.StyleObject.Margin.Right.IsEmpty ? null : (object)0;
 
             this.reset = false;
         }

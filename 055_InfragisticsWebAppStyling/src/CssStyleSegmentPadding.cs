@@ -121,6 +121,10 @@ namespace Infragistics.Web.AppStyling
             this.bottom.Value = (this.StyleObject.Padding.Bottom.IsEmpty) ? null : (object)this.StyleObject.Padding.Bottom.Value;
             this.left.Value = (this.StyleObject.Padding.Left.IsEmpty) ? null : (object)this.StyleObject.Padding.Left.Value;
             this.right.Value = (this.StyleObject.Padding.Right.IsEmpty) ? null : (object)this.StyleObject.Padding.Right.Value;
+            this.top.Tag = (this.StyleObject.Padding.Top.IsEmpty) ? null : (object)0;
+            this.bottom.Tag = (this.StyleObject.Padding.Bottom.IsEmpty) ? null : (object)0;
+            this.left.Tag = (this.StyleObject.Padding.Left.IsEmpty) ? null : (object)0;
+            this.right.Tag = (this.StyleObject.Padding.Right.IsEmpty) ? null : (object)0;
             this.reset = false;
         }
 
