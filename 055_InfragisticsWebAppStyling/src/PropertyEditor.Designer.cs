@@ -244,7 +244,7 @@ using Infragistics.Win;
 			{
 				case "UIRoles": // CSS role
 					RoleNode roleNode = (RoleNode)editObject;
-					if (roleNode.Parent == null || styleSet == null)
+					if (roleNode == null || roleNode.Parent == null || styleSet == null)
 						break;
 
                     StyleFile styleFile = styleSet.RoleStyles[roleNode.Parent.Name];
