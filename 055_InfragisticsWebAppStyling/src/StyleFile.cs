@@ -861,9 +861,8 @@ namespace Infragistics.Web.AppStyling
 				if (File.Exists(originalCssPath))
 				{
 					string path = styleSet.ActualLocation + "\\temp.css";
-					// File.Copy throws if temp.css is left over; the embedded path deletes it
-					// first but this one does not.
-					File.Copy(originalCssPath, path);
+					// A temp.css left over from an earlier run is overwritten by the copy.
+					File.Copy(originalCssPath, path, true);
 
 					// create this styleset
 					StyleFile sf = new StyleFile( 
