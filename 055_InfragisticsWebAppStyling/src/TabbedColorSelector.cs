@@ -864,13 +864,13 @@ namespace Infragistics.Web.AppStyling
 	    #region OnColorSelectionCommitted
 
 	    /// <summary>
-	    /// The event args are built from the current Color before the new color is assigned.
-	    /// Handlers therefore receive the previous value in the args, while this.Color already
+	    /// The event args are built from the committed color before it is assigned to Color.
+	    /// Handlers therefore receive the new value in the args, and this.Color also
 	    /// holds the new one.
 	    /// </summary>
 	    private void OnColorSelectionCommitted(Color color)
 	    {
-	        ColorSelectionCommittedEventArgs e = new ColorSelectionCommittedEventArgs(this.Color);
+	        ColorSelectionCommittedEventArgs e = new ColorSelectionCommittedEventArgs(color);
 	        this.Color = color;
 
 	        if (this.ColorSelectionCommitted != null)
