@@ -141,10 +141,9 @@ namespace Infragistics.Web.AppStyling
 					doc.XmlResolver = null;
 					doc.Load(fs);
 
-					// FirstChild is taken to be the root; a file that starts with an XML
-					// declaration or comment would make this a different node from
-					// DocumentElement.
-					XmlNode libraryNode = doc.FirstChild;
+					// DocumentElement is taken to be the root, so a leading XML declaration
+					// or comment is passed over.
+					XmlNode libraryNode = doc.DocumentElement;
 					// set name
 					if( doc.DocumentElement.Attributes["Name"] != null )
 						this.libraryName = doc.DocumentElement.Attributes["Name"].Value;
