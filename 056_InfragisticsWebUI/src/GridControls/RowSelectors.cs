@@ -404,9 +404,9 @@ namespace Infragistics.Web.UI.GridControls
             if (string.IsNullOrEmpty(existingClasses) || existingClasses == className)
                 return className;
 
-            // This is a substring check. For example, adding "sel" to "selected" returns
-            // "selected" unchanged.
-            if (existingClasses.Contains(className))
+            // This is a whole-word check. For example, adding "sel" to "selected" returns
+            // "selected sel".
+            if (Array.IndexOf(existingClasses.Split(' '), className) >= 0)
                 return existingClasses;
 
             return existingClasses + " " + className;
