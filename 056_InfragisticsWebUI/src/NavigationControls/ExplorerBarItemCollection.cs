@@ -30,6 +30,8 @@ namespace Infragistics.Web.UI.NavigationControls
 			}
 			set
 			{
+				Owner.TreeNode.Nodes.Remove(this[index].TreeNode);
+				Owner.TreeNode.Nodes.Insert(index, value.TreeNode);
 				base[index] = value;
 			}
 		}

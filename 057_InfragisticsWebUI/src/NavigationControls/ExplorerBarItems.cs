@@ -1156,6 +1156,8 @@ namespace Infragistics.Web.UI.NavigationControls
 			}
 			set
 			{
+				this.Owner.TreeNode.Nodes.Remove( this[ index ].TreeNode );
+				this.Owner.TreeNode.Nodes.Insert( index, value.TreeNode );
 				base[ index ] = value;
 			}
 		}
