@@ -292,15 +292,15 @@ namespace Infragistics.Web.UI.NavigationControls
 		/// <returns>Viewstate.</returns>
 		protected override object SaveViewState()
 		{
-			// Group state is only saved when there is at least one group, and is only returned
-			// alongside a non-null base state; otherwise null is saved.
+			// Group state is only saved when there is at least one group, and is returned
+			// together with the base state; null is saved only when both are null.
 			object baseState = base.SaveViewState();
 			object currentState = null;
 
 			if (this.Groups.Count > 0)
 				currentState = ((IStateManager)this.Groups).SaveViewState();
 
-			if (baseState != null)
+			if (baseState != null || currentState != null)
 				return new object[] { baseState, currentState };
 
 			return null;
