@@ -699,15 +699,13 @@ namespace Infragistics.Web.UI.NavigationControls
                 this.ViewState["adr"] = newAdr;
             }
             // Child state is nested inside this item's own bag, so the whole subtree travels as a
-            // single view state object.
-            if (Items.Count > 0)
-            {
-                object state = ((IStateManager)Items).SaveViewState();
+            // single view state object. An emptied collection saves its state too, so removed
+            // children stay removed.
+            object state = ((IStateManager)Items).SaveViewState();
 
-                if (state != null)
-                {
-                    this.ViewState["items"] = state;
-                }
+            if (state != null)
+            {
+                this.ViewState["items"] = state;
             }
 
             // The address write above always creates _viewState through the ViewState property, so

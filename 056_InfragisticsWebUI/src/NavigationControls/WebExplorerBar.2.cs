@@ -218,7 +218,7 @@ namespace Infragistics.Web.UI.NavigationControls
 				// came from markup and view state.
 				if (this.GetDataSource() != null)
 				{
-					this.Groups.Clear();
+					this.Groups.ClearKeepingNodes();
 					this.ReCreateGroupsOnPostBack(this.InternalTree.Nodes);
 				}
 			}
@@ -292,13 +292,10 @@ namespace Infragistics.Web.UI.NavigationControls
 		/// <returns>Viewstate.</returns>
 		protected override object SaveViewState()
 		{
-			// Group state is only saved when there is at least one group, and is returned
-			// together with the base state; null is saved only when both are null.
+			// Group state is saved also when no group is left, so a cleared list stays cleared, and
+			// is returned together with the base state; null is saved only when both are null.
 			object baseState = base.SaveViewState();
-			object currentState = null;
-
-			if (this.Groups.Count > 0)
-				currentState = ((IStateManager)this.Groups).SaveViewState();
+			object currentState = ((IStateManager)this.Groups).SaveViewState();
 
 			if (baseState != null || currentState != null)
 				return new object[] { baseState, currentState };

@@ -601,12 +601,8 @@ namespace Infragistics.Web.UI.NavigationControls
 					states.Add(((IStateManager)t).SaveViewState());
 				}
 
-				// An empty list saves null, so LoadViewState does nothing and leaves the existing
-				// list.
-				if (types.Count > 0)
-					return new Pair(types, states);
-				else
-					return null;
+				// An empty list still saves a Pair, so LoadViewState rebuilds the list as empty.
+				return new Pair(types, states);
 			}
 			else
 			{
@@ -729,6 +725,8 @@ namespace Infragistics.Web.UI.NavigationControls
 			}
 			set
 			{
+				this.Owner.InternalTree.Nodes.Remove(base[index].TreeNode);
+				this.Owner.InternalTree.Nodes.Insert(index, value.TreeNode);
 				base[index] = value;
 			}
 		} 
@@ -832,6 +830,7 @@ namespace Infragistics.Web.UI.NavigationControls
 		public override void Clear()
 		{
 			// The flag is reset so the next expanded group can be kept expanded in Single mode.
+			this.Owner.InternalTree.Nodes.Clear();
 			base.Clear();
 			this._isExpandedGroupAdded = false;
 		}
@@ -877,6 +876,18 @@ namespace Infragistics.Web.UI.NavigationControls
 			base.Add(item);
 		}
 		#endregion // AddOnNodeBound
+
+		#region ClearKeepingNodes
+		/// <summary>
+		/// Used on postback, where the groups are made again from the tree's restored nodes; unlike
+		/// Clear, the nodes stay in the tree.
+		/// </summary>
+		internal void ClearKeepingNodes()
+		{
+			base.Clear();
+			this._isExpandedGroupAdded = false;
+		}
+		#endregion // ClearKeepingNodes
 
 		#region EnsureSingleExpanded
 		/// <summary>

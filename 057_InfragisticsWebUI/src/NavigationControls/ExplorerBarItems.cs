@@ -872,14 +872,12 @@ namespace Infragistics.Web.UI.NavigationControls
 			}
 
 			// Child state is nested under the "items" key of this item's own bag. Their state
-			// travels with the parent, and LoadViewState hands it back to the Items collection.
-			if (this.Items.Count > 0)
+			// travels with the parent, and LoadViewState hands it back to the Items collection. An
+			// emptied collection saves its state too, so removed children stay removed.
+			object items = ((IStateManager)(this.Items)).SaveViewState();
+			if (items != null)
 			{
-				object items = ((IStateManager)(this.Items)).SaveViewState();
-				if (items != null)
-				{
-					this.ViewState["items"] = items;
-				}
+				this.ViewState["items"] = items;
 			}
 
 			// A bag is never created just to return null. The ViewState reads above create it,
