@@ -813,7 +813,7 @@ namespace Infragistics.WebUI.WebSchedule
                 // special case, all day events that end at the start of the next day
                 // are not multiday
                 if (endDate == endDate.Date && endDate.AddDays(-1).Date == startDate.Date)
-                    return this.AllDayEvent;
+                    return false;
 
                 return startDate.Date != endDate.Date;
             }
