@@ -2187,12 +2187,11 @@ namespace Infragistics.WebUI.WebSchedule
 
 		void IStateManager.TrackViewState()
 		{
-			// The flag is set before the early return, so the StateBag and styles created later
+			// The flag is set first, so the StateBag and styles created later
 			// start tracking through the lazy getters and CreateStyle.
 			this.isTrackingViewState = true;
-			if ( viewState == null )
-				return;
-			((IStateManager)viewState).TrackViewState();
+			if ( viewState != null )
+				((IStateManager)viewState).TrackViewState();
 
 			// track the viewstate of the fonts and styles if any
 			if ( calendarStyle != null )
