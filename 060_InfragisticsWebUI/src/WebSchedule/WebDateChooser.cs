@@ -2278,9 +2278,8 @@ namespace Infragistics.WebUI.WebSchedule
             if (this.AutoPostBack != null)
                 autoPostBackSavedState = ((IStateManager)this.AutoPostBack).SaveViewState();
 
-            // When only the auto-postback state has changed, nothing is returned and that state is
-            // dropped.
-            if (calSaved != null || calendarLayoutSaved != null || clientSavedState != null || cssSaved != null)
+            // When no state has changed at all, nothing is returned.
+            if (calSaved != null || calendarLayoutSaved != null || clientSavedState != null || cssSaved != null || autoPostBackSavedState != null)
                 return new object[] { calSaved, cssSaved, calendarLayoutSaved, clientSavedState, autoPostBackSavedState };
 
 			return null;
