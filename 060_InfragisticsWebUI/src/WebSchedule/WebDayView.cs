@@ -2371,6 +2371,7 @@ namespace Infragistics.WebUI.WebSchedule
 					{
 						// For a "json" request only the control properties are written. No HTML is
 						// rendered in this case.
+						EnsureRenderer();
 						sw.Write( ((WebDayViewRenderer)renderer).GetControlProps() );
 						return sw;
 					}
