@@ -416,13 +416,14 @@ namespace Infragistics.WebUI.WebSchedule
 				this.WebScheduleInfo = this.WebScheduleInfo;
 			}
 			// The counter is increased before the callback check, so it also counts on callbacks.
-			this.WebScheduleInfo._scriptManagerCountrolCount ++;
+			if ( this.WebScheduleInfo != null )
+				this.WebScheduleInfo._scriptManagerCountrolCount ++;
 
 			this.preRenderCalled  = true;
 
 			// On a callback the base pre-render is skipped, and the HTML comes from
 			// Render(Hashtable) instead.
-			if ( this.WebScheduleInfo.IsCallBack)
+			if ( this.WebScheduleInfo != null && this.WebScheduleInfo.IsCallBack)
 				return;
 			
 			base.OnPreRender( e );
@@ -572,10 +573,10 @@ namespace Infragistics.WebUI.WebSchedule
 			d.Day = 1;
 			d = d.AddDays( -10 );
 			DayOfWeek firstDayofWeek = this.WebScheduleInfo.FirstDayOfWeekResolved;
-			// When weekends are shown at normal width and weeks would start on Sunday, the grid
+			// When weekends are compressed into one column and weeks would start on Sunday, the grid
 			// starts on Monday instead. Keep this in step with the renderer's column layout.
 			if ( DayOfWeek.Sunday == firstDayofWeek &&
-				this.WeekendDisplayFormat == WeekendDisplayFormat.Normal )
+				this.WeekendDisplayFormat == WeekendDisplayFormat.Compressed )
 				firstDayofWeek = DayOfWeek.Monday;
 
 			// This loop always ends within 7 steps, because every day of the week comes up once in
@@ -1540,7 +1541,10 @@ namespace Infragistics.WebUI.WebSchedule
 
                     }
                     else if(requestType == "json")
+                    {
+                        this.EnsureRenderer();
                         sw.Write(((WebMonthViewRenderer)this.renderer).GetControlProps());
+                    }
                     break;
             }
             return sw;
