@@ -147,14 +147,13 @@ namespace Infragistics.WebUI.WebSchedule
         {
             get 
             {
-                // Index 2 is the one event IsAutoPostBack can turn into a postback. Moving this
-                // property to another index without changing IsAutoPostBack breaks that link.
+                // Index 2 must stay "ActivityAdding".
                 return this.GetValue(clientNames[2], string.Empty);
             }
             set 
             {
-                // Assigning a handler here does not by itself cause a postback. That is decided
-                // separately by the owner's ActiveDayEventsRegistered result.
+                // Assigning a handler here does not by itself cause a postback. IsAutoPostBack
+                // answers false for this event.
                 this.SetValue(clientNames[2], value);
             }
         }
@@ -398,19 +397,19 @@ namespace Infragistics.WebUI.WebSchedule
         }
 
         /// <summary>
-        /// Each index is a position in clientNames, and only index 2 (ActivityAdding) can report
-        /// auto postback. Adding an activity posts back when the owner reports active-day events
-        /// registered, so the server sees the new activity in the same round trip as a day change.
+        /// Each index is a position in clientNames, and only index 1 (ActiveDayChanged) can report
+        /// auto postback. An active day change posts back when the owner reports active-day events
+        /// registered, so the server handlers for the day change can run.
         /// Every other event answers false and stays purely client-side. The cast assumes the owner
         /// passed to the constructor is a WebScheduleInfo; any other owner makes this throw
         /// InvalidCastException.
         /// </summary>
         protected override bool IsAutoPostBack(int indexOfClientEventName)
         {
-            // The literal 2 is tied to the order of clientNames. Inserting or reordering names
-            // above "ActivityAdding" silently moves the postback rule onto a different event, so
+            // The literal 1 is tied to the order of clientNames. Inserting or reordering names
+            // above "ActiveDayChanged" silently moves the postback rule onto a different event, so
             // this index must be updated together with the array.
-            if (indexOfClientEventName == 2)
+            if (indexOfClientEventName == 1)
                          return ((WebScheduleInfo)this.Owner).ActiveDayEventsRegistered();
             
             return false;
