@@ -30,6 +30,11 @@ namespace Infragistics.WebUI.WebSchedule
 			private TitleBarRenderHelper()
 			{}
 
+			internal TitleBarRenderHelper( Infragistics.WebUI.Shared.Style navButtonStyle, bool showNavButtons ) : this( navButtonStyle )
+			{
+				this.areNavigationButtonsVisible = showNavButtons;
+			}
+
 			internal TitleBarRenderHelper( Infragistics.WebUI.Shared.Style navButtonStyle )
 			{
 				this.areNavigationButtonsVisible = this.isCaptionHeaderVisible = true;
@@ -95,7 +100,7 @@ namespace Infragistics.WebUI.WebSchedule
 				if( view.NavigationButtonsVisible )
 					titleBarRC = new TitleBarRenderHelper( view.NavigationButtonStyle ); 
 				else
-					titleBarRC = new TitleBarRenderHelper( null ); 
+					titleBarRC = new TitleBarRenderHelper( null, false ); 
 			}
 			else
 				titleBarRC = TitleBarRenderHelper.Empty;
