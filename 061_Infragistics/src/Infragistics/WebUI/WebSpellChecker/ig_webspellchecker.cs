@@ -29,7 +29,7 @@ namespace Infragistics.WebUI.WebSpellChecker
 		PersistenceMode(System.Web.UI.PersistenceMode.Attribute),
 		Category("Behavior"),
 		DefaultValue(false),
-		DesignerSerializationVisibility(DesignerSerializationVisibility.Content)
+		DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)
 		]
 		public bool SpellCheckComplete
 		{
