@@ -83,9 +83,8 @@ namespace Allabex.Reports
 		}
 		public static string ConvertToDMYP(DateTime dt)
 		{
-			// Day and month are not zero-padded, so 5 March 2024 gives "5.3.2024", which
-			// ConvertToYMD with DMYP rejects because its length is not 10.
-			return string.Format("{0}.{1}.{2}", dt.Day, dt.Month, dt.Year);
+			// Day and month are padded to two digits, so 5 March 2024 gives "05.03.2024".
+			return string.Format("{0:00}.{1:00}.{2}", dt.Day, dt.Month, dt.Year);
 		}
 		public static string ConvertToYMD(DateTime dt)
 		{
