@@ -52,16 +52,16 @@ namespace Allabex.Web.MCUB
 
                     // выполним счет специального формата
                     sql = @"
-                        declare @RID uniqueidentifier set @RID='758D9D02-142E-405D-AB85-1DD39E30C394'
+                        declare @RID uniqueidentifier set @RID=NEWID()
                         
                         INSERT [dbo].[Sys_Control_Corr_Acc](RID,account,baccount,corr)
                             select @RID,{1},{2},{3}
 
-                        EXECUTE [dbo].[AccStateShow] @RID = '758D9D02-142E-405D-AB85-1DD39E30C394',
+                        EXECUTE [dbo].[AccStateShow] @RID = @RID,
                             @nLink = {0}, @cEndDate = '{4}'
 
                         DELETE FROM [dbo].[Sys_Control_Corr_Acc] WHERE [rid] =
-                            '758D9D02-142E-405D-AB85-1DD39E30C394'
+                            @RID
 
                         -- Поля
                         EXECUTE [dbo].[AccStateShow] @nLink = {0}
@@ -123,10 +123,10 @@ namespace Allabex.Web.MCUB
                                     string _mask = dr1["input_mask"].ToString();
                                     if (!string.IsNullOrEmpty(_mask))
                                     {
-                                        double val2 = Convert.ToDouble(val);
+                                        double val2 = string.IsNullOrEmpty(val) ? 0 : Convert.ToDouble(val);
                                         dr_osd[dr1["field_data"].ToString()] = val2 + Convert.ToDouble(dr_osd[dr1["field_data"].ToString()]);
 
-                                        val = val2.ToString("#,0.00");
+                                        val = string.IsNullOrEmpty(val) ? val : val2.ToString("#,0.00");
 
                                         _s += string.Format("<td style=\"text-align:right\">{0}</td>",
                                                 string.IsNullOrEmpty(val) ? "&nbsp;" : val);
