@@ -75,11 +75,11 @@ namespace Allabex.Web.MCUB
                     catch (Exception ex)
                     {
                         error = true;
-                        Response.Write(string.Format("{0}\r\nError:{1}", val, ex.Message));
+                        Response.Write(string.Format("{0}\r\nError:{1}", HttpUtility.HtmlEncode(val), HttpUtility.HtmlEncode(ex.Message)));
                     }
 
                     if (!error)
-                        Response.Write(string.Format("{0}\r\nOK\r\n{1}", val, text));
+                        Response.Write(string.Format("{0}\r\nOK\r\n{1}", HttpUtility.HtmlEncode(val), text));
 
                     break;
 
