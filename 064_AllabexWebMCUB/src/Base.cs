@@ -31,7 +31,7 @@ namespace Allabex.Web.MCUB {
         
         // Корзина для хранения информации между запусками страниц
         // Для регистра текущей сессии (глобально)
-        public static Hashtable Trash = new Hashtable();
+        public static Hashtable Trash = Hashtable.Synchronized(new Hashtable());
 
         // Корзина для хранения информации в рамках одного обращения к странице
         // Данные в ней никуда не сохраняются, но доступ к ней гораздо быстрее, 
@@ -92,15 +92,17 @@ namespace Allabex.Web.MCUB {
         }
 
         /// <summary>
-        /// Lazily created static table; it lives as long as the field is not reset, so it is shared
-        /// by every request that runs while it exists.
+        /// Lazily created table kept in the current request's Items, so each request gets its own
+        /// and it is dropped when the request ends.
         /// </summary>
         public static Hashtable RequestTrash {
             get {
-                if (requestTrash == null) {
-                    requestTrash = new Hashtable();
+                Hashtable items = HttpContext.Current.Items["RequestTrash"] as Hashtable;
+                if (items == null) {
+                    items = new Hashtable();
+                    HttpContext.Current.Items["RequestTrash"] = items;
                 }
-                return requestTrash;
+                return items;
             }
         }
         public static string GetAppSetting(string Key) {
