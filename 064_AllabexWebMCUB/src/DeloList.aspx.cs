@@ -76,7 +76,7 @@ namespace Allabex.Web.MCUB
                     {
                         if (strFilter != "")
                             strFilter += " OR ";
-                        strFilter += "([" + fld + "] LIKE '*" +filt.Replace("'","\\''").Replace("*", "\\*") + "*')";
+                        strFilter += "([" + fld + "] LIKE '*" +filt.Replace("'","''").Replace("*", "[*]") + "*')";
                     }
                     else if (ResTable.Columns[fld].DataType == typeof(decimal))
                     {
@@ -119,7 +119,7 @@ namespace Allabex.Web.MCUB
                                 html += String.Format(CultureInfo.CurrentCulture, "<td align='right'><a href=\"javascript:top.OpenInBlockMiddleFrame('{1}')\">{0:C}</a></td>", cel, HttpUtility.UrlEncode(url));
                             else
                                 if (s != "img")
-                                     html += String.Format("<td><a href=\"javascript:top.OpenInBlockMiddleFrame('{1}')\">{0}</a></td>", cel, HttpUtility.UrlEncode(url));
+                                     html += String.Format("<td><a href=\"javascript:top.OpenInBlockMiddleFrame('{1}')\">{0}</a></td>", HttpUtility.HtmlEncode(Convert.ToString(cel)), HttpUtility.UrlEncode(url));
                                 else
                                     html += String.Format("<td><a href=\"javascript:top.OpenInBlockMiddleFrame('{1}')\"><img alt='Статус' src='images/{0}' border=0/></a></td>", GetImageNameFromStatus(cel), HttpUtility.UrlEncode(url));
                     }
