@@ -44,7 +44,7 @@ namespace Allabex.Web.MCUB
 
             try
             {
-                curr = Convert.ToDateTime(Request.QueryString["date"]);
+                if (Request.QueryString["date"] != null) curr = Convert.ToDateTime(Request.QueryString["date"]);
 
                 if (Request.Browser.Cookies)
                 {
