@@ -65,13 +65,13 @@ namespace Allabex.Web.MCUB
                         if (index >= rowCount) break;
                         pagesL += String.Format(
                             "<tr class=\"row{3}\"><td><a href=\"javascript:retrow('{4},{5},{6}','{7}')\">{0}</a></td><td style='text-align:left'><a href=\"javascript:retrow('{4},{5},{6}')\">{1}</a></td><td><a href=\"javascript:retrow('{4},{5},{6}')\">{2}</a></td></tr>",
-                            gdr[index]["CACCOUNT"],
-                            gdr[index]["CORR_SNAME"],
-                            (gdr[index]["CCORR"] == DBNull.Value ? "&nbsp;" : gdr[index]["CCORR"]),
+                            Html(gdr[index]["CACCOUNT"]),
+                            Html(gdr[index]["CORR_SNAME"]),
+                            (gdr[index]["CCORR"] == DBNull.Value ? "&nbsp;" : Html(gdr[index]["CCORR"])),
                             i % 2 == 0 ? 1 : 0,
-                            gdr[index]["ACCOUNT"],
-                            gdr[index]["BACCOUNT"],
-                            gdr[index]["CORR"],
+                            JsAttr(gdr[index]["ACCOUNT"]),
+                            JsAttr(gdr[index]["BACCOUNT"]),
+                            JsAttr(gdr[index]["CORR"]),
                             type
                             );
                     }
@@ -96,12 +96,12 @@ namespace Allabex.Web.MCUB
                         if (index >= rowCount) break;
                         pagesL += String.Format(
                             "<tr class=\"row{4}\"><td><a href=\"javascript:retrow('{5}','{6}')\">{0}</a></td><td style='text-align:left'><a href=\"javascript:retrow('{5}','{6}')\">{1}<a></td><td><a href=\"javascript:retrow('{5}','{6}')\">{2}</a></td><td><a href=\"javascript:retrow('{5}','{6}')\">{3}</a></td></tr>",
-                            gdr[index]["TAB"],
-                            (gdr[index]["Name_Empl"] == DBNull.Value ? "&nbsp;" : gdr[index]["Name_Empl"]),
-                            (gdr[index]["SubDiv_name"] == DBNull.Value ? "&nbsp;" : gdr[index]["SubDiv_name"]),
-                            (gdr[index]["post_name"] == DBNull.Value ? "&nbsp;" : gdr[index]["post_name"]),
+                            Html(gdr[index]["TAB"]),
+                            (gdr[index]["Name_Empl"] == DBNull.Value ? "&nbsp;" : Html(gdr[index]["Name_Empl"])),
+                            (gdr[index]["SubDiv_name"] == DBNull.Value ? "&nbsp;" : Html(gdr[index]["SubDiv_name"])),
+                            (gdr[index]["post_name"] == DBNull.Value ? "&nbsp;" : Html(gdr[index]["post_name"])),
                             i % 2 == 0 ? 1 : 0,
-                            gdr[index]["link"],
+                            JsAttr(gdr[index]["link"]),
                             type
                             );
                     }
@@ -126,10 +126,10 @@ namespace Allabex.Web.MCUB
                         if (index >= rowCount) break;
                         pagesL += String.Format(
                             "<tr class=\"row{2}\"><td><a href=\"javascript:retrow('{3}','{4}')\">{0}</a></td><td style='text-align:left'>{1}</td></tr>",
-                            gdr[index]["code"],
-                            (gdr[index]["Name"] == DBNull.Value ? "&nbsp;" : gdr[index]["Name"]),
+                            Html(gdr[index]["code"]),
+                            (gdr[index]["Name"] == DBNull.Value ? "&nbsp;" : Html(gdr[index]["Name"])),
                             i % 2 == 0 ? 1 : 0,
-                            gdr[index]["link"],
+                            JsAttr(gdr[index]["link"]),
                             type
                             );
                     }
@@ -173,6 +173,16 @@ namespace Allabex.Web.MCUB
                 pagesL += "</td></tr></table>";
                 DOC.Controls.Add(new LiteralControl(pagesL));
             }
+        }
+
+        private static string Html(object v)
+        {
+            return System.Web.HttpUtility.HtmlEncode(Convert.ToString(v));
+        }
+
+        private static string JsAttr(object v)
+        {
+            return System.Web.HttpUtility.HtmlAttributeEncode(System.Web.HttpUtility.JavaScriptStringEncode(Convert.ToString(v)));
         }
 
         private static string EscapeUrlChars(string url)

@@ -97,9 +97,9 @@ namespace Allabex.Web.MCUB
                         int row = fromrow + i;
                         if (row >= total) break;
                         notecols += string.Format("<tr class=\"row{3}\"><td><a href=\"javascript:retrow('{4},{5},{6}')\">{0}</a></td><td style='text-align:left'>{1}</td><td>{2}</td></tr>",
-                            filtrows[row]["CACCOUNT"],
-                            filtrows[row]["CORR_SNAME"],
-                            filtrows[row]["CCORR"] == DBNull.Value ? "&nbsp;" : filtrows[row]["CCORR"],
+                            HttpUtility.HtmlEncode(filtrows[row]["CACCOUNT"].ToString()),
+                            HttpUtility.HtmlEncode(filtrows[row]["CORR_SNAME"].ToString()),
+                            filtrows[row]["CCORR"] == DBNull.Value ? "&nbsp;" : HttpUtility.HtmlEncode(filtrows[row]["CCORR"].ToString()),
                             (i & 1) ^ 1,
                             filtrows[row]["ACCOUNT"],
                             filtrows[row]["BACCOUNT"],
@@ -132,10 +132,10 @@ namespace Allabex.Web.MCUB
                         int row = fromrow + i;
                         if (row >= total) break;
                         notecols += string.Format("<tr class=\"row{4}\"><td><a href=\"javascript:retrow('{5}')\">{0}</a></td><td style='text-align:left'>{1}</td><td>{2}</td><td>{3}</td></tr>",
-                            filtrows[row]["TAB"],
-                            filtrows[row]["Name_Empl"] == DBNull.Value ? "&nbsp;" : filtrows[row]["Name_Empl"],
-                            filtrows[row]["SubDiv_name"] == DBNull.Value ? "&nbsp;" : filtrows[row]["SubDiv_name"],
-                            filtrows[row]["post_name"] == DBNull.Value ? "&nbsp;" : filtrows[row]["post_name"],
+                            HttpUtility.HtmlEncode(filtrows[row]["TAB"].ToString()),
+                            filtrows[row]["Name_Empl"] == DBNull.Value ? "&nbsp;" : HttpUtility.HtmlEncode(filtrows[row]["Name_Empl"].ToString()),
+                            filtrows[row]["SubDiv_name"] == DBNull.Value ? "&nbsp;" : HttpUtility.HtmlEncode(filtrows[row]["SubDiv_name"].ToString()),
+                            filtrows[row]["post_name"] == DBNull.Value ? "&nbsp;" : HttpUtility.HtmlEncode(filtrows[row]["post_name"].ToString()),
                             (i & 1) ^ 1,
                             filtrows[row]["link"]
                             );
