@@ -87,7 +87,7 @@ namespace Allabex.Web.MCUB
                     .Replace(Base.Vars.User.DataBase, server[1]), tmp);
 
                 string doc = string.Format("<br/><p align='center'><b>{0}</b></p><br><table id='rounded-corner' align='center' cellspacing=\"0\" width='{1}px'><tr>",
-                    databaze, width);
+                    HttpUtility.HtmlEncode(databaze), width);
                 //*** Подготовка заголовков
                 int index = 0;
                 foreach (DataRow dr in ds.Tables[0].Rows)
@@ -102,11 +102,11 @@ namespace Allabex.Web.MCUB
                             switch (index)
                             {
                                 case 0:
-                                    doc += string.Format("<th class='rounded-first'>{0}</th>", dr["title"]); break;
+                                    doc += string.Format("<th class='rounded-first'>{0}</th>", HttpUtility.HtmlEncode(dr["title"].ToString())); break;
                                 case -1:
-                                    doc += string.Format("<th class='rounded-last'>{0}</th>", dr["title"]); break;
+                                    doc += string.Format("<th class='rounded-last'>{0}</th>", HttpUtility.HtmlEncode(dr["title"].ToString())); break;
                                 default:
-                                    doc += string.Format("<th>{0}</th>", dr["title"]); break;
+                                    doc += string.Format("<th>{0}</th>", HttpUtility.HtmlEncode(dr["title"].ToString())); break;
                             }
                             visible = true;
                             index++;
@@ -145,7 +145,7 @@ namespace Allabex.Web.MCUB
                             else
                             {
                                 doc += string.Format("<td><a href='DocPrint.aspx?link={1}&base={2}&docCode={3}'>{0}</a></td>",
-                                    item.ToString(), dt.Rows[itemIndex]["link"], HttpUtility.UrlEncode(ba[i]), code);
+                                    HttpUtility.HtmlEncode(item.ToString()), dt.Rows[itemIndex]["link"], HttpUtility.UrlEncode(ba[i]), code);
                             }
                         }
                         else
