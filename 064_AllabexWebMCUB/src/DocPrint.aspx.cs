@@ -244,9 +244,12 @@ $(window).load(function(){
                     {
                         i++;
                         string strItem = item.Replace(reportPhysicalPath, reportVirtualPath).Replace('\\', '/');
-                        strTabReport = strItem;
-                        break;
+                        if (i == 1)
+                            strTabReport = strItem;
+                        Response.Write(string.Format("<tr><td><a href='{0}' target='_blank'>Книга {1}</a></td></tr>", HttpUtility.HtmlAttributeEncode(strItem), i));
                     }
+                    Response.Write("</table>");
+                    Response.End();
 
                     return strTabReport;
                 }
