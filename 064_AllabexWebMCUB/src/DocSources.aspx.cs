@@ -65,9 +65,9 @@ namespace Allabex.Web.MCUB
                         string url = GetDocSourceUrl(iType, docStorageValue, currentRow["PATH"] as string);
                         DOC.Text += string.Format("<tr class='row{0}'><td><a href='{1}' target='_blank'>{2}</a></td><td>{3} </td><td>{4} </td><td>{5} </td></tr>",
                             i,
-                            url.Replace("'", "&#39;"),
-                            ((string)currentRow["FILENAME"]).Replace("'", "&#39;"),
-                            currentRow["USERS"],
+                            HttpUtility.HtmlEncode(url).Replace("'", "&#39;"),
+                            HttpUtility.HtmlEncode((string)currentRow["FILENAME"]).Replace("'", "&#39;"),
+                            HttpUtility.HtmlEncode(Convert.ToString(currentRow["USERS"])),
                             currentRow["DATE"],
                             currentRow["sig"] != DBNull.Value ? "<img src='" + Base.Vars.BaseAppPath + "images/eds1.gif'/>" : ""
                             );
