@@ -107,8 +107,8 @@ namespace Allabex.Web.MCUB
                     htmlStr += string.Format(@"<tr class='row{4}'><td><img alt='{0}' width='16' height='16' src='images/signstatus_{0}.gif'/></td><td>{1}</td><td>{2}</td><td>{3}</td></tr>",
                                              status,
                                        srow["date"],
-                                       srow["REASON"],
-                                       srow["SubjectName"],
+                                       HttpUtility.HtmlEncode(Convert.ToString(srow["REASON"])),
+                                       HttpUtility.HtmlEncode(Convert.ToString(srow["SubjectName"])),
                                        rowOdd);
 
                     rowOdd = 1 - rowOdd;
@@ -128,7 +128,7 @@ namespace Allabex.Web.MCUB
                     throw new Exception(error);
                 }
 
-                this.Text0.Text = "var text0='" + DocData.GetTextToSigning(Server, Database, ObjCode, Convert.ToInt32(Link)).Replace("'", "\\'") + "';";
+                this.Text0.Text = "var text0='" + DocData.GetTextToSigning(Server, Database, ObjCode, Convert.ToInt32(Link)).Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n").Replace("<", "\\u003c").Replace("\u2028", "\\u2028").Replace("\u2029", "\\u2029") + "';";
             }
         }
 
