@@ -33,7 +33,7 @@ namespace Allabex.Web.MCUB
             mode = System.Web.HttpContext.Current.Request.QueryString["mode"];// режим отображения данных на карте т.е. отчет с данными или отчет с погрешностью
             d_start = start.Substring(6, 2) + start.Substring(4, 2) + start.Substring(0, 4);
             d_end = end.Substring(6, 2) + end.Substring(4, 2) + end.Substring(0, 4);
-            lbText.Text = String.Format("{0} [{1}-{2}]", name, d_start, d_end);
+            lbText.Text = String.Format("{0} [{1}-{2}]", HttpUtility.HtmlEncode(name), d_start, d_end);
 
             System.Data.DataTable td = new System.Data.DataTable();
             System.Data.DataTable tdRasxod = new System.Data.DataTable();
