@@ -136,7 +136,7 @@ namespace Allabex.Web.MCUB
             if (our == null || !our.Contains(pixel.ToString())) { WBCache.Set(dtint, "TimeIn" + pixel.ToString()); return "NoInfo"; }
 
             // считаем кэш еще годным?
-            if (Pred != null && timeIn != 0 && (dtint - timeIn) < 120) { return (Pred as string); }
+            if (Pred != null && timeIn != 0 && dtint >= timeIn && (dtint - timeIn) < 120) { return (Pred as string); }
 
 
             int V = pixel == 0x9A8989 ? 1 : 0; 
