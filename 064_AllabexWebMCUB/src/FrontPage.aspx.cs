@@ -30,7 +30,7 @@ namespace Allabex.Web.MCUB
             int width = 250;
             if (Request.Browser.Cookies && Request.Cookies["ScrWidth"] != null)
             {
-                width = Convert.ToInt32(Request.Cookies["ScrWidth"].Value);
+                if (!int.TryParse(Request.Cookies["ScrWidth"].Value, out width)) width = 250;
                 if (width < 200) width = 200;
                 if (width > 2000) width = 2000;
             }
