@@ -84,7 +84,7 @@ namespace Allabex.Web.MCUB
                 exc = exc.InnerException;
             }
 
-            string s = string.Format("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\"><html><head><title>Мобильный центр управления бюджетом - Ошибка</title></head><meta name=\"viewport\" content=\"width=240\" /><body><font style='color:red;font-weight:bold'>{0}</font><pre>{1}</pre></body></html>", exc.Message, exc.StackTrace);
+            string s = string.Format("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\"><html><head><title>Мобильный центр управления бюджетом - Ошибка</title></head><meta name=\"viewport\" content=\"width=240\" /><body><font style='color:red;font-weight:bold'>{0}</font><pre>{1}</pre></body></html>", HttpUtility.HtmlEncode(exc.Message), Request.IsLocal ? HttpUtility.HtmlEncode(exc.StackTrace) : string.Empty);
             Response.Write(s);
             Response.StatusCode = 400;
             Server.ClearError();

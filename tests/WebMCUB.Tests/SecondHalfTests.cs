@@ -79,7 +79,7 @@ namespace WebMCUB.Tests
 
 			HttpResponseMessage r = b.Get("CustomReport.aspx?date=15.03.2024&link=4&base=" + Base);
 			Assert.Equal(HttpStatusCode.BadRequest, r.StatusCode);
-			Assert.Contains("relation \"dbo.budget_plan\" does not exist", r.Content.ReadAsStringAsync().Result);
+			Assert.Contains("relation &quot;dbo.budget_plan&quot; does not exist", r.Content.ReadAsStringAsync().Result);
 		}
 
 		#endregion
