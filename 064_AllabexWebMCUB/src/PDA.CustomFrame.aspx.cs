@@ -13,7 +13,11 @@ namespace Allabex.Web.MCUB
         #region -- Events --
         protected void Page_Load(object sender, EventArgs e)
         {
-            Response.Redirect(Request.QueryString["url"], true);
+            string url = (Request.QueryString["url"] ?? string.Empty).Trim();
+            Uri target;
+            if (url.Length > 0 && Uri.TryCreate(url, UriKind.Relative, out target)
+                && !url.StartsWith("//") && url.IndexOfAny(new[] { '\\', '\t', '\r', '\n' }) < 0)
+                Response.Redirect(url, true);
             Response.End();
         } 
         #endregion
