@@ -30,7 +30,7 @@ namespace Allabex.Web.MCUB
                 DOC.Controls.Add(new LiteralControl("<div>"));
                 foreach (DataRow dr in dtRepList.Rows)
                 {
-                    itemHtml = string.Format("<span  class='reportlist'><a href='{1}'><img src='images/{2}'><br />{0}</a></span>", dr["text"], dr["url"], dr["image"]);
+                    itemHtml = string.Format("<span  class='reportlist'><a href='{1}'><img src='images/{2}'><br />{0}</a></span>", HttpUtility.HtmlEncode(dr["text"].ToString()), HttpUtility.HtmlEncode(dr["url"].ToString()), dr["image"]);
                     DOC.Controls.Add(new LiteralControl(itemHtml));
                 }
                 DOC.Controls.Add(new LiteralControl("</div>"));

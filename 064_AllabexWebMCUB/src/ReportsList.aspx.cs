@@ -58,7 +58,7 @@ namespace Allabex.Web.MCUB
                                 <img alt='' src='App_Themes/Desktop/round/0.gif' />
                                 <div>&nbsp;</div>
                             </div>
-                        </div></td>", r.ItemArray);
+                        </div></td>", Array.ConvertAll(r.ItemArray, o => (object)Server.HtmlEncode(Convert.ToString(o))));
                     if (!isOdd) html += "</tr>";
                     isOdd = !isOdd;
                 }

@@ -39,8 +39,8 @@ namespace WebMCUB.Tests
 			string list = b.Text("ReportsList.aspx?link=10&base=" + Base);
 			Assert.Contains(">Исполнение бюджета</span></h3>", list);
 			for (int link = 1; link <= 4; link++)
-				Assert.Contains("<a href='CustomReport.aspx?date=15.03.2024&link=" + link + "&base=", list);
-			Assert.Contains("<a href='DocList.aspx?date=15.03.2024&link=1&base=", list);
+				Assert.Contains("<a href='CustomReport.aspx?date=15.03.2024&amp;link=" + link + "&amp;base=", list);
+			Assert.Contains("<a href='DocList.aspx?date=15.03.2024&amp;link=1&amp;base=", list);
 			Assert.Contains("><img src='images/notePcc_21.png'><br />Диаграмма поступлений</a>", Browser.LoggedIn(Browser.Pda).Text("pda.ReportsList.aspx?link=10&base=" + Base));
 
 			// A table report is framed with its toolbar; its sheet holds the template kept in the
