@@ -1,4 +1,5 @@
 using System;
+using System.Web;
 
 namespace Allabex.Web.MCUB
 {
@@ -21,10 +22,12 @@ namespace Allabex.Web.MCUB
         private string m_changeDateEveryDay = null;
 
         /// <summary>
-        /// This is a single static instance shared by the whole application domain, not a
-        /// per-request or per-session one. It is built on first use without any locking.
+        /// This static instance is used only when no session is available; each session otherwise
+        /// keeps its own instance. It is built on first use under a lock.
         /// </summary>
         private static UserSqlDates dates;
+
+        private static readonly object datesLock = new object();
 
         private UserSqlDates()
         {
@@ -67,9 +70,23 @@ namespace Allabex.Web.MCUB
         {
             get
             {
-                if (dates == null) 
-                    dates = new UserSqlDates();
-                return dates;
+                HttpContext context = HttpContext.Current;
+                if (context != null && context.Session != null)
+                {
+                    UserSqlDates sessionDates = context.Session["UserSqlDates"] as UserSqlDates;
+                    if (sessionDates == null)
+                    {
+                        sessionDates = new UserSqlDates();
+                        context.Session["UserSqlDates"] = sessionDates;
+                    }
+                    return sessionDates;
+                }
+                lock (datesLock)
+                {
+                    if (dates == null)
+                        dates = new UserSqlDates();
+                    return dates;
+                }
             }
         }
 
