@@ -54,21 +54,20 @@ namespace Allabex.Web.MCUB
                         string account = ds.Tables[0].Rows[0]["ACCOUNT"] != DBNull.Value ? Convert.ToInt64(ds.Tables[0].Rows[0]["ACCOUNT"]).ToString() : "NULL";
                         string corr = ds.Tables[0].Rows[0]["CORR"] != DBNull.Value ? Convert.ToInt64(ds.Tables[0].Rows[0]["CORR"]).ToString() : "NULL";
                         AccName.Text = ds.Tables[0].Rows[0]["CORR_SNAME"].ToString();
-                        // Order matters: insert the account rows under the fixed RID, run
-                        // AccStateShow, which reads them, then delete them, then fetch the field
-                        // definitions. Without the DELETE, the rows stay behind for the next
-                        // request that uses the same RID.
+                        // Order matters: insert the account rows under a new RID for this request,
+                        // run AccStateShow, which reads them, then delete them, then fetch the field
+                        // definitions. Without the DELETE, the rows stay behind in the table.
                         strSQL = string.Format(@"
-                        declare @RID uniqueidentifier set @RID='758D9D02-142E-405D-AB85-1DD39E30C394'
+                        declare @RID uniqueidentifier set @RID=NEWID()
                         
                         INSERT [dbo].[Sys_Control_Corr_Acc](RID,account,baccount,corr)
                             select @RID,{1},{2},{3}
 
-                        EXECUTE [dbo].[AccStateShow] @RID = '758D9D02-142E-405D-AB85-1DD39E30C394',
+                        EXECUTE [dbo].[AccStateShow] @RID = @RID,
                             @nLink = {0}, @cEndDate = '{4}'
 
                         DELETE FROM [dbo].[Sys_Control_Corr_Acc] WHERE [rid] =
-                            '758D9D02-142E-405D-AB85-1DD39E30C394'
+                            @RID
 
                         -- Поля
                         EXECUTE [dbo].[AccStateShow] @nLink = {0}
@@ -125,9 +124,9 @@ namespace Allabex.Web.MCUB
                                         string val = drFields["input_mask"].ToString();
                                         if (!string.IsNullOrEmpty(val))
                                         {
-                                            double dVal = Convert.ToDouble(cell);
+                                            double dVal = string.IsNullOrEmpty(cell) ? 0 : Convert.ToDouble(cell);
                                             drSum[drFields["field_data"].ToString()] = dVal + Convert.ToDouble(drSum[drFields["field_data"].ToString()]);
-                                            cell = dVal.ToString("#,0.00");
+                                            cell = string.IsNullOrEmpty(cell) ? cell : dVal.ToString("#,0.00");
                                             str += string.Format("<td style=\"text-align:right\">{0}</td>", string.IsNullOrEmpty(cell) ? "&nbsp;" : cell);
                                         }
                                         else
