@@ -304,8 +304,7 @@ namespace Allabex.Web.MCUB
                     }
                     catch (Exception)
                     {
-                        emptyCol = true;
-                        break;
+                        continue;
                     }
                 }
 
@@ -429,8 +428,11 @@ namespace Allabex.Web.MCUB
                 {
                     i++;
                     string virtFileName = s.Replace(phisPath, virtPath).Replace('\\', '/');
-                    return virtFileName;
+                    Response.Write("<tr><td><a href='" + HttpUtility.HtmlAttributeEncode(virtFileName) + "'>Книга " + i.ToString() + "</a></td></tr>");
                 }
+
+                Response.Write("</table>");
+                Response.End();
             }
             else
             {
