@@ -108,7 +108,7 @@ exec DP_SAVE_IN_EXECUTOR @outLink,{1},@dt,{2},1,0,null,null,null,{3}", DateTime.
 
                 string doc_vid_link = dtHeader.Rows[0]["doc_vid_name"].ToString().Trim();
                 string author = dtHeader.Rows[0]["author"].ToString().Trim();
-                string text = dtHeader.Rows[0]["name"].ToString().Trim();
+                string text = HttpUtility.HtmlEncode(dtHeader.Rows[0]["name"].ToString().Trim());
 
 
                 DataRow[] drr;
@@ -129,11 +129,11 @@ exec DP_SAVE_IN_EXECUTOR @outLink,{1},@dt,{2},1,0,null,null,null,{3}", DateTime.
                 {
                     if (selPor != dr["link"].ToString())
                     {
-                        porTable += string.Format("<tr class=\"row{1}\"><td><a href='javascript:SelPor({2})'>{0}</a></td><td><a href='javascript:PorDel({2},{3},{4})'><img alt='Удалить поручение' src='images/del.gif' border=0/></a>&nbsp;</td></tr>", dr["task"], i & 1 ^ 1, dr["link"], dr["task_author"], drr.Length);
+                        porTable += string.Format("<tr class=\"row{1}\"><td><a href='javascript:SelPor({2})'>{0}</a></td><td><a href='javascript:PorDel({2},{3},{4})'><img alt='Удалить поручение' src='images/del.gif' border=0/></a>&nbsp;</td></tr>", HttpUtility.HtmlEncode(dr["task"].ToString()), i & 1 ^ 1, dr["link"], dr["task_author"], drr.Length);
                     }
                     else
                     {
-                        porTable += string.Format("<tr class=\"row2\" ><td><a href='javascript:SelPor({1})' target='_blank'>{0}</a></td><td><a href='javascript:PorDel({1},{2},{3})'><img alt='Удалить поручение' src='images/del.gif' border=0/></a>&nbsp;</td></tr>", dr["task"], dr["link"], dr["task_author"], drr.Length);
+                        porTable += string.Format("<tr class=\"row2\" ><td><a href='javascript:SelPor({1})' target='_blank'>{0}</a></td><td><a href='javascript:PorDel({1},{2},{3})'><img alt='Удалить поручение' src='images/del.gif' border=0/></a>&nbsp;</td></tr>", HttpUtility.HtmlEncode(dr["task"].ToString()), dr["link"], dr["task_author"], drr.Length);
                     }
                     i++;
                 }
@@ -147,7 +147,7 @@ exec DP_SAVE_IN_EXECUTOR @outLink,{1},@dt,{2},1,0,null,null,null,{3}", DateTime.
                 i = 0;
                 foreach (DataRow dr in dtFiles.Rows)
                 {
-                    fileTable += string.Format("<tr class=\"row{1}\"><td><a href='getFile.aspx?mode=1&link={2}' target='_blank'>{0}</a></td></tr>", dr["fname"], i & 1 ^ 1, dr["link"]);
+                    fileTable += string.Format("<tr class=\"row{1}\"><td><a href='getFile.aspx?mode=1&link={2}' target='_blank'>{0}</a></td></tr>", HttpUtility.HtmlEncode(dr["fname"].ToString()), i & 1 ^ 1, dr["link"]);
                     i++;
                 }
 
@@ -240,11 +240,11 @@ exec DP_SAVE_IN_EXECUTOR @outLink,{1},@dt,{2},1,0,null,null,null,{3}", DateTime.
                 }
                 if (can == true)
                 {
-                    table += string.Format("<tr class=\"row{2}\"><td>{0}</td><td style='text-align:left'>{1}</td><td><a href='javascript:IspDel({3})'><img alt='Удалить исполнителя' src='images/del.gif' border=0/></a></td></tr>", dr["executor_fio"], dr["srok_date"] == DBNull.Value ? "&nbsp;" : dr["srok_date"], i & 1 ^ 1, dr["link"]);
+                    table += string.Format("<tr class=\"row{2}\"><td>{0}</td><td style='text-align:left'>{1}</td><td><a href='javascript:IspDel({3})'><img alt='Удалить исполнителя' src='images/del.gif' border=0/></a></td></tr>", HttpUtility.HtmlEncode(dr["executor_fio"].ToString()), dr["srok_date"] == DBNull.Value ? "&nbsp;" : dr["srok_date"], i & 1 ^ 1, dr["link"]);
                 }
                 else
                 {
-                    table += string.Format("<tr class=\"row{2}\"><td>{0}</td><td style='text-align:left'>{1}</td><td><a href='javascript:alert(&quot;Нельзя удалить исполнителя, если тот отдал хотя бы одно поручение!&quot;)'><img alt='Удалить исполнителя' src='images/del.gif' border=0/></a></td></tr>", dr["executor_fio"], dr["srok_date"] == DBNull.Value ? "&nbsp;" : dr["srok_date"], i & 1 ^ 1, dr["link"]);
+                    table += string.Format("<tr class=\"row{2}\"><td>{0}</td><td style='text-align:left'>{1}</td><td><a href='javascript:alert(&quot;Нельзя удалить исполнителя, если тот отдал хотя бы одно поручение!&quot;)'><img alt='Удалить исполнителя' src='images/del.gif' border=0/></a></td></tr>", HttpUtility.HtmlEncode(dr["executor_fio"].ToString()), dr["srok_date"] == DBNull.Value ? "&nbsp;" : dr["srok_date"], i & 1 ^ 1, dr["link"]);
                 }
                 i++;
             }
