@@ -53,7 +53,7 @@ using Allabex.Web.MCUB;
                 {
                     DBNullToStr(dr);
                     table_html += String.Format("<tr><td><img alt='{0}' width='16' height='16' src='images/signstatus_{0}.gif'/></td><td>{1}</td><td>{2}</td><td>{3}</td></tr>",
-                         ((string)dr["Check"] == "FAIL" && (string)dr["CheckSignature"] == "OK" ? "UNKNOWN" : (string)dr["Check"]), dr["date"], dr["REASON"], dr["SubjectName"]);
+                         HttpUtility.HtmlEncode((string)dr["Check"] == "FAIL" && (string)dr["CheckSignature"] == "OK" ? "UNKNOWN" : (string)dr["Check"]), HttpUtility.HtmlEncode(Convert.ToString(dr["date"])), HttpUtility.HtmlEncode(Convert.ToString(dr["REASON"])), HttpUtility.HtmlEncode(Convert.ToString(dr["SubjectName"])));
                 }
 
                 table_html += "</table>";
@@ -70,7 +70,7 @@ using Allabex.Web.MCUB;
                     throw new Exception(mess);
                 }
 
-                Text0.Text = "var text0='" + DocData.GetTextToSigning(db, basename, objCode, Convert.ToInt32(link)).Replace("'", "\\'") + "';";
+                Text0.Text = "var text0='" + HttpUtility.JavaScriptStringEncode(DocData.GetTextToSigning(db, basename, objCode, Convert.ToInt32(link))) + "';";
             }
         }
 
