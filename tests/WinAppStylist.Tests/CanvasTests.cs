@@ -106,6 +106,34 @@ namespace WinAppStylist.Tests
 		}
 
 		[Fact]
+		public void GridOptionsLoadDefaultsShowNoErrorsAndLetTheGroupByBoxBackOn()
+		{
+			using (var canvas = Load<WinGridCanvas>())
+			{
+				var options = (GridOptions)canvas.OptionsControl;
+				UltraGrid grid = options.Grid;
+				// Errors are off unless asked for.
+				Assert.False(TestHost.Field<UltraCheckEditor>(options, "chkShowErrors").Checked);
+				Assert.False(((DataSet)grid.DataSource).Tables[0].Rows[1].HasErrors);
+
+				var addRow = TestHost.Field<UltraOptionSet>(options, "optAddRow");
+				addRow.CheckedIndex = 2;
+				TestHost.Field<UltraCheckEditor>(options, "chkAllowAddNew").Checked = false;
+				options.ResetLayout();
+				Assert.Equal(0, addRow.CheckedIndex);
+				Assert.Equal(AllowAddNew.Yes, CanvasBase.CanvasOptions.Grid_AddRowType);
+
+				var view = TestHost.Field<UltraOptionSet>(options, "optView");
+				var groupByBox = TestHost.Field<UltraCheckEditor>(options, "chkShowGroupByBox");
+				view.CheckedIndex = 3;
+				groupByBox.Checked = false;
+				view.CheckedIndex = 1;
+				view.CheckedIndex = 3;
+				Assert.True(groupByBox.Enabled);
+			}
+		}
+
+		[Fact]
 		public void NavigationSplitterAndMessageOptionsChangeTheirControlsAndTheCanvasOptions()
 		{
 			using (var navigation = Load<NavigationCanvas>())
