@@ -110,6 +110,25 @@ namespace WebUI.Design.Tests
 		}
 
 		[Fact]
+		public void AnAppStyledDialogKeepsItsStyleSheetDirectoryAndEditedTemplatesKeepTheirMarkup()
+		{
+			using (var session = Session())
+			{
+				var dialog = session.Add<WebSpellCheckerDialog>("Dialog");
+				dialog.StyleSheetDirectory = "/styles";
+				dialog.EnableAppStyling = DefaultableBoolean.True;
+				var designer = (ControlDesigner)session.Designer(dialog);
+				designer.GetDesignTimeHtml();
+				Assert.Equal("/styles", dialog.StyleSheetDirectory);
+
+				var region = new EditableDesignerRegion(designer, "TemplateArea");
+				designer.SetEditableDesignerRegionContent(region, designer.GetEditableDesignerRegionContent(region));
+				designer.SetEditableDesignerRegionContent(region, designer.GetEditableDesignerRegionContent(region));
+				Assert.StartsWith("<div runat=\"server\" id=\"documentTextPanel\" class=\"igspell_DocumentText\"></div>", ((MarkupTemplate)dialog.Template).Markup);
+			}
+		}
+
+		[Fact]
 		public void WithoutAStyleSheetInTheSiteTheDialogTakesItsOwnWithItsImagesAsWebResources()
 		{
 			using (var session = Session())
