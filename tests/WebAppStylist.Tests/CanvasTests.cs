@@ -75,6 +75,19 @@ namespace WebAppStylist.Tests
 		}
 
 		[Fact]
+		public void GridCanvasRendersWithAPagerModeTypedThatNamesNone()
+		{
+			using (TempStorage storage = new TempStorage())
+			{
+			AppStylistSupport support;
+			WebCanvasBase canvas = Make(typeof(GridWebCanvas), out support);
+			((UltraCheckEditor)MainWindow.Get(canvas.OptionsControl, "paging")).Checked = true;
+			((UltraComboEditor)MainWindow.Get(canvas.OptionsControl, "pagerStyleMode")).Text = "Pages";
+			Assert.Contains("AppStylist_RegisterControl(", Render(canvas));
+			}
+		}
+
+		[Fact]
 		public void TreeOptionChangesTheRender()
 		{
 			using (TempStorage storage = new TempStorage())

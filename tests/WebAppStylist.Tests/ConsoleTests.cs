@@ -67,5 +67,30 @@ namespace WebAppStylist.Tests
 				Assert.Equal(new[] { "View.Refresh" }, dte.Commands);
 			}
 		}
+
+		[Fact]
+		public void ApplyWithABrokenWebConfigOrNoWebProjectLeavesTheFilesAlone()
+		{
+			using (TempStorage storage = new TempStorage())
+			{
+				string site = storage.Path2("sol", "WebSite1");
+				Directory.CreateDirectory(site);
+				Directory.CreateDirectory(storage.Path2("lib", "ClassLibrary"));
+				File.WriteAllText(Path.Combine(site, "web.config"), "<configuration>");
+				foreach (string solution in new[] { "sol", "lib" })
+				{
+					FolderDte dte = new FolderDte(storage.Path2(solution), Path.Combine(site, "Default.aspx"));
+					using (AppStyleConsole console = new AppStyleConsole(dte.As<EnvDTE._DTE>(), null))
+					{
+						console.Show();
+						Application.DoEvents();
+						// Mono's check box raises CheckStateChanged, which the console listens to, only when its CheckState is set.
+						((CheckBox)MainWindow.Get(console, "EnableAppStyling")).CheckState = CheckState.Checked;
+						((Button)MainWindow.Get(console, "Apply")).PerformClick();
+					}
+				}
+				Assert.Equal("<configuration>", File.ReadAllText(Path.Combine(site, "web.config")));
+			}
+		}
 	}
 }

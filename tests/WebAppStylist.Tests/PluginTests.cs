@@ -55,5 +55,15 @@ namespace WebAppStylist.Tests
 				Assert.Contains("Child node4", html.ToString());
 			}
 		}
+
+		[Fact]
+		public void APagesScriptsAreLeftAsTheyAreWhenNoneOrOnlyAnUnendedOneIsThere()
+		{
+			string plugins = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins");
+			Type tree = Directory.GetFiles(plugins, "*.dll").SelectMany(f => Assembly.LoadFrom(f).GetTypes()).Single(t => t.Name == "WebDataTree");
+			PlugInWebCanvas canvas = new PlugInWebCanvas(new AppStylistSupport(), tree, true);
+			foreach (string page in new[] { "<html><body>Tree</body></html>", "<html><head></head><body><script src=\"WebResource.axd?d=x</body></html>" })
+				Assert.Equal(page, MainWindow.Call(canvas, "AdjustScripts", page));
+		}
 	}
 }
