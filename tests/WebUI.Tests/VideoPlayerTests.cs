@@ -130,6 +130,56 @@ namespace WebUI.Tests
 		}
 
 		[Fact]
+		public void QuotesInTextsAndTheDocumentedBannerTimesStayValidScript()
+		{
+			var player = new WebVideoPlayer { ID = "video" };
+			player.Sources.Add(new VideoPlayerSource { Source = "a.mp4" });
+			player.Bookmarks.Add(new VideoPlayerBookmark { Time = 30, Title = "Alice's part" });
+			player.Banners.Add(new VideoPlayerBanner { ImageUrl = "banner.png", Times = "end|10|30%" });
+			var linked = new VideoPlayerLinkedSource { StartTime = 20, Title = "Bob's ad" };
+			linked.Sources.Add(new VideoPlayerSource { Source = "ad.mp4" });
+			player.Commercials.LinkedCommercials.Add(linked);
+
+			Dictionary<string, object> options = Options(Render(player));
+			Assert.Equal("Alice's part", Item(options["bookmarks"], 0)["title"]);
+			Assert.Equal(new object[] { "end", 10, "30%" }, (object[])Item(options["banners"], 0)["times"]);
+			Assert.Equal("Bob's ad", Item(((Dictionary<string, object>)options["commercials"])["linkedCommercials"], 0)["title"]);
+		}
+
+		[Fact]
+		public void BookmarksInsertedOrClearedAfterTheDeclaredOnesStaySoAcrossAPostback()
+		{
+			// The page's declared bookmarks, made again on each request before view state is tracked.
+			Func<WebVideoPlayer> declared = () =>
+			{
+				var player = new WebVideoPlayer { ID = "video" };
+				player.Sources.Add(new VideoPlayerSource { Source = "a.mp4" });
+				player.Bookmarks.Add(new VideoPlayerBookmark { Time = 10, Title = "One" });
+				player.Bookmarks.Add(new VideoPlayerBookmark { Time = 20, Title = "Two" });
+				Call(player, "TrackViewState");
+				return player;
+			};
+			Func<WebVideoPlayer, Dictionary<string, object>> postBack = player =>
+			{
+				var formatter = new LosFormatter();
+				var state = new StringWriter();
+				formatter.Serialize(state, Call(player, "SaveViewState"));
+				WebVideoPlayer loaded = declared();
+				Call(loaded, "LoadViewState", formatter.Deserialize(state.ToString()));
+				return Options(Render(loaded));
+			};
+
+			WebVideoPlayer inserted = declared();
+			inserted.Bookmarks.Insert(0, new VideoPlayerBookmark { Time = 5, Title = "Intro" });
+			object[] bookmarks = (object[])postBack(inserted)["bookmarks"];
+			Assert.Equal(new[] { "Intro", "One", "Two" }, new[] { Item(bookmarks, 0)["title"], Item(bookmarks, 1)["title"], Item(bookmarks, 2)["title"] });
+
+			WebVideoPlayer cleared = declared();
+			cleared.Bookmarks.Clear();
+			Assert.False(postBack(cleared).ContainsKey("bookmarks"));
+		}
+
+		[Fact]
 		public void ThePlayerIsRefusedWhenItJoinsAPage()
 		{
 			Assert.Throws<LicenseException>(() => Call(new WebVideoPlayer(), "OnInit", EventArgs.Empty));
