@@ -84,6 +84,19 @@ namespace WebUI.Tests
 		}
 
 		[Fact]
+		public void ARowEditingBindingPutInPlaceOfAnotherReachesTheGridsClientState()
+		{
+			var grid = new WebDataGrid { ID = "grid" };
+			var editing = new RowEditingTemplate { Template = new EditTemplate() };
+			grid.Behaviors.Add(editing);
+			editing.ClientBindings.Add(new RowEditingClientBinding { ColumnKey = "Old", ControlID = "priceBox" });
+			editing.ClientBindings[0] = new RowEditingClientBinding { ColumnKey = "Price", ControlID = "priceBox" };
+
+			string state = HttpUtility.HtmlDecode(Render(grid));
+			Assert.Contains("{\"a\":\"Price\",\"p\":[\"Price\",\"priceBox\",null,null],\"n\":{\"cid\":\"grid_priceBox\",\"uid\":\"grid$priceBox\"}}", state);
+		}
+
+		[Fact]
 		public void SplitterPaneSizesRefuseNegativeAndNonPixelOrPercentUnits()
 		{
 			SplitterPane pane = new WebSplitter().Panes.Add();
