@@ -344,6 +344,24 @@ namespace WebUI.Tests
 		}
 
 		[Fact]
+		public void AnExportAHandlerBreaksStillPutsThePagedGridsPageBack()
+		{
+			UltraWebGrid grid = new UltraWebGrid("grid");
+			grid.DataSource = GridExportFixtures.Orders();
+			grid.DisplayLayout.RowSelectorsDefault = RowSelectors.No;
+			grid.DisplayLayout.Pager.AllowPaging = true;
+			grid.DisplayLayout.Pager.PageSize = 2;
+			grid.DataBind();
+			UltraWebGridDocumentExporter exporter = GridExportFixtures.DocumentExporter();
+			exporter.RowExporting += (sender, e) => { throw new InvalidOperationException("handler failed"); };
+
+			Assert.Throws<InvalidOperationException>(() => Export(exporter, grid, FileFormat.Txt));
+			Assert.True(grid.DisplayLayout.Pager.AllowPaging);
+			Assert.Equal(2, grid.Rows.Count);
+			Assert.False(UltraGridLayout.IsDocumentExporting);
+		}
+
+		[Fact]
 		public void TheGridsStylesReachTheDocumentThroughItsCssClasses()
 		{
 			UltraWebGrid grid = GridExportFixtures.Grid();
