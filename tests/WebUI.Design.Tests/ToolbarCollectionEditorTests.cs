@@ -66,6 +66,32 @@ namespace WebUI.Design.Tests
 			}
 		}
 
+		[Fact]
+		public void AnItemAddedAfterARemoveGetsANodeOfItsOwn()
+		{
+			using (var session = new DesignSession(typeof(DesignerBase).Assembly))
+			{
+				var toolbar = session.Add<UltraWebToolbar>("Toolbar");
+				toolbar.Items.AddButton("Save");
+				toolbar.Items.AddLabel("Status");
+				string[] nodes = null;
+				session.UI.OnShow = form =>
+				{
+					var tree = Find<UltraTree>(form);
+					Click(form, "Separator");
+					tree.Nodes[1].Selected = true;
+					Click(form, "Remove");
+					Click(form, "Add New Label");
+					nodes = tree.Nodes.Select(n => n.Text).ToArray();
+				};
+				using (var dialog = new WebToolbarDesignerDialog(toolbar))
+					Assert.Equal(DialogResult.OK, session.UI.ShowDialog(dialog));
+
+				Assert.Equal(new[] { "TBarButton:Save", "TBSeparator:", "TBLabel:Label" }, toolbar.Items.Cast<IKeyedObject>().Select(Describe));
+				Assert.Equal(new[] { "Button [0] - ''", "Separator [1] - ''", "Label [2] - ''" }, nodes);
+			}
+		}
+
 		/// <summary>A disabled tool's button is disabled and does not click: Move Up on the first item does nothing.</summary>
 		[Fact]
 		public void MoveUpIsInertOnTheFirstItemAndMovesTheSecond()
