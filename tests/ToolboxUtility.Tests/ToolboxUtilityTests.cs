@@ -149,6 +149,20 @@ namespace ToolboxUtility.Tests
 		}
 
 		[Fact]
+		public void ABatchGoesOnPastAnInstalledVersionTheSettingsDoNotList()
+		{
+			Directory.CreateDirectory(Path.Combine(dir, "vs", "12.0"));
+			string config = Path.Combine(dir, "batch.xml");
+			var settings = new CommandLineSettings();
+			foreach (var target in new[] { "12.0", "10.0" })
+				settings.Products.Add(new ToolboxUtilitySupport.InfoObjects.ProductObjects.IgProduct { Name = "Sample_Web", Volume = "11.1", CLR = "2.0", Template = template, VisualStudioVersion = target, BinFolders = new System.Collections.Specialized.StringCollection { bin } });
+			UtilityFunctions.SaveConfigFile(settings, config);
+
+			Assert.Contains("Sample Web 11.1 (CLR 2.0) was added to the toolbox of Visual Studio 2010.", Run("/config:" + config + " /q"));
+			Assert.Equal(Installed, Toolbox("10.0"));
+		}
+
+		[Fact]
 		public void MissingArgumentPrintsTheErrorAndTheUsage()
 		{
 			string output = Run("/productname:Sample_Web /template:" + template + " /q");
