@@ -383,6 +383,46 @@ namespace WebUI.Design.Tests
 			}
 		}
 
+		[Fact]
+		public void HierarchicalGridEditorsRemoveABandsFilterAndKeepTheRootGrid()
+		{
+			using (DesignSession session = new DesignSession(Designers))
+			{
+				WebHierarchicalDataGrid grid = session.Add<WebHierarchicalDataGrid>("hgrid");
+				Band band = new Band { Key = "Child" };
+				grid.Bands.Add(band);
+				Filtering filtering = new Filtering();
+				band.Behaviors.Add(filtering);
+				session.UI.OnShow = form =>
+				{
+					Dialog.Click(Dialog.Editor(form), "AddRoot");
+					Dialog.Click(Dialog.Editor(form), "Remove");
+				};
+				Assert.Equal(true, new ColumnFilterItemCollectionTypeEditor().EditValue(session.Context(filtering, "ColumnFilters"), null, filtering.ColumnFilters));
+				Assert.Empty(filtering.ColumnFilters);
+
+				session.UI.OnShow = form =>
+				{
+					TreeView tree = Dialog.Find<TreeView>(Dialog.Editor(form), "treeView");
+					tree.SelectedNode = tree.Nodes[0];
+					Dialog.Click(Dialog.Editor(form), "Remove");
+				};
+				Dialog.SmartTag(session.Designer(grid), "Edit Bands");
+				Assert.Equal("Child", ((Band)Assert.Single(grid.Bands.Cast<Band>())).Key);
+			}
+		}
+
+		[Fact]
+		public void GridWidthDialogKeepsAFractionalPercentWidth()
+		{
+			WebDataGrid grid = new WebDataGrid { Width = System.Web.UI.WebControls.Unit.Percentage(50.5) };
+			using (GridWidthColumnWidthDialog dialog = new GridWidthColumnWidthDialog(grid))
+			{
+				typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Dialog.Find<Button>(dialog, "imageButton1"), new object[] { EventArgs.Empty });
+				Assert.Equal(System.Web.UI.WebControls.Unit.Percentage(50.5), grid.Width);
+			}
+		}
+
 		/// <summary>A row editing template holding a text box.</summary>
 		class TextBoxTemplate : ITemplate
 		{
