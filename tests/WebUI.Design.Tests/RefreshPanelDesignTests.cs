@@ -65,6 +65,25 @@ namespace WebUI.Design.Tests
 		}
 
 		[Fact]
+		public void TheRefreshTargetEditorListsTheControlsAgainAfterAPanelInAUserControl()
+		{
+			using (var session = new DesignSession(typeof(DesignerBase).Assembly))
+			{
+				var panel = session.Add<WebAsyncRefreshPanel>("Panel");
+				var userControl = new System.Web.UI.UserControl { ID = "Part" };
+				var inner = new WebAsyncRefreshPanel { ID = "Inner" };
+				userControl.Controls.Add(inner);
+				session.Page.Controls.Add(userControl);
+				var shown = new System.Collections.Generic.List<string>();
+				session.Editor.OnDropDown = control => shown.Add(control.GetType().Name);
+				var editor = new Infragistics.WebUI.Misc.Design.RefreshTargetIDsEditor();
+				editor.EditValue(session.Context(inner, "RefreshTargetIDs"), session.Context(inner, "RefreshTargetIDs"), "");
+				editor.EditValue(session.Context(panel, "RefreshTargetIDs"), session.Context(panel, "RefreshTargetIDs"), "");
+				Assert.Equal(new[] { "ListBox", "CheckedListBox" }, shown);
+			}
+		}
+
+		[Fact]
 		public void ThePanelDesignerMarksItsRegionsAndEditsTheContentsHeaderAndExpansion()
 		{
 			using (var session = new DesignSession(typeof(DesignerBase).Assembly))

@@ -96,6 +96,24 @@ namespace WebUI.Design.Tests
 		}
 
 		[Fact]
+		public void TheDateEditorForgetsTheDayPickedInAnEarlierEdit()
+		{
+			using (var session = new DesignSession(typeof(DesignerBase).Assembly))
+			{
+				var context = session.Context(((ControlDesigner)session.Designer(Chooser(session))).ActionLists[0], "Value");
+				var editor = new DateValueEditor();
+				session.Editor.OnDropDown = control =>
+				{
+					var calendar = (MonthCalendar)control;
+					typeof(MonthCalendar).GetMethod("OnDateSelected", Any).Invoke(calendar, new object[] { new DateRangeEventArgs(calendar.SelectionStart, calendar.SelectionEnd) });
+				};
+				Assert.Equal(new DateTime(2024, 3, 8), editor.EditValue(context, context, new DateTime(2024, 3, 8)));
+				session.Editor.OnDropDown = null;
+				Assert.Equal(DBNull.Value, editor.EditValue(context, context, new DateTime(2024, 1, 1)));
+			}
+		}
+
+		[Fact]
 		public void TheCalendarsFooterIsItsEditableRegionAndEditedMarkupBecomesItsFooterTemplate()
 		{
 			using (var session = new DesignSession(typeof(DesignerBase).Assembly))
