@@ -96,6 +96,14 @@ namespace WebMCUB.Tests
 		}
 
 		[Fact]
+		public void Diagram_WithoutADateShowsTheWeekUpToToday()
+		{
+			HttpResponseMessage r = Browser.LoggedIn(Browser.Pda).Get("Diagram.aspx?per=7D&type=s_f_in1");
+			Assert.Equal(HttpStatusCode.OK, r.StatusCode);
+			Assert.Contains("Доходы за день (субсидии и субвенции)", r.Content.ReadAsStringAsync().Result);
+		}
+
+		[Fact]
 		public void SumItemization_BreaksALineIntoItsDocuments()
 		{
 			Browser b = Browser.LoggedIn(Browser.Pda);
