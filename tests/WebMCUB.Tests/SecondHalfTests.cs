@@ -191,6 +191,14 @@ namespace WebMCUB.Tests
 			Assert.DoesNotContain(task, pda.Text(card + "&delPor=" + link));
 		}
 
+		[Fact]
+		public void DeloList_AnAsteriskInTheFilterIsLookedForAsItIs()
+		{
+			string list = Browser.LoggedIn(Browser.Desktop).Text("DeloList.aspx?mode=0&strip=1&filt=" + Uri.EscapeDataString("выделении*средств"));
+			// No letter's name holds an asterisk.
+			Assert.Contains("<span>Всего: 0</span>", list);
+		}
+
 		#endregion
 
 		#region Map
