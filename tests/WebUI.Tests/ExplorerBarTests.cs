@@ -132,5 +132,89 @@ namespace WebUI.Tests
 		{
 			Assert.Equal("True True Post Unread Inbox", host.Run(TemplatesAndNodes));
 		}
+
+		static string ReplaceAndClear()
+		{
+			WebExplorerBar bar = Bar();
+			bar.Groups[0].Items[0] = new ExplorerBarItem("Drafts");
+			bar.Groups[1] = new ExplorerBarGroup("Tasks");
+			string replaced = ScenarioHost.Render(bar);
+			bar.Groups.Clear();
+			bar.Groups.Add("Notes");
+			return replaced + "|" + ScenarioHost.Render(bar);
+		}
+
+		[Fact]
+		public void ReplacedAndClearedGroupsAndItemsLeaveTheTreeItRenders()
+		{
+			string[] html = host.Run(ReplaceAndClear).Split('|');
+			Assert.Contains(">Drafts<", html[0]);
+			Assert.Contains(">Tasks<", html[0]);
+			Assert.DoesNotContain(">Inbox<", html[0]);
+			Assert.DoesNotContain(">Contacts<", html[0]);
+			Assert.Contains(">Notes<", html[1]);
+			Assert.DoesNotContain(">Mail<", html[1]);
+			Assert.DoesNotContain(">Tasks<", html[1]);
+		}
+
+		static object Internal(Control control, string method, params object[] args)
+		{
+			return typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, args);
+		}
+
+		// The bar as a page makes it again on postback, tracking its view state.
+		static WebExplorerBar Tracked(WebExplorerBar bar, bool postBack)
+		{
+			typeof(Page).GetField("isPostBack", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(bar.Page, postBack);
+			Internal(bar, "TrackViewState");
+			Internal(bar.Controls[0], "TrackViewState");
+			return bar;
+		}
+
+		static WebExplorerBar Bound()
+		{
+			var page = new Page();
+			page.Controls.Add(new XmlDataSource { ID = "xml", EnableCaching = false, XPath = "/menu/group",
+				Data = "<menu><group text='Reports' url='reports.aspx'/><group text='Admin' url=''/></menu>" });
+			var bar = new WebExplorerBar { ID = "bar", DataSourceID = "xml" };
+			bar.DataBindings.Add(new ExplorerBarItemBinding { TextField = "text", NavigateUrlField = "url" });
+			page.Controls.Add(bar);
+			return bar;
+		}
+
+		static WebExplorerBar PostBack(WebExplorerBar bar, WebExplorerBar again)
+		{
+			object state = Internal(bar, "SaveViewStateRecursive");
+			Internal(Tracked(again, true), "LoadViewStateRecursive", state);
+			Step(again, "OnLoad");
+			return again;
+		}
+
+		static string Counts(WebExplorerBar bar)
+		{
+			return bar.Groups.Count + " " + ((WebDataTree)bar.Controls[0]).Nodes.Count;
+		}
+
+		// Mail's items removed, the groups cleared, groups bound: each posted back.
+		static string RemoveClearAndBindAcrossAPostBack()
+		{
+			WebExplorerBar bar = Tracked(Bar(), false);
+			bar.Groups[0].Items.Remove(bar.Groups[0].Items[1]);
+			bar.Groups[0].Items.Remove(bar.Groups[0].Items[0]);
+			ExplorerBarGroup mail = PostBack(bar, Bar()).Groups[0];
+			string counts = mail.Items.Count + " " + ((DataTreeNode)mail).Nodes.Count;
+			bar = Tracked(Bar(), false);
+			bar.Groups.Clear();
+			counts += ", " + Counts(PostBack(bar, Bar()));
+			bar = Tracked(Bound(), false);
+			bar.DataBind();
+			return counts + ", " + Counts(PostBack(bar, Bound()));
+		}
+
+		[Fact]
+		public void RemovedItemsAndClearedGroupsStayGoneAndBoundGroupsStayAcrossAPostBack()
+		{
+			Assert.Equal("0 0, 0 0, 2 2", host.Run(RemoveClearAndBindAcrossAPostBack));
+		}
 	}
 }
