@@ -160,6 +160,18 @@ namespace WebUI.Tests
 		}
 
 		[Fact]
+		public void MonthViewWeeksFromSundayStartOnMondayToKeepTheCompressedWeekendTogether()
+		{
+			Assert.Throws<LicenseException>(() => Call(typeof(WebMonthView), month, "OnInit", EventArgs.Empty));
+			string html = Render(month);
+
+			Assert.Equal(6, Regex.Matches(html, "uie=\"COMPDAY\"").Count);
+			Assert.Contains("Sat/Sun", html);
+			Assert.Contains("date=\"2024-1-26\"", html);
+			Assert.DoesNotContain("date=\"2024-1-25\"", html);
+		}
+
+		[Fact]
 		public void NavigateCallbackMovesTheActiveDayAndReturnsTheNewDaysMarkup()
 		{
 			Connect();
@@ -181,6 +193,17 @@ namespace WebUI.Tests
 			Assert.StartsWith("\"info\",\"2024-2-6\",0,15,30,2,-1,16,", callback.GetCallbackResult());
 			callback.RaiseCallbackEvent("operation=Other&requestType=html&id=day");
 			Assert.Equal("", callback.GetCallbackResult());
+		}
+
+		[Fact]
+		public void AJsonCallbackAnswersTheViewsPropertiesWithoutAnEarlierRendering()
+		{
+			Connect();
+			var callback = (ICallbackEventHandler)info;
+			callback.RaiseCallbackEvent("operation=Navigate&requestType=json&id=day");
+			Assert.StartsWith("\"info\",\"2024-2-5\",", callback.GetCallbackResult());
+			callback.RaiseCallbackEvent("operation=Navigate&requestType=json&id=month");
+			Assert.StartsWith("\"info\",", callback.GetCallbackResult());
 		}
 
 		[Fact]
