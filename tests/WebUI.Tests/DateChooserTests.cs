@@ -206,5 +206,15 @@ namespace WebUI.Tests
 			Assert.True(loaded.AutoPostBack.CalendarMonthChanged);
 			Assert.Contains(",true,0,", Render(loaded));
 		}
+
+		[Fact]
+		public void ALayoutStyleDeclaredBeforeTrackingKeepsItsLaterChangesThroughTheViewState()
+		{
+			WebDateChooser chooser = Make("chooser");
+			chooser.CalendarLayout.TitleStyle.BackColor = Color.Navy;
+			typeof(Control).GetMethod("TrackViewState", Any).Invoke(chooser, null);
+			chooser.CalendarLayout.TitleStyle.ForeColor = Color.White;
+			Assert.Equal(Color.White, RoundTrip(chooser, Make("loaded")).CalendarLayout.TitleStyle.ForeColor);
+		}
 	}
 }
