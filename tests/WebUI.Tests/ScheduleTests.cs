@@ -123,6 +123,18 @@ namespace WebUI.Tests
 		}
 
 		[Fact]
+		public void AppointmentsEndingAtMidnightAreNotMultiDayAndATimedOneKeepsItsTimeSlots()
+		{
+			Appointment late = Add("Late", 22, 120);
+			var holiday = new Appointment(info) { Subject = "Holiday", AllDayEvent = true };
+			holiday.StartDateTime = new SmartDate(2024, 3, 5);
+			holiday.Duration = TimeSpan.FromDays(1);
+			Assert.False(holiday.IsMultiDay);
+			Assert.False(late.IsMultiDay);
+			Assert.Contains("Late", Cell(Render(day), "slot=\"44\" day=\"2024-2-5\"", Slot));
+		}
+
+		[Fact]
 		public void TheSeriesEndsAfterItsOccurrencesAndAVarianceTakesThePlaceOfTheOccurrenceItMoves()
 		{
 			Appointment root = (Appointment)info.Activities[2];
