@@ -62,6 +62,36 @@ namespace WebAppStylist.Tests
 		}
 
 		[Fact]
+		public void DeclarationsKeepTheirValuesAndPriorities()
+		{
+			Hashtable classes = CssAnalyzer.GetClasses(CssAnalyzer.Parse(CssAnalyzer.Analyze(
+				".a { background: #eeeeee url(images/row-bg.gif) no-repeat fixed top; font: 700 12px Arial }\r\n" +
+				".b { background: red url(http://host/b.gif) 0px !important; color: red !important; font-size: 12px !important; margin-top: 2px !important;\r\n" +
+				"\tborder-style: solid !important; border-width: 1px !important; border-color: red !important }\r\n" +
+				".c { border-width: 1px 2px }\r\n")));
+
+			// A last declaration without its semicolon ends at the brace, and the next class follows.
+			CssStyleObject a = ((CssClass)classes[".a"]).Style;
+			Assert.Equal("images/row-bg.gif", a.Background.Image);
+			Assert.Contains("url(images/row-bg.gif) no-repeat fixed top", a.Background.ToString().ToLower());
+			Assert.Equal(700, a.Font.WeightInt);
+			Assert.Equal(Unit.Pixel(12), a.Font.SizeUnit);
+
+			CssClass b = (CssClass)classes[".b"];
+			Assert.Equal(Color.Red.ToArgb(), b.Style.Background.Color.ToArgb());
+			Assert.Equal("http://host/b.gif", b.Style.Background.Image);
+			string css = b.GetCssString();
+			foreach (string expected in new[] { "background-color:Red !important;", "\ncolor:Red !important;", "font-size:12px !important;",
+				"margin-top:2px !important;", "border:solid 1px Red !important;" })
+				Assert.Contains(expected, css);
+
+			// Two border widths stand for top and bottom, and right and left.
+			CssBorder c = ((CssClass)classes[".c"]).Style.Border;
+			Assert.Equal(Unit.Pixel(1), c.Bottom.Width);
+			Assert.Equal(Unit.Pixel(2), c.Left.Width);
+		}
+
+		[Fact]
 		public void StyleSheetWritesTheFileBackInSourceOrderWithAnEditedClassChanged()
 		{
 			string file = Path.GetTempFileName();
