@@ -120,6 +120,25 @@ namespace WebAppStylist.Tests
 				Assert.Equal("\tcolor:#008000;\r\n\ttext-align:center;\r\n".Replace("\t", ""), editor.CssClass.GetCssString().Replace("\t", "").Replace("Green", "#008000"));
 				Assert.Equal(Color.Green.ToArgb(), Field<TabbedColorSelectorDropDown>(font, "foreColor").Color.ToArgb());
 				Assert.Equal("Center", Field<UltraComboEditor>(editor.SegmentOther, "textAlign").Text);
+
+				// Values whose names hold an underscore show in their lists, and a side loaded with
+				// a margin or padding can be set to zero.
+				editor.CssTextEditor.TextBox.Text = "margin-top:3px; padding-left:4px; cursor:e-resize; background-repeat:no-repeat; font-size:x-large;";
+				Field<Infragistics.Win.Misc.UltraButton>(editor, "updateCssTextEditorButton").PerformClick();
+				Assert.Equal("E-Resize", Field<UltraComboEditor>(editor.SegmentOther, "cursor").Text);
+				Assert.Equal("No-Repeat", Field<UltraComboEditor>(background, "cboBackgroundRepeat").Text);
+				Assert.Equal("X-Large", Field<UltraComboEditor>(font, "fontSize").Text);
+				Field<UltraNumericEditor>(editor.SegmentMargin, "top").Value = 0;
+				Field<UltraNumericEditor>(editor.SegmentPadding, "left").Value = 0;
+				Assert.Contains("margin-top:0px;", editor.CssClass.GetCssString());
+				Assert.Contains("padding-left:0px;", editor.CssClass.GetCssString());
+
+				// With no class shown, going back to the design tab and clearing the selection
+				// leave the editors as they are.
+				editor.CssClass = null;
+				tabs.SelectedTab = tabs.Tabs["design"];
+				support.PropertyEditor.SetSelectedObject(null, null, null);
+				Assert.Null(editor.CssClass);
 			}
 		}
 
@@ -169,8 +188,8 @@ namespace WebAppStylist.Tests
 				form.Controls.Add(selector);
 				form.Show();
 				Application.DoEvents();
-				Color committed = Color.Empty;
-				selector.ColorSelectionCommitted += (s, e) => committed = selector.Color;
+				Color committed = Color.Empty, inArgs = Color.Empty;
+				selector.ColorSelectionCommitted += (s, e) => { committed = selector.Color; inArgs = e.Color; };
 
 				Infragistics.Win.UltraWinTabControl.UltraTabControl tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(selector, "ultraTabControl1");
 				tabs.SelectedTab = tabs.Tabs["Web"];
@@ -183,6 +202,7 @@ namespace WebAppStylist.Tests
 				web.SelectedItems.Add(coral);
 				Raise(web, "OnKeyPress", new KeyPressEventArgs('\r'));
 				Assert.Equal(Color.Coral, committed);
+				Assert.Equal(Color.Coral, inArgs);
 
 				// Showing a colour selects it on the tabs that hold it.
 				selector.SelectColorsOnTabs(Color.Red);
