@@ -79,6 +79,24 @@ namespace WebAppStylist.Tests
 		}
 
 		[Fact]
+		public void RestoringARoleFromTheOriginalSetOverwritesALeftoverTempSheet()
+		{
+			using (TempStorage storage = new TempStorage())
+			{
+				ApplicationStyleLibrary library = Components.NewLibrary(null);
+				StyleSetSettings blue = library.AddStyleSet("Blue", "");
+				StyleSetSettings copy = library.AddStyleSet("Copy", blue.ActualLocation);
+				StyleFile grid = copy.RoleStyles["Grid"];
+				string original = grid.GetCssClassFromClassName(".igg_CopyRow").GetCssString();
+				grid.UpdateClass(".igg_CopyRow", "color:red");
+				File.WriteAllText(copy.ActualLocation + "\\temp.css", "");
+
+				grid.RestoreClass(grid.GetCssClassFromClassName(".igg_CopyRow"));
+				Assert.Equal(original, grid.GetCssClassFromClassName(".igg_CopyRow").GetCssString());
+			}
+		}
+
+		[Fact]
 		public void StyleSetMetadataIsSavedInTheLibraryIndex()
 		{
 			using (TempStorage storage = new TempStorage())
@@ -96,6 +114,9 @@ namespace WebAppStylist.Tests
 
 				WslStyleSet read = (WslStyleSet)new WslObject(wsl).StyleSets[0];
 				Assert.Equal("Blue [Ocean]", read.ToString());
+				// A library file that starts with an XML declaration reads the same.
+				File.WriteAllText(wsl, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n" + File.ReadAllText(wsl));
+				Assert.Equal("Blue [Ocean]", new WslObject(wsl).StyleSets[0].ToString());
 				Assert.Equal(new[] { "Blue <and> calm", "1.1", "Styles team", "(c) 2026", "Example" },
 					new[] { read.Description, read.Version, read.Author, read.Copyright, read.Company });
 
