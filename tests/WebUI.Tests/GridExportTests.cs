@@ -341,21 +341,10 @@ namespace WebUI.Tests
 			UltraWebGridDocumentExporter pageOnly = GridExportFixtures.DocumentExporter();
 			pageOnly.DataExportMode = DataExportMode.DataInGridOnly;
 			Assert.DoesNotContain("Carol", Encoding.UTF8.GetString(Export(pageOnly, grid, FileFormat.Txt)));
-		}
 
-		[Fact]
-		public void AnExportAHandlerBreaksStillPutsThePagedGridsPageBack()
-		{
-			UltraWebGrid grid = new UltraWebGrid("grid");
-			grid.DataSource = GridExportFixtures.Orders();
-			grid.DisplayLayout.RowSelectorsDefault = RowSelectors.No;
-			grid.DisplayLayout.Pager.AllowPaging = true;
-			grid.DisplayLayout.Pager.PageSize = 2;
-			grid.DataBind();
-			UltraWebGridDocumentExporter exporter = GridExportFixtures.DocumentExporter();
-			exporter.RowExporting += (sender, e) => { throw new InvalidOperationException("handler failed"); };
-
-			Assert.Throws<InvalidOperationException>(() => Export(exporter, grid, FileFormat.Txt));
+			UltraWebGridDocumentExporter broken = GridExportFixtures.DocumentExporter();
+			broken.RowExporting += (sender, e) => { throw new InvalidOperationException("handler failed"); };
+			Assert.Throws<InvalidOperationException>(() => Export(broken, grid, FileFormat.Txt));
 			Assert.True(grid.DisplayLayout.Pager.AllowPaging);
 			Assert.Equal(2, grid.Rows.Count);
 			Assert.False(UltraGridLayout.IsDocumentExporting);
