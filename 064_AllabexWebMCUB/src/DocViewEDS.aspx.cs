@@ -128,7 +128,7 @@ namespace Allabex.Web.MCUB
                     throw new Exception(error);
                 }
 
-                this.Text0.Text = "var text0='" + DocData.GetTextToSigning(Server, Database, ObjCode, Convert.ToInt32(Link)).Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n").Replace("<", "\\u003c").Replace("\u2028", "\\u2028").Replace("\u2029", "\\u2029") + "';";
+                this.Text0.Text = "var text0='" + HttpUtility.JavaScriptStringEncode(DocData.GetTextToSigning(Server, Database, ObjCode, Convert.ToInt32(Link))) + "';";
             }
         }
 

@@ -3,6 +3,7 @@ using System.Text;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Globalization;
+using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
@@ -310,7 +311,7 @@ namespace Infragistics.Web.UI.DisplayControls
             string option = "{";
 
             if (!string.IsNullOrEmpty(this.ImageUrl))
-                option += "imageUrl:" + "'" + EscapeScript(this.ImageUrl) + "',";
+                option += "imageUrl:" + "'" + HttpUtility.JavaScriptStringEncode(this.ImageUrl) + "',";
             
             if (this.Times != string.Empty)
             {
@@ -327,7 +328,7 @@ namespace Infragistics.Web.UI.DisplayControls
                     if (double.TryParse(timesList[i], NumberStyles.Float, CultureInfo.InvariantCulture, out number))
                         timesOption += timesList[i];
                     else
-                        timesOption += "'" + EscapeScript(timesList[i]) + "'";
+                        timesOption += "'" + HttpUtility.JavaScriptStringEncode(timesList[i]) + "'";
                 }
                 timesOption += "],";
     
@@ -345,7 +346,7 @@ namespace Infragistics.Web.UI.DisplayControls
             option += "autohide:" + this.Autohide.ToString().ToLower() + ",";
             
             if (!string.IsNullOrEmpty(this.Link))
-                option += "link:" + "'" + EscapeScript(this.Link) + "',";
+                option += "link:" + "'" + HttpUtility.JavaScriptStringEncode(this.Link) + "',";
             
             if (!this.Width.IsEmpty)
                 option += "width:" + "'" + this.Width.ToString() + "',";
@@ -354,7 +355,7 @@ namespace Infragistics.Web.UI.DisplayControls
                 option += "height:" + "'" + this.Height.ToString() + "',";
             
             if (!string.IsNullOrEmpty( this.Css))
-                option += "css:" + "'" + EscapeScript(this.Css) + "',";
+                option += "css:" + "'" + HttpUtility.JavaScriptStringEncode(this.Css) + "',";
             
             // Every field adds a trailing comma, so the last one is removed before the brace
             // closes.
@@ -399,11 +400,6 @@ namespace Infragistics.Web.UI.DisplayControls
             }
 
             return string.Empty;
-        }
-
-        private static string EscapeScript(string value)
-        {
-            return value.Replace("\\", "\\\\").Replace("'", "\\'");
         }
         #endregion Methods
 

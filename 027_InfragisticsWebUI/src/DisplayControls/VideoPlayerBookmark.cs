@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
+using System.Web;
 using System.Web.UI.WebControls;
 
 using Infragistics.Web.UI.Framework;
@@ -97,28 +98,13 @@ namespace Infragistics.Web.UI.DisplayControls
 
             // The title goes into single quotes, escaped for use in a script string literal.
             option += "time:" + this.Time;
-            option += ",title:" + "'" + EscapeForScript(this.Title) + "',";
+            option += ",title:" + "'" + HttpUtility.JavaScriptStringEncode(this.Title) + "',";
 
             option += "disabled:" + this.Disabled.ToString().ToLower() ;
             
             option += "}";
 
             return option;
-        }
-
-        private static string EscapeForScript(string value)
-        {
-            if (string.IsNullOrEmpty(value))
-                return string.Empty;
-            StringBuilder sb = new StringBuilder(value.Length);
-            foreach (char c in value)
-            {
-                if (c < ' ' || c == '\'' || c == '"' || c == '\\' || c == '<' || c == '>' || c == '&' || c == '\u2028' || c == '\u2029')
-                    sb.AppendFormat("\\u{0:x4}", (int)c);
-                else
-                    sb.Append(c);
-            }
-            return sb.ToString();
         }
         #endregion //Overrides
 
