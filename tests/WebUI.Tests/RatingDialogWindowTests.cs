@@ -56,6 +56,16 @@ namespace WebUI.Tests
 		}
 
 		[Fact]
+		public void CustomImagesWithoutValuesTakeEvenStepsUpToTheNextValue()
+		{
+			Infragistics.Web.UI.EditorControls.WebRating rating = new Infragistics.Web.UI.EditorControls.WebRating();
+			for (int i = 0; i < 3; i++)
+				rating.CustomImages.Add(new Infragistics.Web.UI.EditorControls.RatingImageItem());
+			rating.CustomImages[2].Value = 6;
+			Assert.Equal(new double[] { 2, 4, 6 }, rating.CustomImages.Values);
+		}
+
+		[Fact]
 		public void APostedMoveResizeAndCloseReachTheWindowAndItsEvents()
 		{
 			string html = site.Host.Get("dialog.aspx");

@@ -924,11 +924,11 @@ namespace Infragistics.Web.UI.EditorControls
 					if (double.IsNaN(val))
 					{
                         // The first item measures from the owner's MinimumValue. Later items read
-                        // the previous item's raw Value, not its calculated value, so the previous
-                        // item is expected to have a value set.
+                        // the previous item's calculated value, so a run of items without values
+                        // steps on from the one before.
                         double prevValue = index == 0
                             ? ((WebRating)_ownerCollection.Owner).MinimumValue
-                            : this._ownerCollection[index - 1].Value;
+                            : this._ownerCollection[index - 1].CalculatedValue;
 
                         double nextValue = double.NaN;
                         // This is kept as a double so the item count below is computed in floating
