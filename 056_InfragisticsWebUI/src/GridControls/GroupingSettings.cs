@@ -902,7 +902,7 @@ namespace Infragistics.Web.UI.GridControls
 			this.WriteClientOnlyProperty("gsShowRemvBtn", this.ShowRemoveButtonResolved);
 			this.WriteClientOnlyProperty("rghtEdgeCss", ResolveCssClass(this.GroupedColumnLabelCssClassResolved, 14));
 			this.WriteClientOnlyProperty("midCss", ResolveCssClass(this.GroupedColumnLabelCssClassResolved, 12));
-			this.WriteClientOnlyProperty("lftEdgeCss", ResolveCssClass(this.GroupedColumnLabelCssClassResolved, GroupingSettings.DefaultIndentFactor));
+			this.WriteClientOnlyProperty("lftEdgeCss", ResolveCssClass(this.GroupedColumnLabelCssClassResolved, 20));
 						
 			base.SaveClientProperties();
 		}
