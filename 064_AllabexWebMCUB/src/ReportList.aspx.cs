@@ -113,6 +113,7 @@ namespace Allabex.Web.MCUB
             {
                 throw new Exception("Ошибка при определении сервера и базы");
             }
+            Base.Vars.CheckBase(str);
             return new string[2] { str.Substring(0, i), str.Substring(i + 1) };
         }
         /// <summary>

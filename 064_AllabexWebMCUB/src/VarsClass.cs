@@ -103,6 +103,16 @@ namespace Allabex.Web.MCUB
                 server, database, User.Name, User.Password);
         }
 
+        /// <summary>
+        /// Бросает исключение, если база ("сервер.база") не одна из баз пользователя, к которым ведут
+        /// ссылки сайта: его основная или из списка bks_base
+        /// </summary>
+        public void CheckBase(string value)
+        {
+            if (value != User.SqlServer + "." + User.DataBase && Array.IndexOf(BksBase.Split(','), value) < 0)
+                throw new Exception("Неизвестные сервер и база");
+        }
+
         public string ConnectionString
         {
             get { return BuildConnectionString(User.SqlServer, User.DataBase); }

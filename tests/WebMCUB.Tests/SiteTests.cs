@@ -213,6 +213,29 @@ namespace WebMCUB.Tests
 		}
 
 		#endregion
+
+		#region Bases named by the request
+
+		/// <summary>
+		/// Delo's database, on the user's server, is none of the bases the site's links name (the
+		/// user's own and those of bks_base): a page given it opens nothing there.
+		/// </summary>
+		static readonly string OtherBase = Uri.EscapeDataString(Site.Setting("server") + ".delo");
+
+		static void Refused(HttpResponseMessage r)
+		{
+			Assert.Equal(HttpStatusCode.BadRequest, r.StatusCode);
+			Assert.Contains("Неизвестные сервер и база", r.Content.ReadAsStringAsync().Result);
+		}
+
+		[Fact]
+		public void OtherBase_DocumentListAndHandheldReportRefuseIt()
+		{
+			Refused(Browser.LoggedIn(Browser.Desktop).Get("DocList.aspx?link=1&base=" + OtherBase));
+			Refused(Browser.LoggedIn(Browser.Pda).Get("pda.CustomReport.aspx?date=15.03.2024&link=3&refresh=1&base=" + OtherBase));
+		}
+
+		#endregion
 	}
 
 	static class MatchExtensions
