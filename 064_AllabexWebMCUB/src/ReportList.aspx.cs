@@ -43,6 +43,7 @@ namespace Allabex.Web.MCUB
                 {
                     throw new Exception("Ошибка при определении сервера и базы");
                 }
+                Base.Vars.CheckBase(dataBases[i]);
                 string[] spd = new string[2] { dataBases[i].Substring(0, j), dataBases[i].Substring(j + 1) };
                 DataTable dt = SqlCommon.ExecuteDataTable(Base.Vars.ConnectionString
                     .Replace(Base.Vars.User.SqlServer, spd[0])

@@ -235,6 +235,13 @@ namespace WebMCUB.Tests
 			Refused(Browser.LoggedIn(Browser.Pda).Get("pda.CustomReport.aspx?date=15.03.2024&link=3&refresh=1&base=" + OtherBase));
 		}
 
+		[Fact]
+		public void OtherBase_ReportListsRefuseIt()
+		{
+			Refused(Browser.LoggedIn(Browser.Desktop).Get("ReportsList.aspx?link=10&base=" + OtherBase));
+			Refused(Browser.LoggedIn(Browser.Pda).Get("pda.ReportsList.aspx?link=10&base=" + OtherBase));
+		}
+
 		#endregion
 	}
 
