@@ -18,6 +18,7 @@ namespace Allabex.Web.MCUB
 
             string Serv = Request.Params["Serv"];
             string Database = Request.Params["Database"];
+            Base.Vars.CheckBase(Serv + "." + Database);
 
             doc_link.Text = link.ToString();
             doc_base.Text = HttpUtility.UrlEncode(Serv + "." + Database);

@@ -40,6 +40,7 @@ namespace Allabex.Web.MCUB
             string ObjCode = Request.Params["ObjCode"];
             string Server = Request.Params["Serv"];
             string Database = Request.Params["Database"];
+            Base.Vars.CheckBase(Server + "." + Database);
 
             string SIGN = Request.Params[Sign.UniqueID];
 

@@ -17,6 +17,7 @@ using Allabex.Web.MCUB;
             string objCode =  Request.Params["ObjCode"];
             string db = Request.Params["Serv"];
             string basename = Request.Params["Database"];
+            Base.Vars.CheckBase(db + "." + basename);
 
             string sig = Request.Params[Sign.UniqueID];
 

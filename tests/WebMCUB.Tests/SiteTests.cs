@@ -242,6 +242,15 @@ namespace WebMCUB.Tests
 			Refused(Browser.LoggedIn(Browser.Pda).Get("pda.ReportsList.aspx?link=10&base=" + OtherBase));
 		}
 
+		[Fact]
+		public void OtherBase_PrintToolbarAndSignaturePagesRefuseIt()
+		{
+			string document = "?Serv=" + Uri.EscapeDataString(Site.Setting("server")) + "&Database=delo&ObjCode=D0512884&Link=5";
+			Refused(Browser.LoggedIn(Browser.Desktop).Get("DocPrintTopFrame.aspx" + document));
+			Refused(Browser.LoggedIn(Browser.Desktop).Get("DocViewEDS.aspx" + document + "&strip=1"));
+			Refused(Browser.LoggedIn(Browser.Pda).Get("pda.DocViewEDS.aspx" + document));
+		}
+
 		#endregion
 	}
 
