@@ -216,5 +216,19 @@ namespace WebUI.Tests
 			chooser.CalendarLayout.TitleStyle.ForeColor = Color.White;
 			Assert.Equal(Color.White, RoundTrip(chooser, Make("loaded")).CalendarLayout.TitleStyle.ForeColor);
 		}
+
+		[Fact]
+		public void DropButtonStylesDeclaredBeforeTrackingKeepTheirLaterChangesThroughTheViewState()
+		{
+			WebDateChooser chooser = Make("chooser");
+			chooser.DropButton.Style.BackColor = Color.Navy;
+			chooser.DropButton.HoverStyle.BackColor = Color.Navy;
+			typeof(Control).GetMethod("TrackViewState", Any).Invoke(chooser, null);
+			chooser.DropButton.Style.ForeColor = Color.White;
+			chooser.DropButton.HoverStyle.ForeColor = Color.Yellow;
+			WebDateChooser loaded = RoundTrip(chooser, Make("loaded"));
+			Assert.Equal(Color.White, loaded.DropButton.Style.ForeColor);
+			Assert.Equal(Color.Yellow, loaded.DropButton.HoverStyle.ForeColor);
+		}
 	}
 }

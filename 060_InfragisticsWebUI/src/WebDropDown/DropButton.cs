@@ -444,14 +444,14 @@ namespace Infragistics.WebUI.WebDropDown
             if (this.viewState != null)
             {
                 ((IStateManager)this.viewState).TrackViewState();
-                if (this.style != null)
-                {
-                    ((IStateManager)this.Style).TrackViewState();
-                }
-                if (this.hoverStyle != null)
-                {
-                    ((IStateManager)this.HoverStyle).TrackViewState();
-                }
+            }
+            if (this.style != null)
+            {
+                ((IStateManager)this.Style).TrackViewState();
+            }
+            if (this.hoverStyle != null)
+            {
+                ((IStateManager)this.HoverStyle).TrackViewState();
             }
         }
 
