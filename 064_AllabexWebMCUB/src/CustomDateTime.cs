@@ -79,7 +79,7 @@ namespace Allabex.Web.MCUB
 
         public static string ConvertToDMY(DateTime dt)
         {
-            return dt.ToShortDateString();
+            return string.Format("{0:00}{1:00}{2}", dt.Day, dt.Month, dt.Year);
         }
 
         public static string ConvertToDMYP(DateTime dt)

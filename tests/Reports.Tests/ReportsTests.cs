@@ -209,6 +209,7 @@ namespace Reports.Tests
 			Assert.Equal("15032024", CustomDateTime.ConvertToDMY("20240315", CustomDateTime.DF.YMD));
 			Assert.Equal("05.03.2024", CustomDateTime.ConvertToDMYP("2024.03.05", CustomDateTime.DF.YMDP));
 			Assert.Equal("20240305", CustomDateTime.ConvertToYMD(new DateTime(2024, 3, 5)));
+			Assert.Equal("05032024", CustomDateTime.ConvertToDMY(new DateTime(2024, 3, 5)));
 			Assert.Equal("", CustomDateTime.ConvertToYMD("", CustomDateTime.DF.DMY));
 			Assert.Equal("", CustomDateTime.ConvertToDMYP("15032024", CustomDateTime.DF.DMY));
 		}

@@ -78,8 +78,8 @@ namespace Allabex.Reports
 	
 		public static string ConvertToDMY(DateTime dt)
 		{
-			// The result follows the current culture's short date pattern, not a fixed DMY layout.
-			return dt.ToShortDateString();
+			// Day and month are padded to two digits, so 5 March 2024 gives "05032024".
+			return string.Format("{0:00}{1:00}{2}", dt.Day, dt.Month, dt.Year);
 		}
 		public static string ConvertToDMYP(DateTime dt)
 		{
