@@ -84,7 +84,7 @@ namespace Allabex.Web.MCUB
 
         public static string ConvertToDMYP(DateTime dt)
         {
-            return string.Format("{0}.{1}.{2}", dt.Day, dt.Month, dt.Year);
+            return string.Format("{0:00}.{1:00}.{2}", dt.Day, dt.Month, dt.Year);
         }
 
         public static string ConvertToYMD(DateTime dt)
