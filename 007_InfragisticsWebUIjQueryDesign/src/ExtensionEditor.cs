@@ -64,9 +64,8 @@ namespace Infragistics.Web.UI.jQuery.Design
                     // focus, so SelectedItem is read only after the user is done.
                     edSvc.DropDownControl(listBox);
                     
-                    // If nothing was picked, SelectedItem is null and null is returned as the new
-                    // value, not the value passed in.
-                    value = listBox.SelectedItem;
+                    // If nothing was picked, SelectedItem is null and the value passed in is kept.
+                    value = listBox.SelectedItem ?? value;
                 }
             }
 

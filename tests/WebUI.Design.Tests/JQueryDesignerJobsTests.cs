@@ -117,5 +117,22 @@ namespace WebUI.Design.Tests
 				Assert.Equal("image/png|image/jpeg", new StringListWithPipesUITypeEditor().EditValue(listRow, listRow, "text/plain"));
 			}
 		}
+
+		[Fact]
+		public void ExtensionEditorReturnsThePickAndKeepsTheValueWhenClosedWithoutOne()
+		{
+			using (DesignSession session = new DesignSession(Designers))
+			{
+				FileUploadExtension extension = new FileUploadExtension { Extension = "jpg" };
+				PropertyGridRow row = session.Row(extension, "Extension");
+				session.Editor.OnDropDown = control => { };
+				Assert.Equal("jpg", new ExtensionEditor().EditValue(row, row, "jpg"));
+				Assert.Equal("jpg", extension.Extension);
+
+				session.Editor.OnDropDown = control => ((ListBox)control).SelectedItem = "png";
+				Assert.Equal("png", new ExtensionEditor().EditValue(row, row, "jpg"));
+				Assert.Equal("png", extension.Extension);
+			}
+		}
 	}
 }
