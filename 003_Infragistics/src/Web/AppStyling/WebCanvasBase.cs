@@ -1063,10 +1063,9 @@ namespace Infragistics.Web.AppStyling
                 }
 
                 // Numbered items are keyed "1", "2", … in the order the roles arrived, so any
-                // value from 1 to the item count is looked up by its string key. The count also
-                // includes the C, F and Ctrl items, so the upper bound is looser than the numbered
-                // range.
-                if (i > 0 && i <= this.shortCutList.Items.Count || i == 17)
+                // value from 1 to their number is looked up by its string key. The count also
+                // includes the C, F and Ctrl items, so those three are taken off it.
+                if (i > 0 && i <= this.shortCutList.Items.Count - 3 || i == 17)
                 {
                     string role = (string)shortCutList.Groups[1].Tag;
                     role = role.Replace("Ultra", "");
