@@ -63,6 +63,34 @@ namespace WebAppStylist.Tests
 		}
 
 		[Fact]
+		public void FirstRefreshCopiesTheStyleSetsImagesFromItsOriginalLocation()
+		{
+			using (TempStorage storage = new TempStorage())
+			using (Form host = new Form { IsMdiContainer = true })
+			{
+				AppStylistSupport support;
+				WebCanvasBase canvas = Make(typeof(TreeWebCanvas), out support);
+				support.SelectedStyleSet.OriginalLocation = storage.Path2("original");
+				// The first image the refresh writes is found at the original location.
+				string first = null;
+				foreach (ComponentRoleInfo role in canvas.ComponentRoles)
+					if (role.Enabled && first == null && role.ImageInfoList.Count > 0)
+						first = ((ImageInfo)role.ImageInfoList[0]).FileName;
+				Directory.CreateDirectory(storage.Path2("original", "Blue", "images"));
+				File.WriteAllText(storage.Path2("original", "Blue", "images", first), "original");
+				// The set's folder holds no images folder yet.
+				string images = canvas.StyleSetPath.Replace('\\', '/').TrimEnd('/') + "/Blue/images";
+				Directory.Delete(images, true);
+
+				canvas.MdiParent = host;
+				host.Show();
+				canvas.Show();
+
+				Assert.Equal("original", File.ReadAllText(Path.Combine(images, first)));
+			}
+		}
+
+		[Fact]
 		public void ScheduleCanvasMeetsTheScheduleViewsLicenceRefusal()
 		{
 			using (TempStorage storage = new TempStorage())

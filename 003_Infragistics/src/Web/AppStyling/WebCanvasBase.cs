@@ -418,6 +418,7 @@ namespace Infragistics.Web.AppStyling
                     string readImageLocation = styleSetLocationPath + filename;
                     if (File.Exists(readImageLocation))
                     {
+                        Directory.CreateDirectory(imageDirectory);
                         File.Copy(readImageLocation, fileImageLocation);
                         FileUtility.RemoveReadOnlyFromFile(readImageLocation);
                     }
