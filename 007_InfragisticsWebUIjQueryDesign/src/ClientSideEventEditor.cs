@@ -9,7 +9,7 @@ namespace Infragistics.Web.UI.jQuery.Design
 {
 	/// <summary>
 	/// Edits a client-side event property: the value is the name of the JavaScript function that
-	/// handles the event, "ControlID_EventName" when none is named yet. Once the edit is done (its
+	/// handles the event, "ControlID_EventName" when none is named yet. Once that new name is set (its
 	/// transaction closes) the page's source is shown at that function.
 	/// </summary>
 	public class ClientSideEventEditor : UITypeEditor
@@ -31,7 +31,7 @@ namespace Infragistics.Web.UI.jQuery.Design
 				_function = control.ID + "_" + context.PropertyDescriptor.Name;
 			IDesignerHost host = provider == null ? null : (IDesignerHost)provider.GetService(typeof(IDesignerHost));
 			ClientControlMain component = control as ClientControlMain;
-			if (host != null && component != null)
+			if (host != null && component != null && _function != value as string)
 				new DesignerHostListener(host, component, this);
 			return _function;
 		}

@@ -134,5 +134,42 @@ namespace WebUI.Design.Tests
 				Assert.Equal("png", extension.Extension);
 			}
 		}
+
+		[Fact]
+		public void ClientEventEditorShowsTheSourceOnceANewHandlerIsNamedAndLeavesAControlWhoseHandlerStays()
+		{
+			using (DesignSession session = new DesignSession(Designers))
+			{
+				WebVideoPlayer player = session.Add<WebVideoPlayer>("player");
+				EditorContext context = session.Context(player, "ID");
+				AskedServices provider = new AskedServices(context);
+				Assert.Equal("player_ID", new ClientSideEventEditor().EditValue(context, provider, null));
+				context.OnComponentChanged();
+				Assert.Contains(provider.Asked, t => t.FullName == "EnvDTE.DTE");
+
+				provider.Asked.Clear();
+				Assert.Equal("onPlay", new ClientSideEventEditor().EditValue(context, provider, "onPlay"));
+				context.OnComponentChanged();
+				Assert.DoesNotContain(provider.Asked, t => t.FullName == "EnvDTE.DTE");
+			}
+		}
+
+		/// <summary>The services an editor is handed, recording each type it asks for.</summary>
+		class AskedServices : IServiceProvider
+		{
+			readonly IServiceProvider services;
+			public readonly System.Collections.Generic.List<Type> Asked = new System.Collections.Generic.List<Type>();
+
+			public AskedServices(IServiceProvider services)
+			{
+				this.services = services;
+			}
+
+			public object GetService(Type serviceType)
+			{
+				Asked.Add(serviceType);
+				return services.GetService(serviceType);
+			}
+		}
 	}
 }
