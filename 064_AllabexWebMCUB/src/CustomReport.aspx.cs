@@ -240,7 +240,7 @@ namespace Allabex.Web.MCUB
                     DOC.Controls.Add(new LiteralControl(
                         String.Format(
                         "<iframe id='innerframe' src='{0}' width='100%' height='{1}' frameborder='0'></iframe>"
-                        , (iframeFileName + "?link=" + link + (Request.QueryString["date"] == null ? "":"&date=" + Request.QueryString["date"]) + "&base=" + baseParam).Replace("'", "\\'")
+                        , HttpUtility.HtmlAttributeEncode(iframeFileName + "?link=" + link + (Request.QueryString["date"] == null ? "":"&date=" + Request.QueryString["date"]) + "&base=" + baseParam)
                         ,(ScrHeight - 120)
                         )
                         ));

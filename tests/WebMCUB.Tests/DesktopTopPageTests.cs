@@ -38,7 +38,7 @@ namespace WebMCUB.Tests
 					.Single(i => i.StartsWith("Доходы и выплаты по дням|"));
 				string address = PageScript.Click("", item.Substring(item.IndexOf('|') + 1));
 				Assert.Equal("CustomFrame.aspx?url=CustomReport.aspx%3flink%3d1&strip=1", address);
-				Assert.Contains("<iframe id='innerframe' src='/TEMP/CustomReport/cr1_fs.html?link=1&base='", Framed(Browser.LoggedIn(Browser.Desktop), address));
+				Assert.Contains("<iframe id='innerframe' src='/TEMP/CustomReport/cr1_fs.html?link=1&amp;base='", Framed(Browser.LoggedIn(Browser.Desktop), address));
 			}
 			finally
 			{

@@ -82,6 +82,17 @@ namespace WebMCUB.Tests
 			Assert.Contains("relation &quot;dbo.budget_plan&quot; does not exist", r.Content.ReadAsStringAsync().Result);
 		}
 
+		[Fact]
+		public void Report_QueryValuesStayInsideTheFrameAddress()
+		{
+			// A date the page cannot read (it takes today's) is passed on to the frame as it came.
+			string date = "15.03.2024' title='x";
+			string page = Browser.LoggedIn(Browser.Desktop).Text("CustomReport.aspx?link=1&date=" + Uri.EscapeDataString(date) + "&base=" + Base);
+			Match frame = Regex.Match(page, "<iframe id='innerframe' src='([^']*)' width='100%'");
+			Assert.True(frame.Success, page);
+			Assert.EndsWith("&date=" + date + "&base=" + Server + ".mcub", WebUtility.HtmlDecode(frame.Groups[1].Value));
+		}
+
 		#endregion
 
 		#region Documents and signatures
