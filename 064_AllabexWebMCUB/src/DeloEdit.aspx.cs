@@ -34,7 +34,7 @@ namespace Allabex.Web.MCUB
 
             string addLinkPor = Request.QueryString["addLinkPor"];
             string addTextPor = Request.QueryString["addTextPor"];
-            if (!string.IsNullOrEmpty(addLinkPor) && !string.IsNullOrEmpty(addTextPor))
+            if (!IsPostBack && !string.IsNullOrEmpty(addLinkPor) && !string.IsNullOrEmpty(addTextPor))
             {
                 SqlCommon.ExecuteNonQuery(Base.Vars.DeloConnectionString, 
                                       string.Format(@"declare @dt Datetime
@@ -44,7 +44,7 @@ select @userLink=user_ref from WHO_IS_WHO WW where WW.SID = SUSER_SID()
 exec DP_SAVE_IN_TASK null,{0},@dt,@userLink,{1},'{2}',null", SqlInt(link), SqlInt(addLinkPor), addTextPor.Replace("'", "''"), DateTime.Now.ToShortDateString()));
             }
             string delPor = Request.QueryString["delPor"];
-            if (!string.IsNullOrEmpty(delPor))
+            if (!IsPostBack && !string.IsNullOrEmpty(delPor))
             {
                 SqlCommon.ExecuteNonQuery(Base.Vars.DeloConnectionString,
                                      string.Format(@"X_DELETE_WF_EVENT_TASK {0}", SqlInt(delPor)));
@@ -65,7 +65,7 @@ exec DP_SAVE_IN_TASK null,{0},@dt,@userLink,{1},'{2}',null", SqlInt(link), SqlIn
 
             int srokDate = Convert.ToInt32(SqlCommon.ExecuteScalar(Base.Vars.DeloConnectionString, @"select isp from wf_docvid where link=" + dtHeader.Rows[0]["doc_vid_link"].ToString()));
             string v = Request.QueryString["v"];  //добавление исполнителя
-            if (!string.IsNullOrEmpty(selPor) && !string.IsNullOrEmpty(v))
+            if (!IsPostBack && !string.IsNullOrEmpty(selPor) && !string.IsNullOrEmpty(v))
             {
                 SqlCommon.ExecuteNonQuery(Base.Vars.DeloConnectionString,
                                       string.Format(@"declare @dt Datetime
@@ -79,7 +79,7 @@ exec DP_SAVE_IN_EXECUTOR @outLink,{1},@dt,{2},1,0,null,null,null,{3}",
             }
 
             string delIsp = Request.QueryString["delIsp"];
-            if (!string.IsNullOrEmpty(delIsp))
+            if (!IsPostBack && !string.IsNullOrEmpty(delIsp))
             {
                 SqlCommon.ExecuteNonQuery(Base.Vars.DeloConnectionString,
                                       string.Format(@"X_DELETE_WF_EVENT_EXECUTOR {0}", SqlInt(delIsp)));

@@ -44,7 +44,7 @@ namespace Allabex.Web.MCUB
             //обработка добавления поручения
             string addLinkPor = Request.QueryString["addLinkPor"];
             string addTextPor = Request.QueryString["addTextPor"];
-            if (!string.IsNullOrEmpty(addLinkPor) && !string.IsNullOrEmpty(addTextPor))
+            if (!IsPostBack && !string.IsNullOrEmpty(addLinkPor) && !string.IsNullOrEmpty(addTextPor))
             {
                 SqlCommon.ExecuteNonQuery(Base.Vars.DeloConnectionString,
                     string.Format(@"declare @dt Datetime
@@ -55,7 +55,7 @@ exec DP_SAVE_IN_TASK null,{0},@dt,@userLink,{1},'{2}',null", SqlValue(link), Sql
             }
             //обработка удаления поручения
             string delPor = Request.QueryString["delPor"];
-            if (!string.IsNullOrEmpty(delPor))
+            if (!IsPostBack && !string.IsNullOrEmpty(delPor))
             {
                 SqlCommon.ExecuteNonQuery(Base.Vars.DeloConnectionString,
                     string.Format("X_DELETE_WF_EVENT_TASK {0}", SqlValue(delPor)));
@@ -81,7 +81,7 @@ exec DP_SAVE_IN_TASK null,{0},@dt,@userLink,{1},'{2}',null", SqlValue(link), Sql
                 string addLinkIsp = Request.QueryString["v"];
 
                 //обработка добавления исполнителя
-                if (!string.IsNullOrEmpty(selPor) && !string.IsNullOrEmpty(addLinkIsp))
+                if (!IsPostBack && !string.IsNullOrEmpty(selPor) && !string.IsNullOrEmpty(addLinkIsp))
                 {
                     SqlCommon.ExecuteNonQuery(Base.Vars.DeloConnectionString,
                         string.Format(@"declare @dt Datetime
@@ -92,7 +92,7 @@ exec DP_SAVE_IN_EXECUTOR @outLink,{1},@dt,{2},1,0,null,null,null,{3}", DateTime.
                 string delLinkIsp = Request.QueryString["delIsp"];
 
                 //обработка удаления исполнителя
-                if (!string.IsNullOrEmpty(delLinkIsp))
+                if (!IsPostBack && !string.IsNullOrEmpty(delLinkIsp))
                 {
                     SqlCommon.ExecuteNonQuery(Base.Vars.DeloConnectionString,
                         string.Format("X_DELETE_WF_EVENT_EXECUTOR {0}", SqlValue(delLinkIsp)));

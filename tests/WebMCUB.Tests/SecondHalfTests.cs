@@ -203,6 +203,23 @@ namespace WebMCUB.Tests
 		}
 
 		[Fact]
+		public void Delo_ACardPostedBackAddsItsTaskOnce()
+		{
+			Browser pda = Browser.LoggedIn(Browser.Pda);
+			Browser b = Browser.LoggedIn(Browser.Desktop);
+			string task = "Сверить остатки " + Guid.NewGuid().ToString("N").Substring(0, 8);
+			foreach (var card in new[] { new { b = pda, path = "pda.DeloEdit.aspx?link=104&docTip=1" }, new { b, path = "DeloEdit.aspx?link=103&docTip=1&strip=1" } })
+			{
+				string path = card.path + "&addLinkPor=0&addTextPor=" + Uri.EscapeDataString(task);
+				HttpResponseMessage r = card.b.PostBack(path, card.b.Text(path), new Dictionary<string, string>());
+				string[] links = Regex.Matches(r.Content.ReadAsStringAsync().Result, "SelPor\\(([0-9]+)\\)'[^>]*>" + task + "</a>").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+				foreach (string link in links)
+					card.b.Text(card.path + "&delPor=" + link);
+				Assert.Single(links);
+			}
+		}
+
+		[Fact]
 		public void DeloList_AnAsteriskInTheFilterIsLookedForAsItIs()
 		{
 			string list = Browser.LoggedIn(Browser.Desktop).Text("DeloList.aspx?mode=0&strip=1&filt=" + Uri.EscapeDataString("выделении*средств"));
