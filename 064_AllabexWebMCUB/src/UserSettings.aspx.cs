@@ -117,9 +117,9 @@ namespace Allabex.Web.MCUB
 
             UserSqlDates dates = UserSqlDates.Instance;
             dates.ChangeDateEveryDay = (cdyd ? "1" : "0");
-            dates.Current = currentStr;
             dates.Begin = beginStr;
             dates.End = endStr;
+            dates.Current = currentStr;
             return string.Format("{0} [{1}-{2}]", CustomDateTime.ConvertToDMYP(dates.Current, CustomDateTime.DF.YMD),
                 CustomDateTime.ConvertToDMYP(dates.Begin, CustomDateTime.DF.YMD),
                 CustomDateTime.ConvertToDMYP(dates.End, CustomDateTime.DF.YMD));

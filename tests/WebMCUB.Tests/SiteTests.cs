@@ -175,6 +175,8 @@ namespace WebMCUB.Tests
 				Assert.Contains("value=\"12.03.2024\" name=\"ctl00$Content$tbDate1\"", b.Text("pda.ControlPanel.aspx"));
 				// The work date is kept inside the period.
 				Assert.Equal("{\"value\":\"20.03.2024 [01.03.2024-20.03.2024]\"}", SaveDates(b, "25.03.2024", "01.03.2024", "20.03.2024"));
+				// A work date outside the old period is kept inside the new one.
+				Assert.Equal("{\"value\":\"25.03.2024 [01.03.2024-31.03.2024]\"}", SaveDates(b, "25.03.2024", "01.03.2024", "31.03.2024"));
 
 				// The handheld calendar sends the picked day (13.03.2024) back to its opener.
 				string select = b.Text("pda_DateSelect.aspx?opener=pda.ControlPanel.aspx&initial=15.03.2024");
