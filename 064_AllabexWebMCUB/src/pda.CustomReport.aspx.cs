@@ -68,7 +68,7 @@ namespace Allabex.Web.MCUB
             string sDBName = "";
             try
             {
-                date = Convert.ToDateTime(Request.QueryString["date"]);
+                date = DateTime.Parse(Request.QueryString["date"]);
             }
             catch (Exception ex)
             {
