@@ -52,8 +52,8 @@ namespace Allabex.Web.MCUB {
         // запусками страниц для регистра текущей сессии
         public static Hashtable SessionTrash {
             get {
-                // Same per-session keying as Vars; entries stay in the static table after the
-                // session ends.
+                // Same per-session keying as Vars; Global.Session_End removes both entries from
+                // the static table when the session ends.
                 string trashKey = "SessionTrash_" + HttpContext.Current.Session.SessionID;
                 if (!(Trash[trashKey] is Hashtable))
                     Trash[trashKey] = new Hashtable();

@@ -101,6 +101,8 @@ namespace Allabex.Web.MCUB
         /// </param>
         protected void Session_End(Object sender, EventArgs e)
         {
+            Base.Trash.Remove("SessionVars_" + Session.SessionID);
+            Base.Trash.Remove("SessionTrash_" + Session.SessionID);
         }
 
         /// <summary>

@@ -47,6 +47,12 @@ namespace WebMCUB.Tests
 			}
 		}
 
+		[Fact]
+		public void SessionEnd_ReleasesTheSessionsSettingsAndStore()
+		{
+			Assert.Equal("2-0", this.probe.SessionEnd());
+		}
+
 		public void Dispose()
 		{
 			try

@@ -202,5 +202,31 @@ namespace WebMCUB.Tests
 			UserSqlDates dates = UserSqlDates.Instance;
 			return result.Text + "|" + dates.Begin + "-" + dates.End + ":" + dates.Current + "|" + SqlCommon.GetUserObjectPropertyValue("NASTR_RASH_DATE", "DATE_VALUE");
 		}
+
+		/// <summary>
+		/// The entries of a session kept in Base.Trash before and after the session ends, as the
+		/// runtime ends it: on a free application given the session, outside any request.
+		/// </summary>
+		public string SessionEnd()
+		{
+			this.Request("FrontPage.aspx");
+			HttpSessionState session = HttpContext.Current.Session;
+			Base.SessionTrash["TopMenu"] = "menu";
+			int before = TrashOf(session.SessionID);
+			Global application = new Global();
+			typeof(HttpApplication).GetMethod("SetSession", Any).Invoke(application, new object[] { session });
+			HttpContext.Current = null;
+			Call(application, "Session_End", application, EventArgs.Empty);
+			return before + "-" + TrashOf(session.SessionID);
+		}
+
+		static int TrashOf(string sessionID)
+		{
+			int count = 0;
+			foreach (string key in Base.Trash.Keys)
+				if (key.EndsWith(sessionID))
+					count++;
+			return count;
+		}
 	}
 }
