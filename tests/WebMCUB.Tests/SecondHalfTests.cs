@@ -82,6 +82,17 @@ namespace WebMCUB.Tests
 			Assert.Contains("relation &quot;dbo.budget_plan&quot; does not exist", r.Content.ReadAsStringAsync().Result);
 		}
 
+		[Fact]
+		public void Report_QueryValuesStayInsideTheFrameAddress()
+		{
+			// A date the page cannot read (it takes today's) is passed on to the frame as it came.
+			string date = "15.03.2024' title='x";
+			string page = Browser.LoggedIn(Browser.Desktop).Text("CustomReport.aspx?link=1&date=" + Uri.EscapeDataString(date) + "&base=" + Base);
+			Match frame = Regex.Match(page, "<iframe id='innerframe' src='([^']*)' width='100%'");
+			Assert.True(frame.Success, page);
+			Assert.EndsWith("&date=" + date + "&base=" + Server + ".mcub", WebUtility.HtmlDecode(frame.Groups[1].Value));
+		}
+
 		#endregion
 
 		#region Documents and signatures
@@ -189,6 +200,23 @@ namespace WebMCUB.Tests
 			link = Regex.Match(page, "SelPor\\(([0-9]+)\\)'[^>]*>" + task + "</a>").Groups[1].Value;
 			Assert.Contains("Кузнецов М. Д.", pda.Text(card + "&selPor=" + link + "&v=12"));
 			Assert.DoesNotContain(task, pda.Text(card + "&delPor=" + link));
+		}
+
+		[Fact]
+		public void Delo_ACardPostedBackAddsItsTaskOnce()
+		{
+			Browser pda = Browser.LoggedIn(Browser.Pda);
+			Browser b = Browser.LoggedIn(Browser.Desktop);
+			string task = "Сверить остатки " + Guid.NewGuid().ToString("N").Substring(0, 8);
+			foreach (var card in new[] { new { b = pda, path = "pda.DeloEdit.aspx?link=104&docTip=1" }, new { b, path = "DeloEdit.aspx?link=103&docTip=1&strip=1" } })
+			{
+				string path = card.path + "&addLinkPor=0&addTextPor=" + Uri.EscapeDataString(task);
+				HttpResponseMessage r = card.b.PostBack(path, card.b.Text(path), new Dictionary<string, string>());
+				string[] links = Regex.Matches(r.Content.ReadAsStringAsync().Result, "SelPor\\(([0-9]+)\\)'[^>]*>" + task + "</a>").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+				foreach (string link in links)
+					card.b.Text(card.path + "&delPor=" + link);
+				Assert.Single(links);
+			}
 		}
 
 		[Fact]
