@@ -23,7 +23,7 @@ namespace WebAppStylist.Tests
 		}
 
 		[Fact]
-		public void ClickOnARoleInThePreviewSelectsItInTheRoleExplorer()
+		public void ClickOrDigitKeyOnARoleInThePreviewSelectsItInTheRoleExplorer()
 		{
 			using (TempStorage storage = new TempStorage())
 			using (Form host = new Form { IsMdiContainer = true })
@@ -48,26 +48,8 @@ namespace WebAppStylist.Tests
 				node.PerformClick();
 
 				Assert.Equal("Parent", support.SelectedObjectName);
-			}
-		}
-
-		[Fact]
-		public void DigitKeyOfANumberedRoleSelectsItAndOnePastThemSelectsNothing()
-		{
-			using (TempStorage storage = new TempStorage())
-			using (Form host = new Form { IsMdiContainer = true })
-			{
-				AppStylistSupport support;
-				WebCanvasBase canvas = CanvasTests.Make(typeof(TreeWebCanvas), out support);
-				canvas.MdiParent = host;
-				host.Show();
-				canvas.Show();
-				Application.DoEvents();
-				MainWindow.Call(canvas, "ParentForm_Activated", host, EventArgs.Empty);
 
 				// Two numbered roles, so keys 1 and 2; the digit 4 names none of them.
-				HTMLDocument document = Document(canvas);
-				document.title = "role:Parent,Island|UltraWebTree|Control";
 				document.title = "keyDown:50";
 				Assert.Equal("Island", support.SelectedObjectName);
 				document.title = "keyDown:52";
