@@ -199,7 +199,7 @@ namespace Infragistics.Web.UI.LayoutControls
 		{
 			get
 			{
-				// An unset value reads as 0, which is NotHorizontal.
+				// An unset value reads as 0, which is DownOrRight.
 				return (ExpandDirectionProps)RunBot.GetValue(((int)WebPanelProps.ExpandDirection), 0);
 			}
 			set
@@ -219,7 +219,7 @@ namespace Infragistics.Web.UI.LayoutControls
 		{
 			get
 			{
-				// 0 maps to None, so there is no animation unless Fade is chosen.
+				// 0 maps to None, so there is no animation unless another is chosen.
 				return (WebPanelAnimation)RunBot.GetValue((int)WebPanelProps.ExpandAnimation, 0);
 			}
 			set
